@@ -459,6 +459,43 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void BedOverview_ANewWindowReopensAtTheDepartmentChosenInTheLastOne()
+        {
+            // 病人一览 (frmHRPExplorer): the department chosen in one window is where the next window opens, not the list's first one.
+            s_mthLoginAsAdmin();
+            string strDept = "D" + s_strNewVisit().Substring(5);
+            string strHjalriria = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_deptdesc (deptid_chr, hjalririaid_chr, deptname_vchr, code_vchr, parentid, status_int, category_int, attributeid, inpatientoroutpatient_int) values (?, ?, '外科', 'zz9', '0000001', 1, 0, '0000002', 1)",
+                strDept, strHjalriria);
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_bse_deptemp (empid_chr, deptid_chr, hjalririaid_chr) values ('0000001', ?, ?)", strDept, strHjalriria);
+            Func<jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer, System.Windows.Forms.ToolStripComboBox> fnDeptList = frm => (System.Windows.Forms.ToolStripComboBox)
+                typeof(jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer).GetField("m_cboDept", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            MethodInfo mthOnLoad = typeof(System.Windows.Forms.Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance);
+            jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer.objpCurrentDepartment = null;
+            try
+            {
+                using (jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer frm = new jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer(false, "0000001", null))
+                {
+                    mthOnLoad.Invoke(frm, new object[] { EventArgs.Empty });
+                    System.Windows.Forms.ToolStripComboBox cboDept = fnDeptList(frm);
+                    Assert.NotEqual(strDept, ((jalmeDor.Emr.ValueObject.clsEmrDept_VO)cboDept.SelectedItem).m_strDEPTID_CHR);
+                    cboDept.SelectedItem = cboDept.Items.Cast<jalmeDor.Emr.ValueObject.clsEmrDept_VO>().Single(d => d.m_strDEPTID_CHR == strDept);
+                }
+                using (jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer frm = new jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer(false, "0000001", null))
+                {
+                    mthOnLoad.Invoke(frm, new object[] { EventArgs.Empty });
+                    Assert.Equal(strDept, ((jalmeDor.Emr.ValueObject.clsEmrDept_VO)fnDeptList(frm).SelectedItem).m_strDEPTID_CHR);
+                    Assert.Equal(strDept, jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer.objpCurrentDepartment.m_strDEPTID_CHR);
+                }
+            }
+            finally
+            {
+                jalmeDor.Emr.PatientManage.Gui.frmHRPExplorer.objpCurrentDepartment = null;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_deptemp where empid_chr = '0000001' and deptid_chr = ? and hjalririaid_chr = ?", strDept, strHjalriria);
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_bse_deptdesc where deptid_chr = ? and hjalririaid_chr = ?", strDept, strHjalriria);
+            }
+        }
+        [Fact]
         public void CaseBorrowing_ADischargedPatientsRecordsAreAppliedForAtAPermittedDepartment_WhichAgreesOrRefusesOnce()
         {
             s_mthLoginAsAdmin();
@@ -989,6 +1026,153 @@ namespace jalmeDor.Tests
                     .GetField("m_ctlEmrPatientInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
                 Assert.Equal("张三", ctlBar.CurrentEmrPatient.m_strLASTNAME_VCHR);
                 Assert.Equal("000000000101", frm.m_ObjCurrentEmrPatientSession.m_strRegisterId);
+            }
+        }
+        [Fact]
+        public void AnorectalNursingSheet_PrintsEveryRecordAndTheLastVersionsNote_ThroughThePrintToolItsFormCreates()
+        {
+            // 肛肠科护理记录单 (1571): 14 one-line records, then one record saved and changed again within the hour, its second version
+            // with a three-line note. The sheet holds 16 rows a page, so its 17 rows need two pages.
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            DateTime dtmFirst = new DateTime(2026, 1, 3, 8, 0, 0);
+            jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objRecords = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.AnorectalNurseRecord);
+            Func<DateTime, DateTime, string, jalmeDor.Emr.ValueObject.clsAnorectalNurseRecord_VO> fnRecord = (dtmOpen, dtmModify, strNote) =>
+                new jalmeDor.Emr.ValueObject.clsAnorectalNurseRecord_VO { m_strRegisterID = strVisit, m_dtmOpenDate = dtmOpen, m_dtmCreateDate = dtmOpen,
+                    m_dtmRecordDate = dtmOpen, m_dtmModifyDate = dtmModify, m_strCreateUserID = "0000001", m_strModifyUserID = "0000001",
+                    m_strTEMPERATURE_RIGHT = "36.8", m_strSPECIAL_RIGHT = strNote, objSignerArr = new[] { new jalmeDor.Emr.ValueObject.clsEmrSigns_VO {
+                        objEmployee = new jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO { m_strEMPID_CHR = "0000001", m_strLASTNAME_VCHR = "管理员" } } } };
+            for (int k = 0; k < 14; k++)
+            {
+                Assert.True(objRecords.m_lngAddNewRecord(fnRecord(dtmFirst.AddHours(k), dtmFirst.AddHours(k), "安静")) > 0);
+            }
+            DateTime dtmLast = dtmFirst.AddHours(14);
+            Assert.True(objRecords.m_lngAddNewRecord(fnRecord(dtmLast, dtmLast, "安静")) > 0);
+            Assert.True(objRecords.m_lngModifyRecord(fnRecord(dtmLast, dtmLast.AddMinutes(30), new string('痛', 40))) > 0);
+
+            // 打印 on the list form: frmHRPBaseForm takes the form's print tool, hands it the patient, and runs the print document
+            jalmeDor.Emr.Base.Gui.infPrintRecord objPrint;
+            using (jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord frm = new jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord())
+            {
+                objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)typeof(jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord)
+                    .GetMethod("m_objGetPrintTool", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+            }
+            jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient = new jalmeDor.Emr.ValueObject.clsEmrPatient_VO();
+            objPatient.m_strREGISTERID_CHR = strVisit;
+            objPatient.m_strINPATIENTID_CHR = "2020000101";
+            objPatient.m_strLASTNAME_VCHR = "张三";
+            objPrint.GetType().GetMethod("m_mthSetPrintInfo").Invoke(objPrint, new object[] { objPatient, DateTime.MinValue });
+
+            using (System.Drawing.Bitmap bmpPage = new System.Drawing.Bitmap(1169, 827))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmpPage))
+            {
+                System.Drawing.Rectangle rctPage = new System.Drawing.Rectangle(0, 0, 1169, 827);
+                System.Drawing.Printing.PrintEventArgs objPrintArgs = new System.Drawing.Printing.PrintEventArgs();
+                objPrint.m_mthInitPrintTool(null);
+                objPrint.m_mthInitPrintContent();
+                objPrint.m_mthBeginPrint(objPrintArgs);
+                System.Drawing.Printing.PrintPageEventArgs objPageArgs;
+                int intPages = 0;
+                do
+                {
+                    objPageArgs = new System.Drawing.Printing.PrintPageEventArgs(g, rctPage, rctPage, new System.Drawing.Printing.PageSettings());
+                    objPrint.m_mthPrintPage(objPageArgs);
+                    intPages++;
+                } while (objPageArgs.HasMorePages && intPages < 5);
+                objPrint.m_mthEndPrint(objPrintArgs);
+                objPrint.m_mthDisposePrintTools(null);
+                // one page only when the records after the first lose their rows, or the changed record prints its first version's note
+                Assert.Equal(2, intPages);
+            }
+        }
+        [Fact]
+        public void SpecialNursingRecordList_AVersionChangedSoonAfterByItsNurse_ShowsOnlyTheLaterVersion_WithItsOwnNotes()
+        {
+            // 腹主动脉瘤护理记录单 (1570) opened for 病人一览's 张三: a record written at 08:00 and changed by its nurse an hour later is
+            // listed once, as the later version (the earlier one is folded into it), and its 特殊情况记录 is the later version's text.
+            s_mthLoginAsAdmin();
+            jalmeDor.Emr.ValueObject.enmDiseaseTrackType enmType = jalmeDor.Emr.ValueObject.enmDiseaseTrackType.AbdominalAneurysmRecord_CSRJL;
+            DateTime dtmOpen = new DateTime(2026, 1, 4, 8, 0, 0);
+            string strDelete = "delete from t_emr_trackrecord where registerid_chr = '000000000101' and recordtype_int = ? and opendate_dat = ?";
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strDelete, (int)enmType, dtmOpen);
+            jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = new jalmeDor.Base.Global.Data.clsGlobalPatientBaseInfo_VO { m_strRegisterID = "000000000101" };
+            try
+            {
+                Func<DateTime, string, jalmeDor.Emr.ValueObject.clsAbdominalAneurysmRecord_VO> fnVersion = (dtmModify, strNotes) => new jalmeDor.Emr.ValueObject.clsAbdominalAneurysmRecord_VO {
+                    m_strRegisterID = "000000000101", m_dtmOpenDate = dtmOpen, m_dtmCreateDate = dtmOpen, m_dtmRecordDate = dtmOpen, m_dtmModifyDate = dtmModify,
+                    m_strCreateUserID = "0000001", m_strModifyUserID = "0000001", m_strSPECIAL_VCHR = strNotes, m_strSPECIAL_RIGHT = strNotes,
+                    objSignerArr = new[] { new jalmeDor.Emr.ValueObject.clsEmrSigns_VO { objEmployee = new jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO {
+                        m_strEMPID_CHR = "0000001", m_strLASTNAME_VCHR = "管理员" } } } };
+                jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain objRecords = new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(enmType);
+                Assert.True(objRecords.m_lngAddNewRecord(fnVersion(dtmOpen, "术后返回病房")) > 0);
+                Assert.True(objRecords.m_lngModifyRecord(fnVersion(dtmOpen.AddHours(1), "足背动脉搏动良好")) > 0);
+
+                using (jalmeDor.Emr.Nurse.Special.Gui.frmAbdominalAneurysmRecord frm = new jalmeDor.Emr.Nurse.Special.Gui.frmAbdominalAneurysmRecord())
+                {
+                    typeof(jalmeDor.Emr.Base.Gui.frmRecordsBase).GetField("m_blnCanShowNewForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, false);
+                    frm.Show();
+                    System.Data.DataTable dtbRecords = (System.Data.DataTable)typeof(jalmeDor.Emr.Base.Gui.frmRecordsBase)
+                        .GetField("m_dtbRecords", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    string[] strNotes = dtbRecords.Rows.Cast<System.Data.DataRow>()
+                        .Where(dr => dr["OpenDate"] != DBNull.Value && Convert.ToDateTime(dr["OpenDate"]) == dtmOpen)
+                        .Select(dr => ((jalmeDor.Emr.Control.clsDSTRichTextBoxValue)dr["SPECIAL"]).m_strText).ToArray();
+                    Assert.Equal(new[] { "足背动脉搏动良好" }, strNotes);
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = null;
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute(strDelete, (int)enmType, dtmOpen);
+            }
+        }
+        [Fact]
+        public void ObliteransNursingList_ShowsEachObservationAndCustomValueUnderItsOwnColumn()
+        {
+            // 下肢动脉硬化闭塞护理记录单 opened for a patient with one record: each grid column shows the table column its MappingName
+            // names, so pain, limb pulse, oxygen uptake and the three custom columns show the values saved for them.
+            s_mthLoginAsAdmin();
+            string strVisit = s_strNewVisit();
+            DateTime dtmOpen = new DateTime(2026, 12, 15, 9, 0, 0);
+            try
+            {
+                Assert.True(new jalmeDor.Emr.Base.Gui.clsDiseaseTrackDomain(jalmeDor.Emr.ValueObject.enmDiseaseTrackType.Obliterans).m_lngAddNewRecord(new jalmeDor.Emr.ValueObject.clsObliterans_VO
+                {
+                    m_strRegisterID = strVisit, m_dtmOpenDate = dtmOpen, m_dtmCreateDate = dtmOpen, m_dtmRecordDate = dtmOpen, m_dtmModifyDate = dtmOpen,
+                    m_strCreateUserID = "0000001", m_strModifyUserID = "0000001",
+                    objSignerArr = new[] { new jalmeDor.Emr.ValueObject.clsEmrSigns_VO { objEmployee = new jalmeDor.Emr.ValueObject.clsEmrEmployeeBase_VO {
+                        m_strEMPID_CHR = "0000001", m_strLASTNAME_VCHR = "管理员" } } },
+                    m_strPAIN_RIGHT = "轻", m_strFOURSPULSE_RIGHT = "减弱", m_strUPTAKERATE_RIGHT = "2L/min",
+                    m_strCUSTOM1_RIGHT = "甲", m_strCUSTOM2_RIGHT = "乙", m_strCUSTOM3_RIGHT = "丙"
+                }) > 0);
+
+                using (jalmeDor.Emr.Nurse.Special.Gui.frmObliterans frm = new jalmeDor.Emr.Nurse.Special.Gui.frmObliterans())
+                {
+                    jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient = new jalmeDor.Emr.ValueObject.clsEmrPatient_VO();
+                    objPatient.m_strREGISTERID_CHR = strVisit;
+                    objPatient.m_strLASTNAME_VCHR = "张三";
+                    frm.m_mthSetPatient(objPatient, null);
+                    typeof(jalmeDor.Emr.Base.Gui.frmRecordsBase).GetField("m_blnCanShowNewForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, false);
+                    // shown as the menu shows it: its grid needs a window before the form clears and loads it
+                    frm.Show();
+                    DataTable dtbRows = (DataTable)typeof(jalmeDor.Emr.Base.Gui.frmRecordsBase).GetField("m_dtbRecords", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    Assert.Equal(1, dtbRows.Rows.Count);
+                    Func<string, string> fnShown = strStyle =>
+                    {
+                        string strMapping = ((System.Windows.Forms.DataGridColumnStyle)typeof(jalmeDor.Emr.Nurse.Special.Gui.frmObliterans)
+                            .GetField(strStyle, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).MappingName;
+                        if (!dtbRows.Columns.Contains(strMapping) || dtbRows.Rows[0][strMapping] == DBNull.Value)
+                        {
+                            return null;
+                        }
+                        return ((jalmeDor.Emr.Control.clsDSTRichTextBoxValue)dtbRows.Rows[0][strMapping]).m_strText;
+                    };
+                    Assert.Equal(new[] { "轻", "减弱", "2L/min", "甲", "乙", "丙" },
+                        new[] { "m_dtcPAIN", "m_dtcFOURSPULSE", "m_dtcUPTAKERATE", "m_dtcCUSTOM1", "m_dtcCUSTOM2", "m_dtcCUSTOM3" }.Select(fnShown).ToArray());
+                }
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_emr_trackrecord where registerid_chr = ?", strVisit);
             }
         }
         [Fact]

@@ -127,6 +127,15 @@ namespace jalmeDor.Tests
         }
 
         [Fact]
+        public void HPA1proAntiCcpFrameWithItsValueAtTheThirdTokenIsStored()
+        {
+            // the anti-CCP result comes as three tokens: the test name is a suffix of the sample number
+            clsLISDataAcquisitionBase objDevice = s_objCreate("HP_A1pro", "clsDataAnalysis_HP_A1pro");
+            objDevice.m_lngHandleRawData("?$?$ 1 S101anti-ccp 32.1\r\n");
+            Assert.Equal("s101:Anti-CCP=32.1", s_strRows(objDevice));
+        }
+
+        [Fact]
         public void RecordThatStartsInTheReadWhereTheLastOneEndsIsKept()
         {
             clsLISDataAcquisitionBase objDevice = s_objCreate("SYRIDEX_XI921D", "SYRIDEX_XI921D");
