@@ -834,8 +834,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 clsBreathNurseRecord_DataInfo l_objDataInfo = new clsBreathNurseRecord_DataInfo();
                 l_objDataInfo = (clsBreathNurseRecord_DataInfo)m_objPrintInfo.m_objTransDataArr[i];
 
-                //整理出此条记录中要打印的主体内容
                 DateTime dtmPreRecordDate = m_dtmPreRecordDate;
+                //整理出此条记录中要打印的主体内容
                 objDataArr = this.m_objGetRecordsValueArr(l_objDataInfo);
 
                 if (objDataArr != null)
@@ -2258,7 +2258,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 l_objVO[5] =
                                     objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            l_lstValueDate.Add(l_objVO);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 

@@ -1663,7 +1663,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
                                 }
                                 objCellRowArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            arlInit.Add(objCellRowArr);
 
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

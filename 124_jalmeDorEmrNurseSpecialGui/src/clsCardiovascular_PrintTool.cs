@@ -1241,11 +1241,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             e.HasMorePages = false;
                         }
 
-                        // The record index is set to this record and the row counter is kept, so
-                        // the next PrintPage call continues with the same record and row.
+                        // Returning leaves both row counters as they are, so the next PrintPage
+                        // call continues with the same record and row.
                         if (intRes == enmReturnValue.ChangePage)
                         {
-                            m_intMainCurrentContentRow = i;
                             this.m_intRowNumberForPrintData = m_intCurrentRecord;
                             m_dtmPreRecordDate = dtmPreRecordDate;
                             m_intPosY = 280;
@@ -1259,10 +1258,10 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                         }
                         m_intCurrentRecord += 1;
                     }
-                    // Moves to the next record only after every row of this one has printed.
-                    m_intMainCurrentContentRow++;
                     m_intCurrentContentRow = 0;
                 }
+                // Moves to the next record only after every row of this one has printed.
+                m_intMainCurrentContentRow++;
             }
         }
 

@@ -2171,7 +2171,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            lstAll.Add(objTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intRowCount++;

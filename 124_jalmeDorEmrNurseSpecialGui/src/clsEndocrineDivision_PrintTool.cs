@@ -2134,7 +2134,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                     }
                                     objCaseTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                                 }
-                                objValueList.Add(objCaseTemp);
 
                             }
 

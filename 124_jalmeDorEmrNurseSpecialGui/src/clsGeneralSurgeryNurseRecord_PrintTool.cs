@@ -2089,7 +2089,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            lstArr.Add(objArr);
 
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

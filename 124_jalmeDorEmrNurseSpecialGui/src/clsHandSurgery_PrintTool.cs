@@ -1929,7 +1929,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 strOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            lstResult.Add(strOtherDetail);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         start = start + 1;

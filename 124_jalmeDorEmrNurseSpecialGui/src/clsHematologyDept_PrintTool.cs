@@ -698,8 +698,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 // Every transfer entry must be a clsHematologyDept_DataInfo, or this cast throws.
                 objTransInfo = (clsHematologyDept_DataInfo)m_objPrintInfo.m_objTransDataArr[m_P];
                 
-                //获得转抄值的值对象
                 DateTime dtmPreRecordDate = m_dtmPreRecordDate;
+                //获得转抄值的值对象
                 objDataArr = m_objGetRecordsValueArr(objTransInfo);
 
                 if (objDataArr != null)
@@ -1888,7 +1888,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 objRowValueTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 
                             }
-                            lstRowValue.Add(objRowValueTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intTempDetailArrNum++;

@@ -2357,7 +2357,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             o_objRecord = new object[34];
 
                             m_mthSetOtherDetail((object[])listSummary[intRow], intRow, i, null, out o_objRecord);
-                            list.Add(o_objRecord);
 
                             int intIndex = 4;
                             if (i == 0)

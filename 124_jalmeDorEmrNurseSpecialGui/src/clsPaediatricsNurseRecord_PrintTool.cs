@@ -1717,7 +1717,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objCurrentArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            objValArr.Add(objCurrentArr);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intCurrentDetail++;

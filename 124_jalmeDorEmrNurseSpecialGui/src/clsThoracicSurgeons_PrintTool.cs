@@ -715,8 +715,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {                
                 clsThoracicSurgeons_DataInfo objRecordInfo = new clsThoracicSurgeons_DataInfo();
                 objRecordInfo = (clsThoracicSurgeons_DataInfo)m_objPrintInfo.m_objTransDataArr[m];
-                //objDataArr中存储的是该记录下所有打印行的内容
                 DateTime dtmPreRecordDate = m_dtmPreRecordDate;
+                //objDataArr中存储的是该记录下所有打印行的内容
                 objDataArr = m_objGetRecordsValueArr(objRecordInfo);
                 if (objDataArr != null)
                 {

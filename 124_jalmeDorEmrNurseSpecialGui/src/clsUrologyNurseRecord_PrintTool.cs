@@ -2175,7 +2175,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                     arrTemp[(int)enmNurseColumn.m_strTime] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                                 }
-                                ArrayList_RecordValueObject.Add(arrTemp);
                             }
                             this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                             intDetailCount++;

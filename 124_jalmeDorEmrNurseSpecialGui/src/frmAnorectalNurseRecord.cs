@@ -1643,7 +1643,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOneRecord[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            objRecordsList.Add(objOneRecord);
 
                         }
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

@@ -1432,7 +1432,6 @@ this.clmExecuteSign.HeaderText = "\r\n"+"\r\n    "+"护士签名";
 								}
 								objRowData[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
-							arlRecords.Add (objRowData);
 						}
 						
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

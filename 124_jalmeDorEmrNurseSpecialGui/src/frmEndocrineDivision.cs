@@ -1501,7 +1501,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 l_objRowArr[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            l_objRowArray.Add(l_objRowArr);
                         }
                         // Further leftover entries on the same day then omit the date.
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

@@ -1295,7 +1295,6 @@ using Emr.Nurse.Special.Gui;
                                 }
                                 objOtherRecordValueArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            objRecordListArr.Add(objOtherRecordValueArr);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         intRecordNum++;

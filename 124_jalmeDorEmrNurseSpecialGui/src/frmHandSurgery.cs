@@ -1080,7 +1080,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                 l_objOtherDetail[5] = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate.ToString("HH:mm");
                             }
-                            l_objResultList.Add(l_objOtherDetail);
                         }
                         m_dtmPreRecordDate = ((clsTrackRecordContent)objCurrent).m_dtmRecordDate;
                         pintCount++;

@@ -1228,7 +1228,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                                 objValues[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            arrRecords.Add(objValues);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 

@@ -1242,7 +1242,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                     infoArr[4] = objCurrent.m_dtmRecordDate.ToString("yyyy-MM-dd");
                                 infoArr[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            alResult.Add(infoArr);
                         }
                         this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         // 递增记录记数;

@@ -895,7 +895,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 { p_objTemp[4] = objCurrent.m_dtmRecordDate.ToString("yyyy-MM-dd"); }
                                 p_objTemp[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            al.Add(p_objTemp);
                         }
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
                         i++;

@@ -1485,7 +1485,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOtherDetail[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            list.Add(objOtherDetail);
                         }
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         num++;

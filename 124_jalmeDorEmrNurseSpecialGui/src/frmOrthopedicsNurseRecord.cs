@@ -1384,7 +1384,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 								}
 								objOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm") ;
 							}
-							dr.Add(objOtherDetail);
 						}
 						m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;
 						intCurrentDetail++;

@@ -960,7 +960,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 								}					
 								objOtherDetail[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
-							arlAll.Add(objOtherDetail);
 						}
 						m_dtmPreRecordDate=objCurrent.m_dtmRecordDate;
 						intSplit++;

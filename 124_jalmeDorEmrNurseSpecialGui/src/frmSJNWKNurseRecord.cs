@@ -1153,7 +1153,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objOther[5] = this.objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            arlRows.Add(objOther);
                         }
                         this.m_dtmPreRecordDate = this.objCurrent.m_dtmRecordDate;
                         intSpecialIndex++;

@@ -947,7 +947,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 								objRetValue[5] =  objCurrent.m_dtmRecordDate.ToString("HH:mm");
 							}
-							lstDetail.Add(objRetValue);
 
 						}
 						this.m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

@@ -1268,7 +1268,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                 }
 
                 // RecordsArr and arlCustom collect the rows of every clsTransDataInfo of a session
-                // load, and printing works from those. Both are emptied on patient change.
+                // load, and printing works from those. Both are emptied by
+                // m_mthClearPatientRecordInfo at the start of each load.
                 if (this.RecordsArr == null)
                     this.RecordsArr = objReturnArr;
                 else

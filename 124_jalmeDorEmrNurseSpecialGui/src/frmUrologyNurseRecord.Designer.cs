@@ -1068,7 +1068,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                                 }
                                 objRecord[5] = objCurrent.m_dtmRecordDate.ToString("HH:mm");
                             }
-                            objArrayListAllRecord.Add(objRecord);
                         }
 
                         m_dtmPreRecordDate = objCurrent.m_dtmRecordDate;

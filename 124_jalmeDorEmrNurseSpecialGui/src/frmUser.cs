@@ -458,10 +458,8 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
             {
                 ArrayList alForAdd = new ArrayList();
                 ArrayList alForDetial = new ArrayList();
-                if (arlCustom == null)
-                    arlCustom = new ArrayList(); //装自定义列的容器
                 int RecordaRrCount = 0;//用于计算总的打印数据库条数
-                int intCustomStart = arlCustom.Count;//arlCustom中当前记录的起始位置
+                int intCustomStart = arlCustom.Count;//arlCustom中本次数据的起始位置
 
                 int detailCount = 0;
                 bool blnIfCanOnlyOneRecordAModifyTimeOver24Hours = false;//是否1次护理记录24小时内可多次修改,false表示可多次修改
@@ -590,7 +588,9 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
                             // This flag keeps the record shown after this skipped save from
                             // being highlighted red.
                             blnIfCanOnlyOneRecordAModifyTimeOver24Hours = true;
-                            arlCustom.RemoveRange(intCustomStart, (int)((object[])alForDetial[RecordaRrCount])[2]);
+                            // Each row added so far in this call has one arlCustom entry, so this
+                            // record's entries start right after them.
+                            arlCustom.RemoveRange(intCustomStart + alForAdd.Count, (int)((object[])alForDetial[RecordaRrCount])[2]);
                             RecordaRrCount++;
                             continue;
                         }
@@ -727,7 +727,6 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
                     }
                     blnIfCanOnlyOneRecordAModifyTimeOver24Hours = false;
-                    intCustomStart += (int)((object[])alForDetial[RecordaRrCount])[2];
                     RecordaRrCount++;
                     #endregion
                 }
