@@ -273,7 +273,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
             m_mthSetPrintValue();
 
-            m_mthSetPrintContent(this.m_objPrintInfo);
+            m_mthSetPrintContent(this.m_objRecordContent, this.m_objPrintInfo.m_dtmFirstPrintDate);
             this.m_blnIsFromDataSource = true;
         }
 

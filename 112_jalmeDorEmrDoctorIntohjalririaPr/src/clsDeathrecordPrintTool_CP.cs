@@ -170,7 +170,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
 
             m_mthSetPrintValue();
-            m_mthSetPrintContent((object)m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
             m_blnIsFromDataSource = true;
         }
 

@@ -284,9 +284,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
 
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            // This call ends in m_mthSetPrintContent, which clears m_blnIsFromDataSource; it is set
-            // back so that m_mthEndPrint stores the first print date of the record read here.
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
+            // Content read here counts as coming from the database even when an earlier
+            // m_mthSetPrintContent(object) cleared the flag, so m_mthEndPrint stores its first
+            // print date.
             m_blnIsFromDataSource = true;
         }
         private void m_mthSetPrintValue()

@@ -358,10 +358,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             }           
             this.m_objPrintInfo.m_objRecordContent = this.m_objRecordContent;
             this.m_mthSetPrintValue();
-            // The call below goes through m_mthSetPrintContent(object), which also sets
-            // m_blnIsFromDataSource to false, so it is set back afterwards and the first print
-            // date is still saved.
-            this.m_mthSetPrintContent(this.m_objPrintInfo);
+            this.m_mthSetPrintContent(this.m_objRecordContent, this.m_objPrintInfo.m_dtmFirstPrintDate);
+            // Content read here counts as coming from the database even when an earlier
+            // m_mthSetPrintContent(object) cleared the flag, so m_mthEndPrint stores its first
+            // print date.
             this.m_blnIsFromDataSource = true;
         }
 

@@ -225,7 +225,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             m_mthSetPrintValue();
 
             //设置打印内容
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
             m_blnIsFromDataSource = true;
 
         }

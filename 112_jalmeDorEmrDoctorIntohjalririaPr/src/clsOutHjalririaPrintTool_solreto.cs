@@ -422,7 +422,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             this.m_objPrintInfo.m_objRecordContent = this.m_objRecordContent;
             m_mthSetPrintValue();
             //将打印数据直接放到页面.
-            this.m_mthSetPrintContent(this.m_objPrintInfo);
+            this.m_mthSetPrintContent(this.m_objRecordContent, this.m_objPrintInfo.m_dtmFirstPrintDate);
             this.m_blnIsFromDataSource = true;
         }
 

@@ -2083,7 +2083,7 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             }
             m_objPrintInfo.m_objRecordContent = m_objRecordContent;
             m_mthSetPrintValue();
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objPrintInfo.m_objRecordContent, m_objPrintInfo.m_dtmFirstPrintDate);
             m_blnIsFromDataSource = true;
         }
 

@@ -346,7 +346,7 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             // The first-print time has to be fixed before the content is set, so that
             // m_mthEndPrint can store the same value that was prepared for this print.
             m_mthSetPrintValue();        //增加保存第一次打印时间功能
-            m_mthSetPrintContent(m_objPrintInfo);
+            m_mthSetPrintContent(m_objPrintInfo.m_objRecordContent, m_objRecordContentlist, m_objPrintInfo.m_dtmFirstPrintDate);
             m_blnIsFromDataSource = true;
         }
 
@@ -375,8 +375,7 @@ namespace jalmeDor.Emr.Nurse.Evaluate.Gui
             }
 
             // This marks the content as handed in rather than read here. m_mthEndPrint skips the
-            // first-print-date update while this flag is false; m_mthInitPrintContent reaches
-            // this method too and sets the flag back afterwards.
+            // first-print-date update while this flag is false.
             m_blnIsFromDataSource = false;
             m_objPrintInfo = (clsPrintInfo_PatientTumEaluationValue)p_objPrintContent;
             m_objRecordContent = m_objPrintInfo.m_objRecordContent;
