@@ -60,6 +60,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                     {
                         m_objSubDataArr = (object[])m_objDataArr[m_intCurrentIndex];
                         strOtherDiagnose = m_objSubDataArr[0].ToString();
+                        // m_intOthers counts the extra rows of the current entry only, so it starts
+                        // at 0 for each entry.
+                        this.m_intOthers = 0;
                         // An empty diagnosis text prints "无" in its place and still takes the row
                         // count.
                         if (strOtherDiagnose == "")
@@ -115,7 +118,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (p_intPosY == 1000)
                             {
-                                this.m_intOthers = 0;
                                 break;
                             }
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 33, p_intPosY);
@@ -153,13 +155,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 m_intPages++;
                                 m_intRows = 0;
                                 strOtherDiagnose = "";
-                                this.m_intOthers = 0;
                                 break;
                             }
-                            // m_intOthers counts the extra rows of the current entry only, so it
-                            // must be cleared before the next entry. It is also cleared on the
-                            // full-column path.
-                            this.m_intOthers = 0;
                         }
                         else if (p_intPosY != 1000)
                         {
@@ -191,7 +188,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (p_intPosY == 1000)
                             {
-                                this.m_intOthers = 0;
                                 break;
                             }
                             p_objGrp.DrawString(strOtherDiagnose, m_fotPrintFont, Brushes.Black, 33, p_intPosY);
@@ -226,10 +222,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 m_intPages++;
                                 m_intRows = 0;
                                 strOtherDiagnose = "";
-                                this.m_intOthers = 0;
                                 break;
                             }
-                            this.m_intOthers = 0;
                         }
 
                         // The wrap-row counter is cleared once the last entry has been handled.

@@ -90,6 +90,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // text, [1] condition code, [2] disease code.
                         m_objSubDataArr = (Object[])m_objDataArr[clsInHjalririaMainRecordPrintTool_sz.m_intCurrentIndex];
                         strOtherDiagnose = m_objSubDataArr[0].ToString();
+                        // m_intOthers counts the extra rows of the current entry only, so it starts
+                        // at 0 for each entry.
+                        clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
 
                         // An empty diagnosis prints "无" and still counts as one row.
                         if (strOtherDiagnose == "")
@@ -137,7 +140,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (p_intPosY == 1000)
                             {
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 break;
                             }
 
@@ -169,19 +171,15 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             // Page break: a Y of 270 mm or more becomes 1000, which the branch
                             // guards and the check after the loop test. The page count rises, the
-                            // row and wrap counts restart at 0, and no text is carried over.
+                            // row count restarts at 0, and no text is carried over.
                             if (p_intPosY >= 270)
                             {
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 strOtherDiagnose = "";
                                 break;
                             }
-
-                            clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
-
                         }
                         else if (p_intPosY != 1000 && clsInHjalririaMainRecordPrintTool_sz.m_intRows < 11)
                         {
@@ -218,7 +216,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (p_intPosY == 1000)
                             {
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 break;
                             }
                             if (clsInHjalririaMainRecordPrintTool_sz.m_blnQO == true)
@@ -254,12 +251,9 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 strOtherDiagnose = "";
                                 break;
                             }
-
-                            clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                         }
                         else if (p_intPosY != 1000 && clsInHjalririaMainRecordPrintTool_sz.m_intRows < 23)
                         {
@@ -350,7 +344,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
                             if (p_intPosY == 1000)
                             {
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 break;
                             }
 
@@ -371,13 +364,11 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                                 p_intPosY = 1000;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intPages++;
                                 clsInHjalririaMainRecordPrintTool_sz.m_intRows = 0;
-                                clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                                 strOtherDiagnose = "";
                                 break;
                             }
 
                             p_intPosY += 1 * 9 * 7;
-                            clsInHjalririaMainRecordPrintTool_sz.m_intOthers = 0;
                         }
                         if (clsInHjalririaMainRecordPrintTool_sz.m_intCurrentIndex == m_objDataArr.Length - 1)
                         {

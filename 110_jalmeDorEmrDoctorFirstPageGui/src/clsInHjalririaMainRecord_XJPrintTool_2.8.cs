@@ -85,8 +85,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // place relative to the section start.
                 m_intPosY = p_intPosY + 25;
 
-                // When false, only the values are drawn. The x offsets below must still match the
-                // label gaps in these strings.
+                // The two label rows are drawn only when s_blnPrintTitle is true; the values always
+                // are. The x offsets below must still match the label gaps in those strings.
                 {
                     string stlPlanFlag = "";
                     string strPlanInfo = m_objDataArr[1].ToString();

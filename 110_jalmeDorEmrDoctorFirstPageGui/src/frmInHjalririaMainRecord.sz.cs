@@ -282,12 +282,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 return false;
 
 
-            DateTime dtmPatientNowTime;
-
-            DateTime dtmPatientBrithDate = this.m_dtpBirthDate.Value.Date;
-            dtmPatientNowTime = Convert.ToDateTime(dtmPatientBrithDate.ToString("yyyy-MM-dd HH:mm:ss"));
-
-            TimeSpan PatientNowTime = (DateTime.Now) - dtmPatientNowTime;
+            TimeSpan PatientNowTime = (DateTime.Now) - this.m_dtpBirthDate.Value.Date;
             // A patient born less than 30 days ago, counted in elapsed time, takes the newborn
             // branch; older patients take the numeric-only branch.
 

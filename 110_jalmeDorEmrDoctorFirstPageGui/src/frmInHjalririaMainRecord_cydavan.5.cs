@@ -325,7 +325,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 int intRows = m_dtbOtherDiagnosis.Rows.Count;
                 int intCurrentRowIndex = dgDiagnosis3.CurrentRowIndex;
-                if (m_dtbOtherDiagnosis.Rows.Count > 0 && intRows >= intCurrentRowIndex)
+                if (intRows >= intCurrentRowIndex)
                 {
                     for (int i = 0; i < intRows; i++)
                     {
@@ -362,7 +362,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (strControl == "dgDiagnosis3zhongyi")
             {
-                if (m_dtbOtherDiagnosisz.Rows.Count > 0 && m_dtbOtherDiagnosisz.Rows.Count >= dgDiagnosis3zhongyi.CurrentRowIndex)
+                if (m_dtbOtherDiagnosisz.Rows.Count >= dgDiagnosis3zhongyi.CurrentRowIndex)
                 {
                     for (int i = 0; i < m_dtbOtherDiagnosisz.Rows.Count; i++)
                     {
@@ -391,7 +391,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
             else if (strControl == "dtgOperation")
             {
-                if (m_dtbOperationDetail.Rows.Count > 0 && m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
+                if (m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
                 {
                     for (int i = 0; i < m_dtbOperationDetail.Rows.Count; i++)
                     {

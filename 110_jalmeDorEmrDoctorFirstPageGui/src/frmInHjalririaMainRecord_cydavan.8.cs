@@ -298,15 +298,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
 
 
-            string m_strNewDate;
-            DateTime m_dtmBirthDate = m_dtpBirthDate.Value;
-            DateTime datenew = m_dtmBirthDate.Date;
-
-            m_strNewDate = datenew.ToString("yyyy-MM-dd HH:mm:ss");//截取后两位时分秒
-            DateTime m_myInHosdateTo = Convert.ToDateTime(m_strNewDate);//将出生日期转化为标准日期
-
             //小婴儿
-            if ((DateTime.Now.Date - m_myInHosdateTo.Date).TotalDays < 30)
+            if ((DateTime.Now.Date - m_dtpBirthDate.Value.Date).TotalDays < 30)
             {
                 if (string.IsNullOrEmpty(m_txtBabyBornWeight.Text.ToString().Trim()) || string.IsNullOrEmpty(m_txtBabyInHosWeight.Text.ToString().Trim()))
                 {

@@ -378,7 +378,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // with 3 rows of which one is deleted, the grid shows 2. Committing once removes
                 // every deleted row and realigns the indexes (Rows.Count becomes 2). AcceptChanges
                 // also commits every other pending change in the table.
-                if (this.m_dtbOtherDiagnosis.Rows.Count > 0 && row >= CurrentIndex)
+                if (row >= CurrentIndex)
                 {
                     for (int i = 0; i < row; i++)
                     {
@@ -415,7 +415,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (this.strControl == "dgDiagnosis3zhongyi")
             {
-                if (this.m_dtbOtherDiagnosisz.Rows.Count > 0 && this.m_dtbOtherDiagnosisz.Rows.Count >= this.dgDiagnosis3zhongyi.CurrentRowIndex)
+                if (this.m_dtbOtherDiagnosisz.Rows.Count >= this.dgDiagnosis3zhongyi.CurrentRowIndex)
                 {
                     for (int i = 0; i < this.m_dtbOtherDiagnosisz.Rows.Count; i++)
                     {
@@ -445,7 +445,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             {
                 // Same realignment as for the other-diagnosis table: deleted rows are committed
                 // away so that dtgOperation.CurrentRowIndex maps to the matching Rows entry.
-                if (this.m_dtbOperationDetail.Rows.Count > 0 && this.m_dtbOperationDetail.Rows.Count >= this.dtgOperation.CurrentRowIndex)
+                if (this.m_dtbOperationDetail.Rows.Count >= this.dtgOperation.CurrentRowIndex)
                 {
                     for (int i = 0; i < this.m_dtbOperationDetail.Rows.Count; i++)
                     {

@@ -530,12 +530,6 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 return false;						                // 不符合则退出
             }
 
-            DateTime p_dtmBirthDateTime;
-
-            DateTime p_dtBirth = m_dtpBirthDate.Value;
-            DateTime p_dtTime = p_dtBirth.Date;
-            p_dtmBirthDateTime = Convert.ToDateTime(p_dtTime.ToString("yyyy-MM-dd HH:mm:ss"));
-
             DateTime p_now = DateTime.Now;
             // A baby born less than 30 days ago counts as a newborn, by elapsed days: born on the
             // 25th of one month and checked on the 3rd of the next is about 9 days, a newborn. A
@@ -544,7 +538,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // For a newborn both weight boxes must be filled, but their text is not parsed here.
             // This branch also returns true at once, so the blood type check further down never
             // runs for newborns.
-            if ((p_now.Date - p_dtmBirthDateTime.Date).TotalDays < 30)
+            if ((p_now.Date - m_dtpBirthDate.Value.Date).TotalDays < 30)
             {
                 if (string.IsNullOrEmpty(m_txtBabyBornWeight.Text.ToString().Trim()) || string.IsNullOrEmpty(m_txtBabyInHosWeight.Text.ToString().Trim()))
                 {
@@ -583,7 +577,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 clsEmrPublicMethod.ShowInformationMessageBox("输血请输入数字！");
                 return false;
             }
-            if (!string.IsNullOrEmpty(txtBloodPay.Text.ToString()) && dblBloodPay != 0)
+            if (dblBloodPay != 0)
             {
                 if (this.txtBloodType.Text == "5" || this.txtBloodType.Text == "6")
                 {

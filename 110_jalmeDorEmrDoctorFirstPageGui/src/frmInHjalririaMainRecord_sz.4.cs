@@ -231,7 +231,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 // index lookups below line up. It also marks every pending added or modified row
                 // as unchanged. The loop stops after the first hit because the collection has
                 // shrunk by then.
-                if (this.m_dtbOtherDiagnosis.Rows.Count > 0 && currentCount >= dgDiagnosis3.CurrentRowIndex)
+                if (currentCount >= dgDiagnosis3.CurrentRowIndex)
                 {
                     for (int xx = 0; xx < currentCount; xx++)
                     {
@@ -265,7 +265,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             }
             else if (strControl == "dtgOperation")
             {
-                if (this.m_dtbOperationDetail.Rows.Count > 0 && this.m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
+                if (this.m_dtbOperationDetail.Rows.Count >= dtgOperation.CurrentRowIndex)
                 {
                     for (int xx = 0; xx < this.m_dtbOperationDetail.Rows.Count; xx++)
                     {

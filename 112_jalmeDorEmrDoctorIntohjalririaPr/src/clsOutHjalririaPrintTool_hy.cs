@@ -1189,7 +1189,9 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
                 long lngRes = m_objRecordsDomain.m_lngGetRecordContent(m_strRegisterID, m_objPrintInfo.m_dtmOpenDate.ToString("yyyy-MM-dd HH:mm:ss"), ref conContext);
   
 
-                //获取记录出错时，停止更新打印内容
+                // A failed read prints an empty record, as the branch above does. Unlike that
+                // branch, it leaves m_objRecordContent, m_objPrintInfo.m_objRecordContent and the
+                // first print time as they were.
                 if (lngRes <= 0)
                 {
                     m_mthSetPrintContent(null, m_objPrintInfo.m_dtmFirstPrintDate);
