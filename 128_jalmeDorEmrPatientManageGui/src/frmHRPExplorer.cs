@@ -855,6 +855,8 @@ namespace jalmeDor.Emr.PatientManage.Gui
 					return;
 				}
 
+				// Because the stored choice is static, a new instance opens at the last department
+				// or unit chosen in any instance, which is selected instead of item 0.
 				clsEmrDept_VO objStoredDept = objpCurrentDepartment;
 				clsEmrDept_VO objStoredArea = objpCurrentArea;
 				if (objArr != null)
@@ -868,7 +870,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 							this.m_blnCanSeachEventTakePlaceArea = true;
 
 							//加载后立即选择第一项 
-							if ( m_cboArea.Items.Count > 0 ) m_cboArea.SelectedIndex = 0;
+							if ( m_cboArea.Items.Count > 0 ) m_cboArea.SelectedIndex = m_intStoredIndex(m_cboArea, objStoredArea);
 						}
 						else
 						{
@@ -876,7 +878,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 							this.m_cboDept.Items.AddRange(objArr);
 							this.m_blnCanSeachEventTakePlaceDept = true;
 
-							if ( m_cboDept.Items.Count > 0 ) m_cboDept.SelectedIndex = 0;
+							if ( m_cboDept.Items.Count > 0 ) m_cboDept.SelectedIndex = m_intStoredIndex(m_cboDept, objStoredDept);
 						}
 				}
 
@@ -890,21 +892,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 				
 				//记录科室运行中的状态
-				if (objStoredDept != null)
-				{
-					// Because the stored choice is static, a new instance reopens at the last
-					// department or unit chosen in any instance. The list holds newly read
-					// objects, so the stored choice is found by its ID.
-					foreach (clsEmrDept_VO objItem in m_cboDept.Items)
-					{
-						if (objItem.m_strDEPTID_CHR == objStoredDept.m_strDEPTID_CHR)
-						{
-							m_cboDept.SelectedItem = objItem;
-							break;
-						}
-					}
-				}
-				else
+				if (objStoredDept == null)
 				{
 					if (m_cboDept.Items.Count > 0 && m_cboDept.SelectedItem != null)
 					{
@@ -913,18 +901,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				}
 
                 //记录病区运行中的状态
-				if (objStoredArea != null)
-				{
-					foreach (clsEmrDept_VO objItem in m_cboArea.Items)
-					{
-						if (objItem.m_strDEPTID_CHR == objStoredArea.m_strDEPTID_CHR)
-						{
-							m_cboArea.SelectedItem = objItem;
-							break;
-						}
-					}
-				}
-				else
+				if (objStoredArea == null)
 				{
 					if (m_cboArea.Items.Count > 0 && m_cboArea.SelectedItem != null)
 					{
@@ -1007,8 +984,8 @@ namespace jalmeDor.Emr.PatientManage.Gui
 
 			clsEmrDept_VO objModify = (clsEmrDept_VO) m_cboDept.SelectedItem;
 
-			// Reselecting the stored department does nothing. This also prevents a second load
-			// when Load restores the stored choice.
+			// Reselecting the stored department does nothing. Load selects the stored department
+			// from newly read objects, which are not equal to it, so its beds load once.
 			if (objModify.Equals(objpCurrentDepartment))
 				return;
 
@@ -1406,10 +1383,6 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				else if (this.m_cboDept.SelectedItem != null)
 				{
 					strDeptID = ((clsEmrDept_VO) this.m_cboDept.SelectedItem).m_strDEPTID_CHR.Trim ();
-				}
-				else
-				{
-					return;
 				}
 				}));
 				if (strDeptID == null)
@@ -2090,15 +2063,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				//记录科室运行中的状态
 				if (objStoredDept != null)
 				{
-					// The list holds newly read objects, so the stored choice is found by its ID.
-					foreach (clsEmrDept_VO objItem in m_cboDept.Items)
-					{
-						if (objItem.m_strDEPTID_CHR == objStoredDept.m_strDEPTID_CHR)
-						{
-							m_cboDept.SelectedItem = objItem;
-							break;
-						}
-					}
+					m_mthSelectStored(m_cboDept, objStoredDept);
 				}
 				else
 				{
@@ -2180,15 +2145,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 
 				if (objStoredArea != null)
 				{
-					// The list holds newly read objects, so the stored choice is found by its ID.
-					foreach (clsEmrDept_VO objItem in m_cboArea.Items)
-					{
-						if (objItem.m_strDEPTID_CHR == objStoredArea.m_strDEPTID_CHR)
-						{
-							m_cboArea.SelectedItem = objItem;
-							break;
-						}
-					}
+					m_mthSelectStored(m_cboArea, objStoredArea);
 				}
 				else
 				{
@@ -2259,6 +2216,38 @@ namespace jalmeDor.Emr.PatientManage.Gui
             this.m_cboDept.Visible = false;
             this.m_cboArea.Visible = true;
             m_tsmiDept.CheckState = CheckState.Unchecked;
+        }
+
+        /// <summary>
+        /// The list holds newly read objects, so the stored choice is found by its ID; 0 if it is not listed.
+        /// </summary>
+        private static int m_intStoredIndex(ToolStripComboBox p_cbo, clsEmrDept_VO p_objStored)
+        {
+            if (p_objStored != null)
+            {
+                for (int i = 0; i < p_cbo.Items.Count; i++)
+                {
+                    if (((clsEmrDept_VO) p_cbo.Items[i]).m_strDEPTID_CHR == p_objStored.m_strDEPTID_CHR)
+                        return i;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Selects the listed item with the stored choice's ID, if any; the list holds newly read
+        /// objects.
+        /// </summary>
+        private static void m_mthSelectStored(ToolStripComboBox p_cbo, clsEmrDept_VO p_objStored)
+        {
+            foreach (clsEmrDept_VO objItem in p_cbo.Items)
+            {
+                if (objItem.m_strDEPTID_CHR == p_objStored.m_strDEPTID_CHR)
+                {
+                    p_cbo.SelectedItem = objItem;
+                    break;
+                }
+            }
         }
 
         private void m_bgwConsultation_DoWork(object sender, DoWorkEventArgs e)
