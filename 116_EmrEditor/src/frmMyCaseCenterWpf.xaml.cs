@@ -538,14 +538,7 @@ namespace Emr.Editor
                                 if (!isNeedSql(IsLimitTimeHandWriting.Rows[ii]["sql_content_chr"].ToString()))
                                 {
                                     string cid = IsLimitTimeHandWriting.Rows[ii]["caseid_vchr"].ToString().Trim();
-                                    for (int k = caseids.Count - 1; k >= 0; k--)
-                                    {
-                                        if (caseids[k].Trim() == cid)
-                                        {
-                                            caseids.RemoveAt(k);
-                                            casesepqids.RemoveAt(k);
-                                        }
-                                    }
+                                    m_mthRemoveCase(caseids, casesepqids, cid);
                                     IsLimitTimeHandWriting.Rows.RemoveAt(ii);
                                     ii--;
                                 }
@@ -737,14 +730,7 @@ namespace Emr.Editor
                                 if (!isNeedSql(IsLimitTimeHandWriting1.Rows[ii]["sql_content_chr"].ToString()))
                                 {
                                     string cid = IsLimitTimeHandWriting1.Rows[ii]["caseid_vchr"].ToString().Trim();
-                                    for (int k = caseids1.Count - 1; k >= 0; k--)
-                                    {
-                                        if (caseids1[k].Trim() == cid)
-                                        {
-                                            caseids1.RemoveAt(k);
-                                            casesepqids1.RemoveAt(k);
-                                        }
-                                    }
+                                    m_mthRemoveCase(caseids1, casesepqids1, cid);
                                     IsLimitTimeHandWriting1.Rows.RemoveAt(ii);
                                     ii--;
                                 }
@@ -1055,14 +1041,7 @@ namespace Emr.Editor
                             if (!isNeedSql(IsLimitTimeHandWriting.Rows[ii]["sql_content_chr"].ToString()))
                             {
                                 string cid = IsLimitTimeHandWriting.Rows[ii]["caseid_vchr"].ToString().Trim();
-                                for (int k = caseids.Count - 1; k >= 0; k--)
-                                {
-                                    if (caseids[k].Trim() == cid)
-                                    {
-                                        caseids.RemoveAt(k);
-                                        casesepqids.RemoveAt(k);
-                                    }
-                                }
+                                m_mthRemoveCase(caseids, casesepqids, cid);
                                 IsLimitTimeHandWriting.Rows.RemoveAt(ii);
                                 ii--;
                             }
@@ -1229,14 +1208,7 @@ namespace Emr.Editor
                             if (!isNeedSql(IsLimitTimeHandWriting1.Rows[ii]["sql_content_chr"].ToString()))
                             {
                                 string cid = IsLimitTimeHandWriting1.Rows[ii]["caseid_vchr"].ToString().Trim();
-                                for (int k = caseids1.Count - 1; k >= 0; k--)
-                                {
-                                    if (caseids1[k].Trim() == cid)
-                                    {
-                                        caseids1.RemoveAt(k);
-                                        casesepqids1.RemoveAt(k);
-                                    }
-                                }
+                                m_mthRemoveCase(caseids1, casesepqids1, cid);
                                 IsLimitTimeHandWriting1.Rows.RemoveAt(ii);
                                 ii--;
                             }
@@ -1438,6 +1410,21 @@ namespace Emr.Editor
                 return false;
             }
 
+        }
+        /// <summary>
+        /// Removes every entry whose trimmed case ID is p_strCaseId from both parallel lists, from
+        /// the end so the indices stay valid.
+        /// </summary>
+        private static void m_mthRemoveCase(List<string> p_lstCaseIds, List<string> p_lstSeqIds, string p_strCaseId)
+        {
+            for (int k = p_lstCaseIds.Count - 1; k >= 0; k--)
+            {
+                if (p_lstCaseIds[k].Trim() == p_strCaseId)
+                {
+                    p_lstCaseIds.RemoveAt(k);
+                    p_lstSeqIds.RemoveAt(k);
+                }
+            }
         }
         /// <summary>
         /// Computes the time left until a record's writing deadline. m_strResult is the base date

@@ -262,14 +262,13 @@ namespace Emr.Editor
             Func<string, List<clsTimeLineDataInfo>> asynMthd = (Func<string, List<clsTimeLineDataInfo>>)result.AsyncState;
             // The callback runs on a pool thread, and EndInvoke rethrows any exception from
             // m_lstGetTimeLineDataInfo.
-            List<clsTimeLineDataInfo> allTimeLineDataInfo = null;
             try
             {
-                allTimeLineDataInfo = asynMthd.EndInvoke(result);
+                asynMthd.EndInvoke(result);
             }
             catch (Exception)
             {
-                // A failed load leaves the list null; the busy flag is still cleared below.
+                // A failed load is dropped; the busy flag is still cleared below.
             }
             // The busy flag is a UI property, so it is cleared through the Dispatcher.
             this.Dispatcher.BeginInvoke(new Action(() =>

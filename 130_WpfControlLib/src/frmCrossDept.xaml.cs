@@ -161,10 +161,9 @@ namespace WpfControlLib
                 // Refreshing after all calls drops processed requests from the grid. The refresh
                 // replaces the row objects, so every row comes back unchecked.
                 SelectByArossDept();
-                ucToBeDone uctool = tbd;
-                if (uctool != null)
+                if (tbd != null)
                 {
-                    uctool.m_mthShowData();
+                    tbd.m_mthShowData();
                 }
                 // Cleared after the refresh, so RIDs of rows that are gone are not sent on the
                 // next click.

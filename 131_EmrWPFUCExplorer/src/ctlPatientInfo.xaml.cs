@@ -19,8 +19,6 @@ namespace Emr.WPFUCExplorer
     /// </summary>
     public partial class ctlPatientInfo : UserControl
     {
-        private bool m_blnPatientSet = false;
-
          public ctlPatientInfo()
         {
             InitializeComponent();
@@ -59,14 +57,10 @@ namespace Emr.WPFUCExplorer
                 return;
             }
 
-            // The single-click handler runs first, so the global patient and the main-window
-            // caption are set before any form opens. It is passed a null event argument, which it
-            // never reads.
-            UserControl_MouseDown(sender, null);
-            if (!m_blnPatientSet)
-            {
+            // The patient is selected first, as on a single click, so the global patient and the
+            // main-window caption are set before any form opens.
+            if (!m_blnSelectPatient())
                 return;
-            }
             
             #region 获取Menu_VO
             jalmeDor.Base.ValueObject.SystemModule.clsEmrModule_VO objEmrModule_VO = null;
@@ -104,19 +98,27 @@ namespace Emr.WPFUCExplorer
 
         private void UserControl_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            m_blnPatientSet = false;
+            m_blnSelectPatient();
+        }
+
+        /// <summary>
+        /// Returns true once the global patient is set, even if the caption update then fails.
+        /// </summary>
+        private bool m_blnSelectPatient()
+        {
+            bool blnPatientSet = false;
             try
             {
                 if (this.Tag == null)
                 {
-                    return;
+                    return false;
                 }
                 // Tag must hold a clsEmrInBedPatient_VO. Any other type makes the cast throw, and
                 // the catch below reports it.
                 clsEmrInBedPatient_VO InBedPatientObject = (clsEmrInBedPatient_VO)this.Tag;
                 //设置全局患者对象
                 m_mthSetGlobalPatient(InBedPatientObject);
-                m_blnPatientSet = true;
+                blnPatientSet = true;
 
                 System.Type type = clsGlobalValueTool.s_frmMDIParent.GetType();
 
@@ -133,6 +135,7 @@ namespace Emr.WPFUCExplorer
             {
                 MessageBox.Show(ex.Message);
             }
+            return blnPatientSet;
         }
 
         /// <summary>

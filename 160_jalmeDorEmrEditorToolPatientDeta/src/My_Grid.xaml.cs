@@ -137,6 +137,9 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                 for (int i = 0; i < _gridData.Rows.Count; i++)
                 {
                     if (HiddenRow.Contains(i)) continue;
+                    // For example, with rows 0..4 and row 1 hidden, data row 3 goes to grid row 3:
+                    // one for the header, minus one hidden row.
+                    int intGridRow = i + 1 - HiddenRow.Count(x => x < i);
                     // When the checkbox column is present, j counts grid columns, so data column j
                     // - 1 is read below.
                     for (int j = 0; j < columncount; j++)
@@ -158,7 +161,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                 borderck.Child = ck;
                                 this.MainGrid.Children.Add(borderck);
                                 Grid.SetColumn(borderck, j);
-                                Grid.SetRow(borderck, i + 1 - HiddenRow.Count(x => x < i));
+                                Grid.SetRow(borderck, intGridRow);
                                 continue;
                             }
                         }
@@ -210,16 +213,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                                     hidCount++;
                         }
                         System.Windows.Controls.Grid.SetColumn(b, j - hidCount);
-                        int rowcounthid = 0;
-                        foreach (int x in HiddenRow)
-                        {
-                            if (x < i)
-                                rowcounthid++;
-
-                        }
-                        // For example, with rows 0..4 and row 1 hidden, data row 3 goes to grid
-                        // row 3: one for the header, minus one hidden row.
-                        System.Windows.Controls.Grid.SetRow(b, i + 1 - rowcounthid);
+                        System.Windows.Controls.Grid.SetRow(b, intGridRow);
 
                     }
 

@@ -1054,8 +1054,7 @@ namespace jalmeDor.Tests
             jalmeDor.Emr.Base.Gui.infPrintRecord objPrint;
             using (jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord frm = new jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord())
             {
-                objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)typeof(jalmeDor.Emr.Nurse.Special.Gui.frmAnorectalNurseRecord)
-                    .GetMethod("m_objGetPrintTool", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                objPrint = (jalmeDor.Emr.Base.Gui.infPrintRecord)s_objCall(frm, "m_objGetPrintTool");
             }
             jalmeDor.Emr.ValueObject.clsEmrPatient_VO objPatient = new jalmeDor.Emr.ValueObject.clsEmrPatient_VO();
             objPatient.m_strREGISTERID_CHR = strVisit;

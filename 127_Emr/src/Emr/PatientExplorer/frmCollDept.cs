@@ -488,10 +488,9 @@ namespace Emr.PatientExplorer
                 // 刷新
                 SelectByArossDept();
                 // 我的病历这刷新
-                ucToBeDone _objutc = tbd;
-                if (_objutc != null)
+                if (tbd != null)
                 {
-                    _objutc.m_mthShowData();
+                    tbd.m_mthShowData();
                 }
             }
         }
