@@ -3784,8 +3784,7 @@ namespace jalmeDor.CommunitySystem
                         m_strPatientCondition = m_strPatientCondition + "11，";
                     }
                 }
-                // Removes the trailing full-width comma left when the last flag set is below index
-                // 9.
+                // Removes the trailing full-width comma left after the last set flag.
                 m_strPatientCondition = m_strPatientCondition.TrimEnd('，');
 
                 e.Graphics.DrawString(m_strPatientCondition, m_fotContentFont, m_slbBrush, Rec, OpinionSF);

@@ -238,7 +238,8 @@ namespace jalmeDor.CommunitySystem
             }
 
             // The index is checked against the toolbar zoom list, which holds six entries (0 to
-            // 5). The context-menu zoom items reuse the same index handlers.
+            // 5). The context-menu 75%, 100%, 150% and 200% items reuse the toolbar handlers; its
+            // 50% item, which has no toolbar entry, has its own handler.
             if (p_intSelectedIndex < 0 || p_intSelectedIndex > tlsZoom.DropDownItems.Count - 1)
             {
                 return;

@@ -311,9 +311,7 @@ namespace jalmeDor.Ehr.Allcase.Print
             // This runs even when m_mthBeginPrint failed, so the tool is always told that printing
             // has ended.
             this.m_objPrintTool.m_mthEndPrint(null);
-            this.m_objPrintTool = this.m_strPrintFormatType == "0" ? (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitServiceRecordPrintTool_GF()
-                : this.m_strPrintFormatType == "2" ? (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitRecordPrintTool_CS()
-                : (infPrintTool)new jalmeDor.CommunitySystem.clsTNBVisitRecordPrintTool();
+            this.m_objPrintTool = (infPrintTool)Activator.CreateInstance(this.m_objPrintTool.GetType());
             base.m_mthEndPrint();
         }
         #endregion
@@ -321,8 +319,8 @@ namespace jalmeDor.Ehr.Allcase.Print
         #endregion
 
         /// <summary>
-        /// The tool is chosen by format code in the constructor and again by
-        /// m_mthEndPrint, which replaces it with a fresh one.
+        /// The tool is chosen by format code in the constructor. m_mthEndPrint replaces it
+        /// with a fresh one of the same type.
         /// </summary>
         infPrintTool m_objPrintTool;
 

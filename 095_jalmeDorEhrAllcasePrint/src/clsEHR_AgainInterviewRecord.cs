@@ -44,8 +44,8 @@ namespace jalmeDor.Ehr.Allcase.Print
         private bool blnPrint = true;
 
         /// <summary>
-        /// Kept so that GetMainData and BeginPrint follow the same layout as the tool chosen in the
-        /// constructor. "0" lists and prints by check date; any other value lists and prints by
+        /// Kept so that GetMainData, BeginPrint and the tool BeginPrint creates follow the same
+        /// layout. "0" lists and prints by check date; any other value lists and prints by
         /// pregnancy number.
         /// </summary>
         private string m_strPrintFormatType = "";
@@ -59,17 +59,6 @@ namespace jalmeDor.Ehr.Allcase.Print
             this.strClassName = "产前复诊";
             this._ImageIndex = 1;
             this.strParentNodeName = "妇女保健";
-
-            // Only "0" selects the date-based tool. Any other value, including null, selects the
-            // _GB tool.
-            if (p_strPrintFormatType == "0")
-            {
-                m_objPrintTool = new clsAgainInterviewRecordPrintTool();
-            }
-            else
-            {
-                m_objPrintTool = new clsAgainInterviewRecordPrintTool_GB();
-            }
 
             objServ1 = (clsInhabitantRecordServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(clsInhabitantRecordServ));
             objServ2 = (clsPregnantWomanManageServ)jalmeDor.Base.ObjectGenerator.clsObjectGenerator.objCreatorObjectByType(typeof(clsPregnantWomanManageServ));
@@ -182,6 +171,8 @@ namespace jalmeDor.Ehr.Allcase.Print
             blnPrint = true;
             if (m_objPrintTool == null)
             {
+                // Only "0" selects the date-based tool. Any other value, including null, selects
+                // the _GB tool.
                 if (m_strPrintFormatType == "0")
                 {
                     m_objPrintTool = new clsAgainInterviewRecordPrintTool();

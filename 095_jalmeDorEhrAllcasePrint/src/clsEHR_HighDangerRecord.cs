@@ -34,7 +34,6 @@ namespace jalmeDor.Ehr.Allcase.Print
             strClassName = "高危专案";
             _ImageIndex = 1;
             strParentNodeName = "妇女保健";
-            m_objPrintTool = (clsHighDangerPrintTool)new clsHighDangerPrintTool();
             objServ1 = (clsInhabitantRecordServ)clsObjectGenerator.objCreatorObjectByType(typeof(clsInhabitantRecordServ));
             objServ2 = (clsPregnantWomanManageServ)clsObjectGenerator.objCreatorObjectByType(typeof(clsPregnantWomanManageServ));
             m_blnQF = p_blnQF;

@@ -29,8 +29,6 @@ namespace jalmeDor.Ehr.Allcase.Print
             this.strClassName = "接诊记录";
             this._ImageIndex = 1;
             this.strParentNodeName = "居民档案";
-            // There is a single layout, so no format type is taken.
-            m_objPrintTool = new clsReceiveExamineRecordPrintTool();
             objServ1 = (clsInhabitantRecordServ)clsObjectGenerator.objCreatorObjectByType(typeof(clsInhabitantRecordServ));
             objServ2 = (clsReceiveExamineRecordServ)clsObjectGenerator.objCreatorObjectByType(typeof(clsReceiveExamineRecordServ));
             m_blnQF = p_blnQF;

@@ -370,10 +370,6 @@ namespace Emr.CheckRoom.Gui
                  m_strThdstGroupID = objCurrent.m_strThdstGroupID
              };
             bool isTure = false;
-            // This is the same check as adding, run on the row's own department. A false result
-            // stops the update before anything is sent only when another flow of that department
-            // is listed besides this row.
-            objDomain.m_lngIsConReviewFlowList(objCurrent.m_strDeptID, out isTure);
             bool blnHasOther = false;
             ObservableCollection<clsEmrReviewFlowModel> objAll = this.dgReviewFlow.DataContext as ObservableCollection<clsEmrReviewFlowModel>;
             if (objAll != null)
@@ -383,8 +379,16 @@ namespace Emr.CheckRoom.Gui
                     if (s.m_strDeptID == objCurrent.m_strDeptID && s.m_strReviewFlowID != objCurrent.m_strReviewFlowID)
                     {
                         blnHasOther = true;
+                        break;
                     }
                 }
+            }
+            // This is the same check as adding, run on the row's own department, and only when
+            // another flow of that department is listed besides this row. A false result then
+            // stops the update before anything is sent.
+            if (blnHasOther)
+            {
+                objDomain.m_lngIsConReviewFlowList(objCurrent.m_strDeptID, out isTure);
             }
             if (!isTure && blnHasOther)
             {

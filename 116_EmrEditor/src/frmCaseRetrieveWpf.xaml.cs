@@ -398,8 +398,7 @@ namespace Emr.Editor
                                     int_Level = 2
                                 };
                                 modelParent.Children.Add(modelChild);
-                                var bseTreeChildarr1 = p_lstBseNodes.Where(t => t.m_emr_f_nodeid_int == clsBseTreeChild.m_emr_nodeid_int)
-                                    .Select(t => t);
+                                var bseTreeChildarr1 = p_lstBseNodes.Where(t => t.m_emr_f_nodeid_int == clsBseTreeChild.m_emr_nodeid_int);
                                 if (bseTreeChildarr != null)
                                 {
                                     foreach (var cls in bseTreeChildarr1)

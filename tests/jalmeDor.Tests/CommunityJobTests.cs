@@ -2833,9 +2833,8 @@ namespace jalmeDor.Tests
                 {
                     frm.LibraryList = "CommunitySystem";
                     frm.DataWindowObject = "d_InfectiousStatistics";
-                    System.Reflection.BindingFlags enmAll = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
                     Type typForm = frm.GetType();
-                    Func<string, object> objField = strName => typForm.GetField(strName, enmAll).GetValue(frm);
+                    Func<string, object> objField = strName => typForm.GetField(strName, c_enmMchAll).GetValue(frm);
                     ((RadioButton)objField("m_rdbMZ")).Checked = true;
                     ((DateTimePicker)objField("dteBegin")).Value = DateTime.Today;
                     ((DateTimePicker)objField("dteEnd")).Value = DateTime.Now.AddMinutes(5);
@@ -2843,7 +2842,7 @@ namespace jalmeDor.Tests
                     chbByDisease.Checked = true;
                     ((Control)objField("m_txtListInfection")).Text = "鼠疫";
                     chbByDisease.Checked = false;
-                    typForm.GetMethod("btnQuery_Click", enmAll).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    typForm.GetMethod("btnQuery_Click", c_enmMchAll).Invoke(frm, new object[] { null, EventArgs.Empty });
                     Sybase.DataWindow.DataWindowControl dw = frm.DataWindowControl;
                     int intRow = Enumerable.Range(1, dw.RowCount).Single(i => dw.GetItemString(i, "xm") == "停选病种");
                     Assert.Equal("病毒性肝炎", dw.GetItemString(intRow, "crbmc"));
@@ -2953,11 +2952,9 @@ namespace jalmeDor.Tests
             }
         }
 
-        private const System.Reflection.BindingFlags c_enmFormFields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
-
         private static T s_objFormField<T>(object p_objOwner, string p_strName)
         {
-            return (T)p_objOwner.GetType().GetField(p_strName, c_enmFormFields).GetValue(p_objOwner);
+            return (T)p_objOwner.GetType().GetField(p_strName, c_enmMchAll).GetValue(p_objOwner);
         }
 
         [Fact]

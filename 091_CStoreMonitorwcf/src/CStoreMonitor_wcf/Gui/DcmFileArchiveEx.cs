@@ -255,14 +255,13 @@ namespace CStoreMonitor_wcf.Gui
                 if (lstCurFlag.Count > 0 && lstCurFlag.Exists(m => m == false))
                 {
                     Thread.Sleep(1000 * 5);
-                    AddListText(string.Format("{0}当前线程数:完成:{1}/未完成:{2} ", 
+                    bool[] arrFlag = lstCurFlag.ToArray();
+                    string strMsg = string.Format("{0}当前线程数:完成:{1}/未完成:{2} ",
                         intType == 0 ? "插库" : "上传",
-                        lstCurFlag.ToArray().Count(m => m == true),
-                        lstCurFlag.ToArray().Count(m => m == false)));
-                    logtxt.Log2FileWarn(string.Format("{0}当前线程数:完成:{1}/未完成:{2} ",
-                        intType == 0 ? "插库" : "上传",
-                        lstCurFlag.ToArray().Count(m => m == true),
-                        lstCurFlag.ToArray().Count(m => m == false)));
+                        arrFlag.Count(m => m),
+                        arrFlag.Count(m => !m));
+                    AddListText(strMsg);
+                    logtxt.Log2FileWarn(strMsg);
                     continue;
                 } 
 

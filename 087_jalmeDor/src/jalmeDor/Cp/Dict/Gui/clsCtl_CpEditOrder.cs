@@ -1562,7 +1562,7 @@ namespace jalmeDor.Cp.Dict.Gui
 
                 if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.GD_DraleTixMedicine)
                 {
-                    int Count = 1;
+                    int Count;
 
                     if (m_objViewer.m_dtvGroupDetail.Rows.Count <= 0)
                     {

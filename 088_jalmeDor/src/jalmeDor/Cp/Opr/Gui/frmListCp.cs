@@ -307,7 +307,6 @@ namespace jalmeDor.Cp.Opr.Gui
                         // on two lines.
                         this.rtxtCpIn.Text = "ICD10码：" + dtbCpInfo.Rows[0]["icdcode_vchr"].ToString() + "\r\n标准诊断：" + dtbCpInfo.Rows[0]["diagnose_vchr"].ToString();
 
-                        int i = 0;
                         // The array holds one slot per node in the pathway's node count. Nodes
                         // with no row in dtbCpNodeInfo are skipped, and their slots are filled
                         // with blank items further down. The list therefore always shows
@@ -445,7 +444,6 @@ namespace jalmeDor.Cp.Opr.Gui
                             // node key.
                             objItem.Tag = intNodeNo + 1;                 //给lvitem赋tag值
                             objItems[intNodeNo] = objItem;
-                            i++;
                         }
                         //未填充的位置用空列表项补齐
                         for (int j = 0; j < objItems.Length; j++)
