@@ -82,6 +82,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
               if (st == "0")
               {
                   MessageBox.Show("该申请已被处理");
+                  SelectByArossDept();
                   return;
                   
               }
