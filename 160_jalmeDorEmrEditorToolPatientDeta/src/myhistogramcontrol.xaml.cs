@@ -116,7 +116,7 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
 
             // Each day leaves 4 on each side and shares the rest among the busiest day's bars. For
             // example, DayWidth 80 and 3 bars gives 72/3-4 = 20.
-            double TempWidth = (DayWidth - 8) / MaxCount - 4;
+            double TempWidth = Math.Max(0, (DayWidth - 8) / MaxCount - 4);
             // The font shrinks from 9 to 4 as bars narrow; for example, a width of 20 keeps 8.
             double tempVal = 9;
             if (TempWidth < 25) tempVal = 8;
