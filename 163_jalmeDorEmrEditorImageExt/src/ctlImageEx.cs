@@ -91,8 +91,8 @@ namespace jalmeDor.EmrEditor.ImageExt
                     {
                         frm.m_objPicValueArr = new clsPictureBoxValue[1];
                         clsPictureBoxValue objpicValue = new clsPictureBoxValue();
-                        objpicValue.intHeight = (int)this.Height;
-                        objpicValue.intWidth = (int)this.Width;
+                        objpicValue.intHeight = (int)(double.IsNaN(this.Height) ? this.ActualHeight : this.Height);
+                        objpicValue.intWidth = (int)(double.IsNaN(this.Width) ? this.ActualWidth : this.Width);
                         objpicValue.m_bytImage = Convert.FromBase64String(m_ImageData);
                         frm.m_objPicValueArr[0] = objpicValue;
                     }
