@@ -33,14 +33,14 @@ namespace jalmeDor.EmrEditor.Plug.CaseElement
         }
 
         /// <summary>
-        /// foreach throws if the data layer leaves p_objCaseElements null.
+        /// If the data layer leaves p_objCaseElements null, the grid shows no rows.
         /// </summary>
         private void m_dgwData_Loaded(object sender, RoutedEventArgs e)
         {
             DataInterface.IDataCaseElement iDataCaseElement = clsDataCaseElementFactory.m_GetDataCaseElement();
             clsCaseElementData[] p_objCaseElements = null;
             iDataCaseElement.m_lngGetCaseElement(ref p_objCaseElements);
-            foreach(var caseElement in p_objCaseElements)
+            foreach(var caseElement in p_objCaseElements ?? new clsCaseElementData[0])
             {
                 dtbCase.Rows.Add(
                      caseElement.m_strSEQID,
