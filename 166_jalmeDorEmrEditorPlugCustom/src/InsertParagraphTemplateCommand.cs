@@ -116,9 +116,10 @@ namespace jalmeDor.EmrEditor.Plug.Custom
                                         if ((_InlineCopy as InlineUIContainer).Child is TextBlockExt)
                                         {
                                             // Unlike the loop above, this runs outside try/catch,
-                                            // so the sender must be a Controls.Editor here.
+                                            // so registration happens only when the sender is a Controls.Editor.
                                             TextBlockExt _TextBlockExt = (TextBlockExt)(_InlineCopy as InlineUIContainer).Child as TextBlockExt;
-                                            ((jalmeDor.EmrEditor.Controls.Editor)_Editor).SetTextBlock(_TextBlockExt);
+                                            if (_Editor is jalmeDor.EmrEditor.Controls.Editor)
+                                                ((jalmeDor.EmrEditor.Controls.Editor)_Editor).SetTextBlock(_TextBlockExt);
                                             // Fields are filled only when a global patient is set,
                                             // always with that patient's registration id. Every
                                             // matching row is queried, and a later non-empty value
