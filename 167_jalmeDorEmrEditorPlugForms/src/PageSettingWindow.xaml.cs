@@ -18,6 +18,7 @@ namespace jalmeDor.EmrEditor.Plug.Forms
         private CommandBase command;
         private FlowDocument document = null;
         private RichTextBox rtextbox = null;
+        private Thickness originalPadding;
 
         /// <summary>
         /// Shared row type for both pickers. Margin presets fill Ttop, TBtoom, Tleft and Tright,
@@ -927,6 +928,7 @@ namespace jalmeDor.EmrEditor.Plug.Forms
             document = doc;
             rtextbox = rtbox;
             Thickness margin = document.PagePadding;
+            originalPadding = document.PagePadding;
             double width = doc.PageWidth;
             double heigth = doc.PageHeight;
             double rtwidth = rtbox.Width;
@@ -998,7 +1000,7 @@ namespace jalmeDor.EmrEditor.Plug.Forms
 
         private void buttonDefualt_Click(object sender, RoutedEventArgs e)
         {
-            // The padding change reaches the document at once, not on confirm, and stays if the
+            // The padding change reaches the document at once, not on confirm, and is undone if the
             // dialog is cancelled. On confirm, buttonOk replaces it with the values in the margin
             // boxes. The margin boxes themselves are not changed here.
             Thickness margins = new Thickness(5);
@@ -1056,7 +1058,8 @@ namespace jalmeDor.EmrEditor.Plug.Forms
         private void buttonCancel_Click(object sender, RoutedEventArgs e)
         {
             // Closing without setting DialogResult makes ShowDialog return false. A padding of 5
-            // set earlier by a paper-size choice stays on the document.
+            // set earlier by a paper-size choice is replaced by the padding the document had on open.
+            document.PagePadding = originalPadding;
             Close();
         }
         private void MinButton_Click(object sender, RoutedEventArgs e)
@@ -1065,6 +1068,7 @@ namespace jalmeDor.EmrEditor.Plug.Forms
         }
         private void CloseButton_Click(object sender, RoutedEventArgs e)
         {
+            document.PagePadding = originalPadding;
             this.Close();
         }
         /// <summary>
