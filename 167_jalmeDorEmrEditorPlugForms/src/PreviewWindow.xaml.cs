@@ -146,8 +146,8 @@ namespace jalmeDor.EmrEditor.Plug.Forms
             PageRange pageRange = new PageRange(1, viewer.Document.DocumentPaginator.PageCount);
             if (dicMarksTop == null || dicMarksTop.Count == 0) return pageRange;
             int i = 0;
-            // Entries are added in page order by the mark loops and are never removed. The 1-based
-            // counter relies on enumeration following that order.
+            // Entries are added in page order by the mark loops and cleared when the document is
+            // rebuilt. The 1-based counter relies on enumeration following that order.
             foreach (KeyValuePair<FixedPage, Rectangle> kv in dicMarksTop)
             {
                 i++;
@@ -197,7 +197,8 @@ namespace jalmeDor.EmrEditor.Plug.Forms
             {
                 pdialog.PrintQueue = defaultPrintQueue;
                 pdialog.PageRange = m_objGetPrintRange();
-                pdialog.PrintDocument(this.viewer.Document.DocumentPaginator, "jalmeDor");
+                PageRangeDocumentPaginator rangePaginator = new PageRangeDocumentPaginator(viewer.Document.DocumentPaginator, pdialog.PageRange);
+                pdialog.PrintDocument(rangePaginator, "jalmeDor");
             }
             else
             {
@@ -371,6 +372,8 @@ namespace jalmeDor.EmrEditor.Plug.Forms
             document.IsEnabled = false;
             // A column as wide as A4 keeps the content in one column per page.
             document.ColumnWidth = PageSize.A4.Width;
+            dicMarksTop.Clear();
+            dicMarksBottom.Clear();
             viewer.Document = XamlHelper.ConvertToXpsDocument(document, headerHeight, footerHeight).GetFixedDocumentSequence();
             m_mthInitPageCount();
         }
