@@ -191,12 +191,15 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                     // A bottom mark equal to its page's height means the whole page is skipped.
                     // The first entry that does not fill its page becomes PageFrom. The counter is
                     // 1-based and follows dictionary enumeration order, which is taken as page
-                    // order. That entry's fill also turns white as a side effect.
+                    // order. That entry's fill, and its page's top mark, also turn white as a side
+                    // effect.
                     if (kvp.Key.ActualHeight == kvp.Value.Height)
                         continue;
                     else
                     {
                         kvp.Value.Fill =Brushes.White;
+                        if (dicMarksTop.ContainsKey(kvp.Key))
+                            dicMarksTop[kvp.Key].Fill = Brushes.White;
                         PageRange.PageFrom = index;
                         break;
                     }
@@ -258,7 +261,10 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                 return;
             }
             PrintDialog dialog = new PrintDialog();
+            dialog.UserPageRangeEnabled = true;
+            dialog.PageRangeSelection = PageRangeSelection.UserPages;
             dialog.PageRange =this.m_objGetPrintRange();
+            dialog.MaxPage = (uint)viewer.Document.DocumentPaginator.PageCount;
             if (dialog.ShowDialog().GetValueOrDefault())
             {
                 XpsDocumentWriter writer = PrintQueue.CreateXpsDocumentWriter(dialog.PrintQueue);
@@ -268,7 +274,14 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                 {
                     dialog.PrintTicket.PageMediaSize = new PageMediaSize(dialog.PrintableAreaWidth, dialog.PrintableAreaHeight);
                 }
-                writer.Write(viewer.Document.DocumentPaginator, dialog.PrintTicket);
+                PrintDialogWithPageRange dialogWp = new PrintDialogWithPageRange();
+                dialogWp.PrintDocument(dialog, viewer.Document.DocumentPaginator, "电子病历4.0", document.PagePadding);
+            }
+            // Puts back the tint that m_objGetPrintRange replaced with white.
+            Brush brshBack = new SolidColorBrush(Color.FromArgb(45, 25, 176, 237));
+            foreach (KeyValuePair<FixedPage, Rectangle> kv in dicMarksTop)
+            {
+                kv.Value.Fill = brshBack;
             }
         }
 
@@ -464,6 +477,8 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                 PageInfo = PageInfoClean;
             else
                 PageInfo = PageInfoNotClean;
+            dicMarksTop.Clear();
+            dicMarksBottom.Clear();
             viewer.Document = jalmeDor.EmrEditor.Elements.XamlHelper.ConvertToXpsDocument(PageInfo).GetFixedDocumentSequence();
             m_mthInitPageCount();
         }
@@ -881,7 +896,10 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                             List<Rectangle> lstRect = TreeHelper.FindChildren<Rectangle>(page).ToList();
                             foreach (Rectangle rec in lstRect)
                             {
-                                (rec.Parent as FixedPage).Children.Remove(rec);
+                                if (rec.Parent is FixedPage)
+                                    (rec.Parent as FixedPage).Children.Remove(rec);
+                                else if (rec.Parent is Panel)
+                                    (rec.Parent as Panel).Children.Remove(rec);
                             }
 
                             Rectangle rectangleBottom = null;
@@ -962,8 +980,8 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                 }
 
                 // Both flags are cleared before drawing, so the next click begins a new area. The
-                // white rectangle is dX by dY, set on its own Canvas on the page at the first
-                // click's point.
+                // white rectangle is dX by dY, set on its own Canvas on the page at the upper-left
+                // corner of the two clicks.
                 if (blnSetStartPoint && blnSetEndPoint)
                 {
                     double dX = Math.Abs(pEnd.X - m_ptStartSettingPrint.X);
@@ -981,8 +999,8 @@ namespace jalmeDor.EmrEditor.Plug.Preview
                     m_objCurrentPage.Children.Add(can);
                     can.Children.Add(rect);
 
-                    rect.SetValue(Canvas.LeftProperty, m_ptStartSettingPrint.X);
-                    rect.SetValue(Canvas.TopProperty, m_ptStartSettingPrint.Y);
+                    rect.SetValue(Canvas.LeftProperty, Math.Min(pEnd.X, m_ptStartSettingPrint.X));
+                    rect.SetValue(Canvas.TopProperty, Math.Min(pEnd.Y, m_ptStartSettingPrint.Y));
                     rect.Fill = Brushes.White;
                 }
             }
