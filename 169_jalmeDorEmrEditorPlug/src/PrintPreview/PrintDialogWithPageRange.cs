@@ -14,9 +14,8 @@ namespace jalmeDor.EmrEditor.Plug.PrintPreview
         public void PrintDocument(PrintDialog dlg, DocumentPaginator doc, string desp, System.Windows.Thickness padding)
         {
             #region 维护打印特性，采用内存xps机制
-            // The name only changes each second, so two prints within the same second build the
-            // same URI.
-            string tmpname = DateTime.Now.DayOfYear.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            // The name includes a new Guid, so each print builds its own URI.
+            string tmpname = DateTime.Now.DayOfYear.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + Guid.NewGuid().ToString("N");
             string packageUriString = "pack://temp" + tmpname + ".xps";
             System.IO.MemoryStream packageStream = new System.IO.MemoryStream();
             Package package = Package.Open(packageStream, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
@@ -87,6 +86,8 @@ namespace jalmeDor.EmrEditor.Plug.PrintPreview
             #endregion
 
             xpsDoc.Close();
+            PackageStore.RemovePackage(new Uri(packageUriString));
+            package.Close();
             packageStream.Close();
             packageStream.Dispose();
         }
