@@ -26,7 +26,7 @@ namespace jalmeDor.EmrEditor.Plug.PrintPreview
             //从管道获取参数
             App app = new App();
 
-            if (args != null && args.Length >= 3)
+            if (args != null && args.Length >= 4)
             {
                 app.m_strPipeName = args[0];
                 double.TryParse(args[1], out app.m_dblHeaderHeight);
@@ -282,9 +282,9 @@ namespace jalmeDor.EmrEditor.Plug.PrintPreview
   args[0] pipe name                   命名管道名
   args[1] header height               页眉高度
   args[2] footer height               页脚高度
-  args[3] silent mode (true/false)    不显示预览窗口,直接打印,可选,默认false
+  args[3] page padding (l,t,r,b)      页边距,左,上,右,下
 
- 如：jalmeDor.EmrEditor.Plug.PrintPreview.exe pipename 20.1 25.5 silent", "参数不足");
+ 如：jalmeDor.EmrEditor.Plug.PrintPreview.exe pipename 20.1 25.5 10,10,10,10", "参数不足");
             }
         }
 
