@@ -181,6 +181,7 @@ namespace jalmeDor.EmrEditor.Plug.SaveDat
                 {
                     if (saveEditor == null)
                     {
+                        IsSaveOver = true;
                         return;
                     }
                     // In Char mode the save is handed to the hosting window's own save handler.
