@@ -55,7 +55,7 @@ namespace jalmeDor.Pub.FileProcessingLib.ObjectStorage
                 {
                     BucketName = bucketName,
                     Key = objectKey,
-                    CannedACL = S3CannedACL.PublicRead,
+                    CannedACL = S3CannedACL.Private,
                     FilePath = filePath
                 };
                 // Every uploaded object carries this same fixed title metadata, whatever the file.
