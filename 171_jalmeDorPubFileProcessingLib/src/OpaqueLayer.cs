@@ -150,6 +150,9 @@ namespace jalmeDor.Pub.FileProcessingLib
             set
             {
                 _showtext = value;
+                Control label = this.Controls["OpaqueLayer_Text"];
+                if (label != null)
+                    label.Text = value;
                 Invalidate();
             }
         }
