@@ -142,7 +142,7 @@ namespace jalmeDor.Pub.FileProcessingLib
         {
             if (this.ChangeTipsEventHandler != null)
             {
-                // The handler runs synchronously on the calling thread. The sender is null, and
+                // The handler runs synchronously on the form's thread. The sender is null, and
                 // the arguments must be TipsEventArgs, because the handler casts them.
                 this.ChangeTipsEventHandler(null,
                    new TipsEventArgs
@@ -173,6 +173,11 @@ namespace jalmeDor.Pub.FileProcessingLib
         /// </summary>
         private void frmTipsForm_ChangeTipsEventHandler(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(frmTipsForm_ChangeTipsEventHandler), sender, e);
+                return;
+            }
             // Any other EventArgs type throws InvalidCastException here. The only raiser always
             // passes TipsEventArgs.
             this.m_StrTips = ((TipsEventArgs)e).m_StrTips;
