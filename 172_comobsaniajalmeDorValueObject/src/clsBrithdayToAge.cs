@@ -53,9 +53,8 @@ namespace com.obsania.jalmeDor.ValueObject
 
         public string m_strGetLongAge(Object p_objBithday)
         {
-            // Only null is checked here, so empty text is passed to Convert.ToDateTime, unlike
-            // m_strGetAge(object).
-            if (p_objBithday != null)
+            // Null or empty text returns "" without computing, like m_strGetAge(object).
+            if (p_objBithday != null && p_objBithday.ToString() != "")
             {
                 m_dtmBirth = System.Convert.ToDateTime(p_objBithday);
                 m_mthBrithdayToAge();
@@ -130,9 +129,9 @@ namespace com.obsania.jalmeDor.ValueObject
             }
             else if (ageDay >= 1)
             {
-                // This branch prints the whole calendar-day difference rather than the borrowed
+                // This branch prints the whole days elapsed rather than the borrowed
                 // ageDay.
-                m_strAge = timeSpan.Days.ToString() + "天" + ageHour.ToString() + "小时";
+                m_strAge = (dt - this.m_dtmBirth).Days.ToString() + "天" + ageHour.ToString() + "小时";
             }
             else if (ageHour >= 1)
             {
@@ -227,7 +226,7 @@ namespace com.obsania.jalmeDor.ValueObject
                     }
                     else
                     {
-                        orderday += DateTime.DaysInMonth(dt.Year, dt.Month - 1) - dt2.Day;
+                        orderday += DateTime.DaysInMonth(dt.Year, dt.Month - 1) - Math.Min(dt2.Day, DateTime.DaysInMonth(dt.Year, dt.Month - 1));
                         ordermonth--;
                     }
                 }

@@ -69,9 +69,8 @@ namespace jalmeDor.Lis.ValueObject
 
 		public string m_strGetLongAge(object p_objBithday)
 		{
-			// Only null is caught here. An empty string or DBNull.Value reaches Convert.ToDateTime
-			// and throws, unlike m_strGetAge(object).
-			if (p_objBithday!=null)
+			// Null, an empty string or DBNull.Value returns "", like m_strGetAge(object).
+			if (p_objBithday!=null && p_objBithday.ToString()!="")
 			{
 				m_dtmBirth=Convert.ToDateTime(p_objBithday);
 				m_mthBrithdayToAge();
