@@ -197,10 +197,13 @@ namespace com.obsania.jalmeDor.ValueObject
 
         public override int GetHashCode()
         {
-            // The ID must parse as an Int32, and surrounding spaces are allowed. For example,
+            // A numeric ID hashes to its Int32 value, and surrounding spaces are allowed. For example,
             // "0012" hashes to 12, the same as "12", even though the two modules are not Equal. An
-            // empty or non-numeric ID throws, which also breaks dictionary and HashSet use.
-            return Int32.Parse(m_strModuleID);
+            // empty, null or non-numeric ID hashes by its string value instead.
+            int intHash;
+            if (Int32.TryParse(m_strModuleID, out intHash))
+                return intHash;
+            return m_strModuleID == null ? 0 : m_strModuleID.GetHashCode();
         }
 
         /// <summary>
