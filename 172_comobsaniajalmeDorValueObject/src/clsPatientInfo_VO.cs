@@ -63,7 +63,8 @@ namespace com.obsania.jalmeDor.ValueObject
 						else
 						{
 							iDays =iDays+System.DateTime.DaysInMonth(System.DateTime.Now.Year,
-													System.DateTime.Now.Month-1)-this.m_DtmBirth.Day;
+													System.DateTime.Now.Month-1)-Math.Min(this.m_DtmBirth.Day,
+													System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month-1));
 							iMonths--;
 						}
 
