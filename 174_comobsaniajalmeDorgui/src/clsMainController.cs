@@ -109,7 +109,7 @@ namespace com.obsania.jalmeDor.gui
             MenuItem objMenu=(MenuItem)objSender;
             if(objMenu.IsParent!=true )
             {             
-               MenuItem objParent=(MenuItem)objMenu.Parent;
+               MenuItem objParent=objMenu.Parent as MenuItem;
                string strName=objMenu.Text;
                // Builds the path from the top-level menu down, e.g. item "B" under "A" on the main
                // menu gives "A|B". The walk stops at the item whose parent is the MainMenu.
@@ -404,7 +404,10 @@ namespace com.obsania.jalmeDor.gui
                     // first child is the one kept entry, so this opens that entry as if it had
                     // been clicked. It resolves through arlMenu_Items, so it only works on menus
                     // built by Build_Menu.
-                    p_mthMenu_Click(frmMDI_Parent.mnuMain.MenuItems[0].MenuItems[0],null);
+                    if(frmMDI_Parent.mnuMain.MenuItems.Count > 0
+                        && frmMDI_Parent.mnuMain.MenuItems[0].Text == "数字化医学影像系统"
+                        && frmMDI_Parent.mnuMain.MenuItems[0].MenuItems.Count > 0)
+                        p_mthMenu_Click(frmMDI_Parent.mnuMain.MenuItems[0].MenuItems[0],null);
                     break;
 				case "数字化医学影像工作站":
                     for(int i = 0; i < frmMDI_Parent.mnuMain.MenuItems.Count; i++)
@@ -430,7 +433,10 @@ namespace com.obsania.jalmeDor.gui
                             }
                         }
                     }
-                    p_mthMenu_Click(frmMDI_Parent.mnuMain.MenuItems[0].MenuItems[0],null);
+                    if(frmMDI_Parent.mnuMain.MenuItems.Count > 0
+                        && frmMDI_Parent.mnuMain.MenuItems[0].Text == "数字化医学影像系统"
+                        && frmMDI_Parent.mnuMain.MenuItems[0].MenuItems.Count > 0)
+                        p_mthMenu_Click(frmMDI_Parent.mnuMain.MenuItems[0].MenuItems[0],null);
                     break;
                 default:                //没有选择工作站
                     break;
