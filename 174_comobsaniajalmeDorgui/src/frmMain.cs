@@ -947,15 +947,20 @@ namespace com.obsania.jalmeDor.gui
                             break;
                     }
                 }
-                // One reminder form is reused until it has been disposed.
-                if (this.frmRemind == null || this.frmRemind.IsDisposed == true)
+                // One reminder form is reused; a new one is made once it has been disposed or while it is showing.
+                frmEMR_SimpleRemindMessage frmShow;
+                lock (this)
                 {
-                    this.frmRemind = new frmEMR_SimpleRemindMessage();
+                    if (this.frmRemind == null || this.frmRemind.IsDisposed == true || this.frmRemind.Visible == true)
+                    {
+                        this.frmRemind = new frmEMR_SimpleRemindMessage();
+                    }
+                    frmShow = this.frmRemind;
                 }
-                this.frmRemind.m_StrMessage = strRemark;
-                this.frmRemind.ShowDialog();
-				this.frmRemind.Activate();
-                this.frmRemind.WindowState = FormWindowState.Normal;
+                frmShow.m_StrMessage = strRemark;
+                frmShow.ShowDialog();
+				frmShow.Activate();
+                frmShow.WindowState = FormWindowState.Normal;
             }
             catch (Exception ex)
             {
