@@ -101,7 +101,7 @@ namespace talvaNex.Designer
                 }
 
                 //如果位置发生了改变
-                if (cx != oldx || cy != oldy)
+                if (!cancel && (cx != oldx || cy != oldy))
                 {
                     // Each control moves by the total offset. A start at (100,100) and an end at
                     // (130,90) moves it 30 right and 10 up.
