@@ -131,8 +131,10 @@ namespace talvaNex
             try
             {
                 // 读取用户的选择
-                FileStream stream = new FileStream(System.Windows.Forms.Application.StartupPath + "//NursePrinterConfig.xml", FileMode.Open, FileAccess.Read);
-                objPageSetting = (PageSettings)serializer.Deserialize(stream);
+                using (FileStream stream = new FileStream(System.Windows.Forms.Application.StartupPath + "//NursePrinterConfig.xml", FileMode.Open, FileAccess.Read))
+                {
+                    objPageSetting = (PageSettings)serializer.Deserialize(stream);
+                }
 
                 bool blncheck = false;
 
