@@ -130,10 +130,10 @@ namespace talvaNex
             }
             int resInt=0;
             jalmeDor.Base.Control.clsPrintRichTextContext objSub = new jalmeDor.Base.Control.clsPrintRichTextContext(Color.Black, this.Font);
-            // Both branches read positions 0 and 1, so PrintData must be null or hold at least two
-            // items.
+            // Both branches read positions 0 and 1, so PrintData must be null, empty or hold at
+            // least two items.
             object[] datas = this.PrintData;
-            if (datas != null)
+            if (datas != null && datas.Length > 0)
             {
                 // With print marks on, the context is built against the report's first-print time.
                 // Otherwise the variant without a time is used.
@@ -166,7 +166,7 @@ namespace talvaNex
 
             object[] datas = this.PrintData;
             // With no data, fIncHeight keeps its previous value.
-            if (datas == null)
+            if (datas == null || datas.Length == 0)
             {
                 return;
             }
