@@ -145,6 +145,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                     m_objViewer.lblDJBZ.Text = "已登记";
                     m_objViewer.lblDJBZ.ForeColor = System.Drawing.Color.Green;
                     m_objViewer.btnReadCard.Enabled = false;
+                    m_objViewer.btnRegister.Enabled = false;
                 }
                 else
                 {
@@ -266,7 +267,8 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                 for (int k = i + 1; k < m_objViewer.m_objChargeItemArr.Count; k++)
                 {
                     if (((clsOutPatientChargeItem_VO)m_objViewer.m_objChargeItemArr[k]).YBItemCode == strYBItemCode &&
-                        ((clsOutPatientChargeItem_VO)m_objViewer.m_objChargeItemArr[k]).Qty > 0)
+                        ((clsOutPatientChargeItem_VO)m_objViewer.m_objChargeItemArr[k]).Qty > 0 &&
+                        !htbMerged.ContainsKey(k))
                     {
                         decQty += ((clsOutPatientChargeItem_VO)m_objViewer.m_objChargeItemArr[k]).Qty;
                         decTotal += ((clsOutPatientChargeItem_VO)m_objViewer.m_objChargeItemArr[k]).Total;
