@@ -709,7 +709,7 @@ namespace jalmeDor.Ins.CPPJ3YB.Gui
                     objYBChargeDetailVO.RYRQ = this.m_objViewer.ucPatientInfo.BihPatient_VO.InHjalririaDate;//入院日期
                     objYBChargeDetailVO.FYRQ = dr.Cells["colrq"].Value.ToString();//费用日期
                     objLog.LogError("5" + dr.Cells["colrq"].Value.ToString());
-                    objYBChargeDetailVO.XMXH = mintRows.ToString();//项目序号
+                    objYBChargeDetailVO.XMXH = (lstYBChargeDetail.Count + 1).ToString();//项目序号
                     objYBChargeDetailVO.XMBH = dr.Cells["colxmdm"].Value.ToString();//项目代码
                     objYBChargeDetailVO.XMMC = dr.Cells["colxmmc"].Value.ToString();//项目名称
                     objYBChargeDetailVO.FLDM = "";//分类代码
