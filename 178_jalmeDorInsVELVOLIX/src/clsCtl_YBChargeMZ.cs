@@ -453,9 +453,8 @@ namespace jalmeDor.Ins.VELVOLIX
                         m_objViewer.lblTotal.Text = decTemp.ToString("0.00");
                         m_objViewer.decYBTotal = decTemp;
 
-                        // In this branch the stored and displayed amounts come from different
-                        // fields: decAcc uses LXZFFY, while the labels use YSFY.
-                        m_objViewer.decAcc = this.objDgmzjsfhVo.LXZFFY;
+                        // In this branch the stored and displayed amounts both come from YSFY.
+                        m_objViewer.decAcc = this.objDgmzjsfhVo.YSFY;
                         m_objViewer.decSub = this.objDgmzjsfhVo.YLFYZE - this.objDgmzjsfhVo.YSFY;
                         m_objViewer.lblAcc.Text = this.objDgmzjsfhVo.YSFY.ToString("0.00");
                         m_objViewer.lblSub.Text = (this.objDgmzjsfhVo.YLFYZE - this.objDgmzjsfhVo.YSFY).ToString("0.00");
@@ -928,6 +927,7 @@ namespace jalmeDor.Ins.VELVOLIX
             else
             {
                 MessageBoxEx.Show("就诊类型[ " + m_objViewer.txtJZLB.SelectedValue + "|" + m_objViewer.txtJZLB.SelectedText + " ]没有维护正式结算对应的接口类别，请维护后，再试！");
+                return;
             }
             // The result is saved under the recipe ID, together with the invoice number FPHM, the
             // last settlement result and the invoice text. The following steps run only if this
