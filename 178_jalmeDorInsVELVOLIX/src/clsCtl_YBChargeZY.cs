@@ -366,7 +366,10 @@ namespace jalmeDor.Ins.VELVOLIX
                 // leaves them unmarked so they are sent again next time.
                 lngRes = this.objDomain.m_lngUpdateDgzyxmcs(m_objViewer.strRegisterId, lstCfmx, null);
                 m_objViewer.lblPH.Text = strPiHao;
-                MessageTip.ShowOk(m_objViewer, "明细上传成功！");
+                if (lngRes <= 0)
+                    MessageBox.Show("医保上传成功，但保存本地上传记录失败，请联系管理员核对.", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                else
+                    MessageTip.ShowOk(m_objViewer, "明细上传成功！");
 
                 /////////医保批次更改
                 lngRes = this.objDomain.m_lngUpdateYBRegisterPH(m_objViewer.strRegisterId, strPiHao, m_objViewer.lbljzjlh.Text.ToString());
@@ -946,6 +949,12 @@ namespace jalmeDor.Ins.VELVOLIX
                             //存取到数据库   
 
                             lngRes = objDomain.m_lngSaveYBChargeReturnZY(m_objViewer.strRegisterId, m_objViewer.strInvNo, strInvoiceMapping, objEntity);
+                            if (lngRes <= 0)
+                            {
+                                MessageBox.Show("医保接口已结算，但结算结果保存到数据库失败！", "系统提示",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                return;
+                            }
 
                             MessageBox.Show("医保结算成功！", "系统提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -1003,6 +1012,12 @@ namespace jalmeDor.Ins.VELVOLIX
                             this.m_objViewer.complex.Resizable = true;
                             //存取到数据库   
                             lngRes = objDomain.m_lngSaveYBChargeReturnZY(m_objViewer.strRegisterId, m_objViewer.strInvNo, strInvoiceMapping, objEntity);
+                            if (lngRes <= 0)
+                            {
+                                MessageBox.Show("医保接口已结算，但结算结果保存到数据库失败！", "系统提示",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                return;
+                            }
 
                             MessageBox.Show("医保结算成功！", "系统提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -1064,6 +1079,12 @@ namespace jalmeDor.Ins.VELVOLIX
                             this.m_objViewer.complex.Resizable = true;
                             //存取到数据库
                             lngRes = objDomain.m_lngSaveYBChargeReturnZY(m_objViewer.strRegisterId, m_objViewer.strInvNo, strInvoiceMapping, objEntity);
+                            if (lngRes <= 0)
+                            {
+                                MessageBox.Show("医保接口已结算，但结算结果保存到数据库失败！", "系统提示",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                return;
+                            }
 
                             MessageBox.Show("医保结算成功！", "系统提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -1115,6 +1136,12 @@ namespace jalmeDor.Ins.VELVOLIX
                             this.m_objViewer.complex.Resizable = true;
                             //存取到数据库
                             lngRes = objDomain.m_lngSaveYBChargeReturnZY(m_objViewer.strRegisterId, m_objViewer.strInvNo, strInvoiceMapping, objEntity);
+                            if (lngRes <= 0)
+                            {
+                                MessageBox.Show("医保接口已结算，但结算结果保存到数据库失败！", "系统提示",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                return;
+                            }
 
                             MessageBox.Show("医保结算成功！", "系统提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Question);
