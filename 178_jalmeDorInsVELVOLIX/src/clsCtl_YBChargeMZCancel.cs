@@ -25,7 +25,7 @@ namespace jalmeDor.Ins.VELVOLIX
             lngRes = dclYB.m_lngCSYBChargeCancel(p_strInvoice, out objExtra, "1", out blnYB);
             if (lngRes > 0 && objExtra != null && blnYB)
             {
-                objExtra.JBR = "101";
+                objExtra.JBR = p_strEmpNo;
                 objExtra.YYBH = clsYBPublic_cs.toGetYbConfig("DGCSMZYB-YYBHMZ");
                 lngRes = clsYBPublic_cs.m_lngUserLoin(null, null, true);
                 if (lngRes > 0)

@@ -33,7 +33,7 @@ namespace jalmeDor.Ins.VELVOLIX
                 if (blnYB == true)
                 {
                     //客户端存放医院编号
-                    objExtra.JBR = "101";
+                    objExtra.JBR = p_strEmpNo;
                     objExtra.YYBH = clsYBPublic_cs.toGetYbConfig("DGCSZYYB-YYBHZY");
                     string strPassw = null;
                     strPassw = clsYBPublic_cs.toGetYbConfig("DGCSZYYB-PASSWORDZY");
