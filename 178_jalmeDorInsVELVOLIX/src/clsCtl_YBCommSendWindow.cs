@@ -472,6 +472,11 @@ namespace jalmeDor.Ins.VELVOLIX
                             // hashYHSEP is saved as well, so the remainder records become the base
                             // for later refunds.
                             lngRes = objDomain.m_lngUpdateDgzyxmcs(m_objViewer.ucPatientInfo.RegisterID, objList, hashYHSEP);
+                            if (lngRes <= 0)
+                            {
+                                MessageBoxEx.Show("医保上传成功，但保存本地上传记录失败，请联系管理员核对.", "系统提示", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                             // 初始显示医嘱收费项目
                             // 加载费用数据
                             m_lstPchargeIdArr = null;
@@ -487,6 +492,11 @@ namespace jalmeDor.Ins.VELVOLIX
                             // 加载已上传费用数据
                             m_objViewer.rdoSend.PerformClick();
 
+                            return;
+                        }
+                        else
+                        {
+                            MessageBoxEx.Show("上传失败：" + (strMessage == null ? string.Empty : strMessage.ToString()), "系统提示", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                     }
