@@ -580,7 +580,9 @@ namespace jalmeDor.Ins.VELVOLIX
             // the modify call needs to identify the admission.
             this.objDgextraVo.JZJLH = this.m_objViewer.txtJZJLH.Text.Trim();
             objYBInpatientRegVo.CBDTCQBM = this.m_objViewer.txtTCDQBM.Text.Trim();
-            objYBInpatientRegVo.RYDYZDBY = "";
+            string _strRYDYZDBY;
+            dicRYDYZDBY.TryGetValue(this.m_objViewer.cobRYDYZDBY.Text.Trim(), out _strRYDYZDBY);
+            objYBInpatientRegVo.RYDYZDBY = _strRYDYZDBY ?? "";
             objYBInpatientRegVo.XTJGDM = this.m_objViewer.txtTCDQBM.Text.Trim();
             objYBInpatientRegVo.XM = this.m_objViewer.txtName.Text.Trim();
             objYBInpatientRegVo.RYZD1 = this.m_objViewer.txtRYCYZD.Text.Trim();
@@ -605,8 +607,8 @@ namespace jalmeDor.Ins.VELVOLIX
                     // The local record then stores the insurer's value.
                     objYBInpatientRegVo.CBDTCQBM = _strOUTCBDTCQBM;
                     // The local save runs only after the insurer accepted the registration. If the
-                    // save returns 0 or less, no message appears and the buttons stay in register
-                    // mode.
+                    // save returns 0 or less, a message appears and the register button is
+                    // disabled.
                     lngRes = objDomain.m_lngSaveYBZYRegInfo(this.m_objViewer.strRegisterId, _strOUTJZJLH, objYBInpatientRegVo);
                     if (lngRes > 0)
                     {
@@ -622,6 +624,11 @@ namespace jalmeDor.Ins.VELVOLIX
 
                         this.m_objViewer.labYBCancelReg.Visible = true;
 
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("医保住院登记成功，但本地保存失败，就诊记录号：" + _strOUTJZJLH, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        this.m_objViewer.btnYBReg.Enabled = false;
                     }
                 }
                 else
