@@ -660,7 +660,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetJZJLHbyInpatientID(string strInpatientID, out DataTable dtResult)
         {
             // If creating the proxy or the call throws, the exception is logged and not rethrown,
-            // and this 0 is what the caller receives.
+            // and -1 is what the caller receives.
             long lngRes = 0;
             // Preset so the out parameter is assigned before the try. If the call throws before
             // the service fills it, the caller gets this empty table.
@@ -674,6 +674,7 @@ namespace jalmeDor.Ins.VELVOLIX
             }
             catch (Exception ex)
             {
+                lngRes = -1;
                 Pub.Utility.clsLogText objLogErr = new Pub.Utility.clsLogText();
                 objLogErr.LogError("连接中间件操作异常，" + ex.Message);
 
@@ -696,7 +697,7 @@ namespace jalmeDor.Ins.VELVOLIX
         /// <returns></returns>
         public long m_lngGetJSHbyJZJLH(string strInpatientID, out DataTable dtResult)
         {
-            // Same failure rule as m_lngGetJZJLHbyInpatientID: exceptions are logged, not
+            // On failure, exceptions are logged, not
             // rethrown, and 0 is returned.
             long lngRes = 0;
             dtResult = new DataTable();
