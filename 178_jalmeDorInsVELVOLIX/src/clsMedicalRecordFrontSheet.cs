@@ -66,6 +66,8 @@ namespace jalmeDor.Ins.VELVOLIX
             // The date range and patient number stay empty when their checkbox is off. The state
             // option is "3" for all, "2" for the sent radio button and "1" otherwise.
             string strBgsjStart = "", strBgsjEnd = "", strInPatnumber = "", strOrderOption = "3";
+            m_objViewer.InvokeToForm(new Action(() =>
+            {
             if (m_objViewer.checkBox1.Checked)
             {
                 // Covers the whole of both end days, from 00:00:00 on the start day to 23:59:59 on
@@ -83,6 +85,7 @@ namespace jalmeDor.Ins.VELVOLIX
                 strOrderOption = "2";
             else
                 strOrderOption = "1";
+            }));
 
             dt = objDb.m_lngMedicalRecordInfo("", "", strBgsjStart, strBgsjEnd, strInPatnumber, strOrderOption);
             if (dt != null && dt.Rows.Count > 0)
@@ -140,7 +143,7 @@ namespace jalmeDor.Ins.VELVOLIX
                                             // If the lookup throws, for example because there is
                                             // no entry for this code, the department falls back to
                                             // "3".
-                                            dr[var["code_vchr"].ToString()] = m_objViewer.htYBDept[var["code_vchr"].ToString()].ToString();
+                                            dr[var["code_vchr"].ToString()] = m_objViewer.htYBDept[dr[var["code_vchr"].ToString()].ToString()].ToString();
                                         }
                                         catch
                                         {
@@ -193,7 +196,7 @@ namespace jalmeDor.Ins.VELVOLIX
             }
             else
             {
-                MessageTip.Show(m_objViewer, "没有数据");
+                m_objViewer.InvokeToForm(new Action(() => { MessageTip.Show(m_objViewer, "没有数据"); }));
             }
 
         }
