@@ -78,6 +78,8 @@ namespace jalmeDor.Ins.VELVOLIX
             string registerid_chr = "";
             string scflag = "";
 
+            m_objViewer.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+            {
             if (m_objViewer.checkBox1.Checked)
             {
                 // Covers whole days, from 00:00:00 of the start day to 23:59:59 of the end day.
@@ -104,6 +106,7 @@ namespace jalmeDor.Ins.VELVOLIX
             {
                 scflag = "1";
             }
+            }));
 
             dt = objDcl_YB.m_lngMedicalRecordInfoPub(this.m_objViewer.p_strCaseId,this.m_objViewer.p_strCaseType, startTime, endTime, registerid_chr, scflag);
             if (dt != null && dt.Rows.Count > 0)
@@ -117,7 +120,7 @@ namespace jalmeDor.Ins.VELVOLIX
             }
             else
             {
-                MessageTip.Show(this.m_objViewer, "没有数据");
+                this.m_objViewer.InvokeToForm(() => { MessageTip.Show(this.m_objViewer, "没有数据"); });
             }
         }
 
@@ -253,9 +256,9 @@ namespace jalmeDor.Ins.VELVOLIX
                 {
                     if (m_objViewer.dgvData.Rows[i].Cells[0].Value!=null&&m_objViewer.dgvData.Rows[i].Cells[0].Value.ToString().ToUpper() == "TRUE")
                     {
-                        // Grid row i is read as table row i, which assumes the grid order still
-                        // matches the table.
-                        var drr = ((DataTable)m_objViewer.dgvData.Tag).Rows[i];
+                        // The table row bound to grid row i is read, so sorting the grid does not
+                        // change which record is taken.
+                        var drr = ((DataRowView)m_objViewer.dgvData.Rows[i].DataBoundItem).Row;
                         dt.Rows.Add(drr.ItemArray);
                     }
                 }
