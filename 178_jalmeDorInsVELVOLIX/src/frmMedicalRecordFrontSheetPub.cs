@@ -153,7 +153,10 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = false;
                         this.btnUpload.Enabled = false;
                         this.btnCancelUpload.Enabled = false;
-                        dgvData.Rows.Clear();
+                        if (dgvData.DataSource is DataTable)
+                            ((DataTable)dgvData.DataSource).Rows.Clear();
+                        else
+                            dgvData.Rows.Clear();
                         lblAll.Visible = false;
                     });
             }
@@ -176,7 +179,10 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = true;
                         this.btnUpload.Enabled = true;
                         this.btnCancelUpload.Enabled = false;
-                        dgvData.Rows.Clear();
+                        if (dgvData.DataSource is DataTable)
+                            ((DataTable)dgvData.DataSource).Rows.Clear();
+                        else
+                            dgvData.Rows.Clear();
                         lblAll.Visible = true;
                     });
             }
@@ -191,7 +197,10 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = true;
                         this.btnUpload.Enabled = false;
                         this.btnCancelUpload.Enabled = true;
-                        dgvData.Rows.Clear();
+                        if (dgvData.DataSource is DataTable)
+                            ((DataTable)dgvData.DataSource).Rows.Clear();
+                        else
+                            dgvData.Rows.Clear();
                         lblAll.Visible = true;
                     });
             }
