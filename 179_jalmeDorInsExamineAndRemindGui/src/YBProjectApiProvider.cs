@@ -321,7 +321,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                     else
                     {
                         resp.infcode = -1;
-                        resp.err_msg = dynamicResp.refmsg_time;
+                        resp.err_msg = dynamicResp.err_msg;
                     }
 
 
