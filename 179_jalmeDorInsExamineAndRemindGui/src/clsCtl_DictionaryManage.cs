@@ -151,13 +151,17 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                 // This starts as an empty response so the loop condition has an object before the
                 // first call.
                 ResponseYBApiData<ResponseApi1360_Vo> res2 = new ResponseYBApiData<ResponseApi1360_Vo>();
-                // This repeats while the latest reply says ishas is "1". A page with a nonzero
-                // infcode adds no rows and leaves lsh unchanged, so the next pass asks for the
-                // same page again.
+                // This repeats while the latest reply says ishas is "1". A failed page stops the
+                // download with a warning and leaves the grid unbound.
                 do
                 {
                     vo.data = new RequestApi1360_Data_Vo { lsh = lsh };
                     res2 = provider.Excute<RequestApi1360_Vo, ResponseApi1360_Vo>(vo);
+                    if (res2.infcode != 0 || res2.output == null || res2.output.result == null)
+                    {
+                        UtilHelper.ShowWarn(vo.info + "病种大类查询失败：" + res2.err_msg, "医保智能监管系统提示");
+                        return;
+                    }
                     if (res2.infcode == 0)
                     {
                         if (res2.output != null)
@@ -228,16 +232,16 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
             DataTable dtSource = m_objViewer.dgvDisease.DataSource as DataTable;
             if (dtSource != null)
             {
-                // Only rows whose flag is '1' are copied into the import table.
-                DataRow[] drs = dtSource.Select("有效标志 = '1'");
+                // Only rows whose off_flag is '0' (in use) are copied into the import table.
+                DataRow[] drs = dtSource.Select("off_flag = '0'");
                 int i = 0;
                 foreach (var dri in drs)
                 {
                     i++;
                     DataRow dr = dtImport.NewRow();
                     dr["dmbh"] = "DISE_CODE";
-                    dr["code"] = dri["门慢门特病种目录代码"];
-                    dr["content"] = dri["门慢门特病种名称"];
+                    dr["code"] = dri["diag_code"];
+                    dr["content"] = dri["diag_name"];
                     dtImport.Rows.Add(dr);
                 }
             }
