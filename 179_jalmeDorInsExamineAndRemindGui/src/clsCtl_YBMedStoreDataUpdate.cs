@@ -82,6 +82,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
             // rows come back. After an empty query the source is null, and the as cast then gives
             // null.
             var dt = m_objViewer.dgvDetailCGTH00001.DataSource as DataTable;
+            if (dt == null) return;
             var list = dt.AsEnumerable().ToList();
 
             List<DataRow> rows = new List<DataRow>();
@@ -1485,6 +1486,8 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                     {
                         o.UpdateMessage($"第{allIndex + 1}/{checkGridRowslist.Count}批，{i}/{itemList.Count} 正在上传，请稍后...");
                         DataGridViewRow dr = itemList[i];
+                        inputVo = new API3506_vo();
+                        inputVo.selinfo = new List<RequestApi3506_data_Vo>();
                         RequestApi3506_data_Vo input = new RequestApi3506_data_Vo();
                         input.prod_retn_id = dr.Cells["prod_retn_id_7"].Value.ToString();
                         input.prod_stoin_id = dr.Cells["prod_stoin_id_7"].Value.ToString();
