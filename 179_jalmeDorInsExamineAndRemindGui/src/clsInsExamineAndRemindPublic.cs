@@ -2021,7 +2021,7 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                 strName = "11";
             else if (strHisName == "bid")
                 strName = "12";
-            else if (strHisName == "id")
+            else if (strHisName == "tid")
                 strName = "13";
             else if (strHisName == "qid")
                 strName = "14";
