@@ -118,11 +118,16 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                 nurs_stas = ""
             };
             vo.content.diag_info = new List<RequestApi3165_diag_info>();
+            if (txtRYCYZD.Tag == null)
+            {
+                UtilHelper.ShowWarn("请先选择入院诊断", "医保智能监管系统提示");
+                return;
+            }
             string[] diag_name = txtRYCYZD.Text.Split(',');
             // Codes in Tag and names in Text are parallel comma-joined lists built together by the
-            // picker handler, so code i belongs to name i. The loop follows the name count.
+            // picker handler, so code i belongs to name i. The loop stops at the shorter of the two lists.
             string[] diag_codezd = txtRYCYZD.Tag.ToString().Split(',');
-            for (int i = 0; i < diag_name.Length; i++)
+            for (int i = 0; i < diag_name.Length && i < diag_codezd.Length; i++)
             {
                 RequestApi3165_diag_info info = new RequestApi3165_diag_info();
                 // The first picked diagnosis is sent as the main diagnosis ("1") and every later
