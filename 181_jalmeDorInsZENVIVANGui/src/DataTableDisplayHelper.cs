@@ -211,9 +211,9 @@ document.oncontextmenu=stop;
                         // blank value gets &nbsp; so the cell still draws its borders.
                         rowtd += @"<td class='select' align='right'>" + dicSource.GetKey(j).ToString() +
                                  @"</td><td>" +
-                                 (string.IsNullOrWhiteSpace(dicSource[j].ToString())
+                                 (string.IsNullOrWhiteSpace(dicSource[j])
                                      ? "&nbsp;"
-                                     : dicSource[j].ToString()) + "</td> ";
+                                     : dicSource[j]) + "</td> ";
                     }
                     allrow += "<tr>" + rowtd + "</tr>";
                 }
