@@ -7,7 +7,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui.Models
     /// 交易编号：0529 交易名称：住院费用明细账本查询
     /// </summary>
     [XmlType(TypeName = "Input")]
-    internal class SYDYB0529_vo : SYDBaseVo
+    public class SYDYB0529_vo : SYDBaseVo
     {
         /// <summary>
         /// startrow gives the first record for this call, and the caller advances it to read
