@@ -54,7 +54,10 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                     {
                         m_objViewer.txtZYH.Text = m_objViewer.p_objInsOutChargeVO.m_strZyh;
                         m_objViewer.txtName.Text = m_objViewer.p_objInsOutChargeVO.m_strPatientName;
-                        m_objViewer.txtIDCard.Text = m_objViewer.p_objInsPatientVO.m_strIDCardNO;
+                        if (m_objViewer.p_objInsPatientVO != null)
+                        {
+                            m_objViewer.txtIDCard.Text = m_objViewer.p_objInsPatientVO.m_strIDCardNO;
+                        }
                     }
                 }
             }));
