@@ -182,10 +182,11 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 paytypeid = m_dtpateint.Rows[0]["paytypeid_chr"].ToString();
             }
 
-            // The flag is set when the configured parameter text contains this patient's payment
-            // type id. It controls aac043 ("90" or "01") on every request, and which result fields
-            // are shown and saved.
-            blPatient_KS = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(paytypeid);            
+            // The flag is set when the configured parameter text lists this patient's payment type
+            // id as a whole id, not as part of a longer one. It controls aac043 ("90" or "01") on
+            // every request, and which result fields are shown and saved.
+            string strKSParam = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            blPatient_KS = !string.IsNullOrEmpty(paytypeid) && System.Text.RegularExpressions.Regex.IsMatch(strKSParam, @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(paytypeid) + @"(?!\w)");
         }
 
         /// <summary>
@@ -405,6 +406,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                     // Cleared before the local save, so the guard above stops a second cancel of
                     // the same transaction.
                     m_objViewer.m_strCYDJ_Transid = "";
+                    m_mthSetControlEnabed(1);
                     long lngSave = m_objDomain.m_lngCancelYBCYReg(m_objViewer.m_objInsOutChargeVO.m_strRegisterID, vo0216.otransid);
                     if (lngSave > 0)
                     {
@@ -643,6 +645,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
 
                         dtbl.Rows.Add(dr);
 
+                        m_objViewer.m_strYBJS_Transid = result.Transid;
                         m_objViewer.m_strYBJS_ykc618 = result.Content.Rows[0]["aaz216"].ToString();
 
                         long lngSave = m_objDomain.m_lngSaveYBCharge(m_objViewer.m_objInsOutChargeVO.m_strRegisterID, m_objViewer.m_strYBJS_InvoNo, dtbl);
@@ -651,6 +654,13 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             m_objViewer.RequireUIThread(() =>
                             {
                                 m_mthSetControlEnabed(3);
+                            });
+                        }
+                        else
+                        {
+                            m_objViewer.RequireUIThread(() =>
+                            {
+                                clsPublic.ShowWarn("接口调用成功，医保结算数据保存失败");
                             });
                         }
                     }
@@ -674,6 +684,14 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             {
                                 m_mthSetControlEnabed(3);
                                 clsPublic.ShowOkTips(m_objViewer, "医保结算成功");
+                            });
+                        }
+                        else
+                        {
+                            m_objViewer.RequireUIThread(() =>
+                            {
+                                m_mthSetControlEnabed(3);
+                                clsPublic.ShowWarn("接口调用成功，医保结算数据保存失败");
                             });
                         }
                     }
