@@ -174,9 +174,9 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             this.m_objDomain.m_lngGetInpatientInfo(this.m_objViewer.m_objInsOutChargeVO.m_strRegisterID, out dtReg);
             if (!dtReg.isNullOrEmpty())
                 strPatType = dtReg.Rows[0]["paytypeid_chr"].ToString();
-            // Contains is a substring test on the parameter "0052" text. An empty pay type, when
-            // no inpatient row is found, always counts as listed.
-            blPatient_KS = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(strPatType);
+            // The pay type counts as listed when the parameter "0052" text holds it as a whole id.
+            // An empty pay type, when no inpatient row is found, is never listed.
+            blPatient_KS = !string.IsNullOrEmpty(strPatType) && System.Text.RegularExpressions.Regex.IsMatch(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strPatType) + @"(?!\w)");
         }
         /// <summary>
         /// 显示医保人员信息
@@ -274,7 +274,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 strPatType = dtReg.Rows[0]["paytypeid_chr"].ToString();
             // Same pay-type test as in m_mthLoadInfo. A listed pay type triggers the two-step card
             // authentication before the identity query.
-            bool blPatient_KS = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR).Contains(strPatType);
+            bool blPatient_KS = !string.IsNullOrEmpty(strPatType) && System.Text.RegularExpressions.Regex.IsMatch(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strPatType) + @"(?!\w)");
             if (blPatient_KS)
             {
                 // Output buffer for the card reader. Fields come back separated by '|'.
@@ -473,7 +473,11 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 {
                     // The transaction id is kept because cancelling must send it as otransid.
                     this.m_objViewer.otransid = uploadResult.Transid;
-                    this.m_objViewer.txtJYDJH.Text = uploadResult.Content.Rows[0]["ykc700"].ToString();
+                    string strYkc700 = uploadResult.Content.Rows[0]["ykc700"].ToString();
+                    this.m_objViewer.RequireUIThread(() =>
+                    {
+                        this.m_objViewer.txtJYDJH.Text = strYkc700;
+                    });
 
                     // These columns are added so the saved row carries transid, aka130 and the ICD
                     // code. m_mthFillInptientInfo reads them back on the next load.
@@ -565,6 +569,13 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             this.m_objViewer.txtJYDJH.Text = "";
                             this.m_mthSetControlEnable(2);
                             clsPublic.ShowOkTips(this.m_objViewer, "撤销医保入院登记成功");
+                        });
+                    }
+                    else
+                    {
+                        this.m_objViewer.RequireUIThread(() =>
+                        {
+                            clsPublic.ShowWarn("医保已撤销入院登记，但本地登记信息撤销失败");
                         });
                     }
                 }
