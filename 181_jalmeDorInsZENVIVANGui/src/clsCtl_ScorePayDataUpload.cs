@@ -359,8 +359,11 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                         {
                             clsDcl_SunShineMedPay objSsmp = new clsDcl_SunShineMedPay();
                             long lngRes = objSsmp.m_lngSaveSuessce("0", dr["zlkh"].ToString());
-                            m_objViewer.cmbChargeUploadStatus.SelectedIndex = 0;
-                            m_mthSetChargeButtonControl();
+                            m_objViewer.RequireUIThread(() =>
+                            {
+                                m_objViewer.cmbChargeUploadStatus.SelectedIndex = 0;
+                                m_mthSetChargeButtonControl();
+                            });
                         }
                         else
                         {
@@ -820,6 +823,10 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                         {
                             // FirstOrDefault gives null when no detail item has this code.
                             var jzmx = detail.FirstOrDefault(p => p.yyxmbm == project["XMCode"].ToString().Trim());
+                            if (jzmx == null)
+                            {
+                                continue;
+                            }
                             var projectZyNo = project["ZYNo"].ToString();
                             string xmbm = project["XMCode"].ToString().Trim();
                             string fwrq = project["TrnDate"].ToString();
@@ -858,7 +865,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                                 ysbm = jzmx.ysbm,
                                 ysmc = jzmx.ysmc,
                                 yyts = jzmx.yyts,
-                                yyxmbm = jzmx.xmbm,
+                                yyxmbm = jzmx.yyxmbm,
                                 yzmxid = jzmx.yzmxid,
                                 yzzdid = jzmx.yzzdid,
                                 zj = string.IsNullOrWhiteSpace(xmzj) ? jzmx.zj : xmzj,
@@ -880,8 +887,11 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                         {
                             clsDcl_SunShineMedPay obj = new clsDcl_SunShineMedPay();
                             long lngRes = obj.m_lngSaveSuessce("1", dr["zlkh"].ToString());
-                            m_objViewer.cmbChargeUploadStatus.SelectedIndex = 1;
-                            m_mthSetChargeButtonControl();
+                            m_objViewer.RequireUIThread(() =>
+                            {
+                                m_objViewer.cmbChargeUploadStatus.SelectedIndex = 1;
+                                m_mthSetChargeButtonControl();
+                            });
                         }
                         else
                         {
