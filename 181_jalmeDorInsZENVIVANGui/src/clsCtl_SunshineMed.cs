@@ -246,7 +246,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             // Only the first admission-diagnosis entry is used. For discharge, the
                             // first CYZDBM value that does not match the pattern is used.
                             DataRow[] drss = dtbReturn.Select("code_vchr = 'RYZDBM'");
-                            svoYL_in.ryzdbm = drss[0]["value_vchr"].ToString();
+                            if (drss.Length > 0) svoYL_in.ryzdbm = drss[0]["value_vchr"].ToString();
                             drss = dtbReturn.Select("code_vchr = 'CYZDBM'");
                             for (int k = 0; k < drss.Length; k++ ) 
                             {
@@ -356,7 +356,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                         if (dtbReturn != null && dtbReturn.Rows.Count > 0)
                         {
                             DataRow[] drss = dtbReturn.Select("code_vchr = 'RYZDBM'");
-                            svoYL_in.ryzdbm = drss[0]["value_vchr"].ToString();
+                            if (drss.Length > 0) svoYL_in.ryzdbm = drss[0]["value_vchr"].ToString();
                             drss = dtbReturn.Select("code_vchr = 'CYZDBM'");
                             for (int k = 0; k < drss.Length; k++)
                             {
@@ -372,6 +372,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                     }
                     // The revoke request carries only the serial from the built object and the
                     // settlement number from the insurance result.
+                    if (svoYL_in == null) continue;
                     var jsoninfo = "{\"wylsh\":\""+svoYL_in.wylsh+"\",\"sfdjh\": \""+m_strmedno+"\"}";
                      var response = bld.YGCGComm_WEB("HJ002",  new System.Text.StringBuilder(jsoninfo));
                      JObject json = (JObject)JsonConvert.DeserializeObject(response);
