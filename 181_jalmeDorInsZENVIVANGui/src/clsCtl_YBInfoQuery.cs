@@ -348,7 +348,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             {
                 m_mthGetData_0712(dr);
             }
-            else if (this.m_objViewer.cboFunctions.SelectedItemValue == "0529")//月度结算申报处理结果提取【2.2.12】
+            else if (this.m_objViewer.cboFunctions.SelectedItemValue == "0528")//月度结算申报处理结果提取【2.2.12】
             {
                 m_mthGetData_0529(dr);
             }
@@ -1038,6 +1038,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 // is set by the service's reply.
                 for (int i = 0; i <= intSumRow; i++)
                 {
+                    vo0711.startrow = dtResult.isNullOrEmpty() ? "0" : dtResult.Rows.Count.ToString();
                     var result = WebServiceHelper.Invoke(vo0711, "output", "detail");
                     if (result.IsSuccess)
                     {
@@ -1046,6 +1047,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             dtResult = result.Content2;
                         else
                             dtResult.Merge(result.Content2);
+                        if (result.Content2.isNullOrEmpty() || dtResult.Rows.Count >= intSumRow)
+                            break;
                     }
                     else
                     {
@@ -1085,6 +1088,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 // from totalrow after each success.
                 for (int i = 0; i <= intSumRow; i++)
                 {
+                    vo0712.startrow = dtResult.isNullOrEmpty() ? "0" : dtResult.Rows.Count.ToString();
                     var result = WebServiceHelper.Invoke(vo0712, "output", "detail");
                     if (result.IsSuccess)
                     {
@@ -1093,6 +1097,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             dtResult = result.Content2;
                         else
                             dtResult.Merge(result.Content2);
+                        if (result.Content2.isNullOrEmpty() || dtResult.Rows.Count >= intSumRow)
+                            break;
                     }
                     else
                     {
@@ -1114,7 +1120,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         #endregion
         #region 月度结算申报处理结果提取【2.2.1】
         /// <summary>
-        /// The listing goes into dgvResult. The audit note for a listed row is fetched separately
+        /// The listing goes into dgvHISData. The audit note for a listed row is fetched separately
         /// and shown as HTML.
         /// </summary>
         public void m_mthGetData_0528()
@@ -1138,6 +1144,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 // already merged are still bound below.
                 for (int i = 0; i <= intSumRow; i++)
                 {
+                    vo0528.startrow = dtResult.isNullOrEmpty() ? "0" : dtResult.Rows.Count.ToString();
                     var result = WebServiceHelper.Invoke(vo0528, "output", "detail");
                     if (result.IsSuccess)
                     {
@@ -1146,6 +1153,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             dtResult = result.Content2;
                         else
                             dtResult.Merge(result.Content2);
+                        if (result.Content2.isNullOrEmpty() || dtResult.Rows.Count >= intSumRow)
+                            break;
                     }
                     else
                     {
@@ -1159,7 +1168,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 }
                 this.m_objViewer.RequireUIThread(() =>
                 {
-                    this.m_objViewer.dgvResult.DataSource = dtResult;
+                    this.m_objViewer.dgvHISData.DataSource = dtResult;
                 });
             }, null, "", "正在调用接口提取月度结算申报处理结果，请稍候...");
             
@@ -1192,6 +1201,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             {
                 for (int i = 0; i <= intSumRow; i++)
                 {
+                    vo0529.startrow = dtResult.isNullOrEmpty() ? "0" : dtResult.Rows.Count.ToString();
                     var result = WebServiceHelper.Invoke(vo0529, "output", "detail");
                     if (result.IsSuccess)
                     {
@@ -1203,6 +1213,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                             dtResult = result.Content2;
                         else
                             dtResult.Merge(result.Content2);
+                        if (result.Content2.isNullOrEmpty() || dtResult.Rows.Count >= intSumRow)
+                            break;
                     }
                     else
                     {
