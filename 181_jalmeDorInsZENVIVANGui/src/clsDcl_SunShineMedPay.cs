@@ -11,7 +11,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
     /// <summary>
     /// Thin client wrapper over the middleware service. Every method follows the same shape: create
     /// a proxy, forward the call with the current hjalriria ID appended, log any exception, and
-    /// return 0.
+    /// return a status code.
     /// </summary>
     public class clsDcl_SunShineMedPay : jalmeDor.Base.Gui.clsDomainController_Base
     {
@@ -142,8 +142,8 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             return returnValue;
         }
         /// <summary>
-        /// Always returns 0, even if the middleware rejected or never received the update. A failed
-        /// save is only visible in the error log.
+        /// Returns 0 when the call completes, or -1 if the call to the middleware throws. The failure
+        /// is also written to the error log.
         /// </summary>
         public long m_lngSaveSuessce(string p_strUpload, string p_strRegisterid)
         {
@@ -158,6 +158,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             {
                 clsLogText objLogError = new clsLogText();
                 objLogError.LogError("连接中间件Inf_clsSvc_ZENVIVAN_Query.m_lngSaveSuessce，" + ex.Message);
+                returnValue = -1;
             }
             finally
             {
