@@ -123,7 +123,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 // IndexOutOfRangeException, and a null dt throws NullReferenceException. Either is
                 // caught, so the method returns -1 without reaching the service. Rows are added
                 // only to the copy, so the caller's table is left unchanged.
-                DataTable dtYb = dt.Copy();
+                DataTable dtYb = dt.Clone();
                 dtYb.ImportRow(dt.Rows[0]);
                 // The proxy is created only after the table work. Bad input therefore fails before
                 // any middleware connection is attempted.
@@ -982,13 +982,14 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 // Saving calls the service's m_logSaveClinic, while m_lngUpdateClinicMsg calls
                 // m_lngSaveClinicMsg. They are two separate service methods with the same five
                 // arguments.
-                objsrv.m_logSaveClinic(registerid, clinicCode, clinicName, CYClinicCode, CYClinicName);
+                lngRes = objsrv.m_logSaveClinic(registerid, clinicCode, clinicName, CYClinicCode, CYClinicName);
             }
             catch (Exception e)
             {
                 clsLogText objLogTxt = new clsLogText();
 
                 objLogTxt.LogError("连接中间件Inf_clsSvc_ZENVIVAN_Query.m_logSaveClinic，" + e.Message);
+                lngRes = -1;
             }
             finally
             {
@@ -1042,13 +1043,14 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 objsrv = clsServiceProxyFactory.Create<Inf_clsSunshineMedSvc>();
                 // The arguments are in the same order as in m_mthSaveClinicMsg: register ID,
                 // clinic code and name, then the CY code and name.
-                objsrv.m_lngSaveClinicMsg(registerid, clinicCode, clinicName, CYClinicCode, CYClinicName);
+                lngRes = objsrv.m_lngSaveClinicMsg(registerid, clinicCode, clinicName, CYClinicCode, CYClinicName);
             }
             catch (Exception e)
             {
                 clsLogText objLogTxt = new clsLogText();
 
                 objLogTxt.LogError("连接中间件Inf_clsSvc_ZENVIVAN_Query.m_lngUpdateClinicMsg，" + e.Message);
+                lngRes = -1;
             }
             finally
             {
