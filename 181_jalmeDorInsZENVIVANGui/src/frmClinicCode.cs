@@ -71,12 +71,12 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui {
 
         private void btnConfirm_Click(object sender, EventArgs e) {
             string registerID = RegisterID;
-            // A stored non-empty value takes priority over the text box. Only fields that loaded
-            // empty take what was typed or picked.
-            string clinicCode = !string.IsNullOrEmpty(ClinicCode) ? ClinicCode : txtClinicCode.Text;
-            string clinicName = !string.IsNullOrEmpty(ClinicName) ? ClinicName : txtClinicName.Text;
-            string cyClinicCode = !string.IsNullOrEmpty(CYClinicCode) ? CYClinicCode : txtCYClinicCode.Text;
-            string cyClinicName = !string.IsNullOrEmpty(CYClinicName) ? CYClinicName : txtCYClinicName.Text;
+            // What was typed or picked takes priority over the stored value. Only text boxes left
+            // empty fall back to the stored value.
+            string clinicCode = !string.IsNullOrEmpty(txtClinicCode.Text) ? txtClinicCode.Text : ClinicCode;
+            string clinicName = !string.IsNullOrEmpty(txtClinicName.Text) ? txtClinicName.Text : ClinicName;
+            string cyClinicCode = !string.IsNullOrEmpty(txtCYClinicCode.Text) ? txtCYClinicCode.Text : CYClinicCode;
+            string cyClinicName = !string.IsNullOrEmpty(txtCYClinicName.Text) ? txtCYClinicName.Text : CYClinicName;
             long res = -1;
             res = m_objDomain.m_mthSaveClinicMsg(registerID, clinicCode, clinicName, cyClinicCode, cyClinicName);
             // Only -1 counts as failure; any other return value is reported as saved.
