@@ -45,7 +45,13 @@ namespace jalmeDor.Ins.GDSBA.Gui
             }
             catch (Exception ex)
             {
-                objTrans.Rollback();
+                try
+                {
+                    objTrans.Rollback();
+                }
+                catch (Exception)
+                {
+                }
                 log.Log2File(LogFilepath, LogNortitle + ex.Message);
                 Close();
                 throw ex;
@@ -89,7 +95,13 @@ namespace jalmeDor.Ins.GDSBA.Gui
             }
             catch (Exception ex)
             {
-                objTrans.Rollback();
+                try
+                {
+                    objTrans.Rollback();
+                }
+                catch (Exception)
+                {
+                }
                 log.Log2File(LogFilepath, LogNortitle + ex.Message);
                 Close();
                 throw ex;

@@ -76,7 +76,13 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
             catch (Exception ex)
             {
                 // Rollback must precede Close, because Close disposes and nulls objTrans.
-                this.objTrans.Rollback();
+                try
+                {
+                    this.objTrans.Rollback();
+                }
+                catch (Exception)
+                {
+                }
                 log.Log2File(LogFilepath, (LogNortitle + ex.Message));
                 this.Close();
                 throw (ex);
@@ -118,7 +124,13 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
             }
             catch (Exception ex)
             {
-                this.objTrans.Rollback();
+                try
+                {
+                    this.objTrans.Rollback();
+                }
+                catch (Exception)
+                {
+                }
                 log.Log2File(LogFilepath, (LogNortitle + ex.Message));
                 this.Close();
                 throw (ex);
