@@ -68,7 +68,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
             do
             {
                 pos = str.IndexOf(sign);
-                if (pos > 0)
+                if (pos >= 0)
                 {
                     tokens.Add(str.Substring(0, pos));
                     str = str.Substring(pos + 1);
@@ -77,7 +77,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 {
                     tokens.Add(str);
                 }
-            } while (pos > 0);
+            } while (pos >= 0);
 
             return tokens;
         }
@@ -95,7 +95,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
             do
             {
                 pos = str.IndexOf(sign);
-                if (pos > 0)
+                if (pos >= 0)
                 {
                     tokens.Add(str.Substring(0, pos));
                     str = str.Substring(pos + 1);
@@ -104,7 +104,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 {
                     tokens.Add(str);
                 }
-            } while (pos > 0);
+            } while (pos >= 0);
 
             return tokens;
         }
@@ -264,7 +264,6 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 int minute = -1;
 
                 #region
-                Date = p_dtmInpatientDate;
                 // Compare returns -1, 0 or 1, so "< 1" also rejects a birth time equal to the
                 // reference time.
                 if (System.DateTime.Compare(Date, dtBirthday) < 1)
@@ -296,9 +295,9 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 else
                 {
 
-                    int year = p_dtmInpatientDate.Year;
-                    month = p_dtmInpatientDate.Month;
-                    day = p_dtmInpatientDate.Day;
+                    int year = Date.Year;
+                    month = Date.Month;
+                    day = Date.Day;
 
                     // Borrowing a day takes the length of the month before the reference month.
                     // With birth day 20 and reference day 5 after a 28-day month, this gives 5 +
@@ -317,7 +316,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
                         }
                         else
                         {
-                            day += DateTime.DaysInMonth(Date.Year, Date.Month - 1) - dtBirthday.Day;
+                            day += DateTime.DaysInMonth(Date.Year, Date.Month - 1) - Math.Min(dtBirthday.Day, DateTime.DaysInMonth(Date.Year, Date.Month - 1));
                             month--;
                         }
                     }
@@ -672,10 +671,8 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 try
                 {
                     var bt = Convert.FromBase64String(base64);
-                    using (var stream = new MemoryStream(bt))
-                    {
-                        image = new Bitmap(stream);
-                    }
+                    var stream = new MemoryStream(bt);
+                    image = new Bitmap(stream);
                 }
                 catch { }
             }
@@ -730,7 +727,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
             {
                 // Invalid Base64 or any file error returns false instead of throwing.
                 MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64String));
-                FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
                 byte[] bytes = ms.ToArray();
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
@@ -834,7 +831,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
         {
             // Opening happens outside the try, so a missing file throws to the caller, while a
             // read failure returns an empty string.
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             string str = "";
             try
             {
