@@ -79,7 +79,7 @@ namespace jalmeDor.Ins.RENNERO.Gui {
     }
     /// <summary>
     /// Each row becomes a childNodeName element, or bare column elements when childNodeName is
-    /// empty. Values are written with ToString. A null table gives just the root pair. Example:
+    /// empty. Values are written with ToString, escaped as XML text. A null table gives just the root pair. Example:
     /// root "r", child "i", one row A=1 →
     /// &lt;r&gt;&lt;i&gt;&lt;A&gt;1&lt;/A&gt;&lt;/i&gt;&lt;/r&gt;.
     /// </summary>
@@ -93,7 +93,7 @@ namespace jalmeDor.Ins.RENNERO.Gui {
             _stringbuilder.AppendLine("<" + childNodeName + ">");
 
           for (int j = 0; j < dt.Columns.Count; j++) {
-            _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[i][j] + "</" + dt.Columns[j].ColumnName + ">");
+            _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + "</" + dt.Columns[j].ColumnName + ">");
           }
 
           if (!string.IsNullOrEmpty(childNodeName))
@@ -125,7 +125,7 @@ namespace jalmeDor.Ins.RENNERO.Gui {
 
       _stringbuilder.AppendLine("<program>");
       for (int j = 0; j < dt.Columns.Count; j++) {
-        _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[0][j] + "</" + dt.Columns[j].ColumnName + ">");
+        _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[0][j].ToString()) + "</" + dt.Columns[j].ColumnName + ">");
       }
       _stringbuilder.AppendLine("</program>");
 
@@ -139,11 +139,11 @@ namespace jalmeDor.Ins.RENNERO.Gui {
       StringBuilder _stringbuilder = new StringBuilder();
 
       _stringbuilder.AppendLine("<res>");
-      _stringbuilder.AppendLine("<resultCode>" + ResultCode + "</resultCode>");
-      _stringbuilder.AppendLine("<resultDesc>" + ErrorMsg + "</resultDesc>");
+      _stringbuilder.AppendLine("<resultCode>" + System.Security.SecurityElement.Escape(ResultCode) + "</resultCode>");
+      _stringbuilder.AppendLine("<resultDesc>" + System.Security.SecurityElement.Escape(ErrorMsg) + "</resultDesc>");
       _stringbuilder.AppendLine("<payInfo>");
-      for (int j = 0; j < dt.Columns.Count; j++) {
-        _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[0][j] + "</" + dt.Columns[j].ColumnName + ">");
+      for (int j = 0; dt.Rows.Count > 0 && j < dt.Columns.Count; j++) {
+        _stringbuilder.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[0][j].ToString()) + "</" + dt.Columns[j].ColumnName + ">");
       }
       _stringbuilder.AppendLine("</payInfo>");
       _stringbuilder.AppendLine("</res>");
@@ -209,7 +209,7 @@ namespace jalmeDor.Ins.RENNERO.Gui {
             int colcount = p_dtbSource.Columns.Count;
             for (int i = 0; i < colcount; i++) {
               string nodeName = p_dtbSource.Columns[i].ColumnName.ToLower();
-              string strValue = p_dtbSource.Rows[0][i].ToString().Trim();
+              string strValue = System.Security.SecurityElement.Escape(p_dtbSource.Rows[0][i].ToString().Trim());
               _stringbuilder.AppendLine("<" + nodeName + ">" + strValue + "</" + nodeName + ">");
             }
           }
@@ -242,15 +242,15 @@ namespace jalmeDor.Ins.RENNERO.Gui {
       StringBuilder _stringbuilder = new StringBuilder();
       try {
         _stringbuilder.AppendLine("<res>");
-        _stringbuilder.AppendLine("<resultCode>" + ResultCode + "</resultCode>");
-        _stringbuilder.AppendLine("<resultDesc>" + ErrorMsg + "</resultDesc>");
+        _stringbuilder.AppendLine("<resultCode>" + System.Security.SecurityElement.Escape(ResultCode) + "</resultCode>");
+        _stringbuilder.AppendLine("<resultDesc>" + System.Security.SecurityElement.Escape(ErrorMsg) + "</resultDesc>");
         if (p_dtbInfo != null) {
           if (p_dtbInfo.Rows.Count > 0) {
             for (int i = 0; i < p_dtbInfo.Columns.Count; i++) {
               string nodeName = p_dtbInfo.Columns[i].ColumnName;
               if (nodeName.Length > 1)
                 nodeName = nodeName[0].ToString().ToUpper() + nodeName.Substring(1, nodeName.Length - 1);
-              string strValue = p_dtbInfo.Rows[0][i].ToString().Trim();
+              string strValue = System.Security.SecurityElement.Escape(p_dtbInfo.Rows[0][i].ToString().Trim());
               _stringbuilder.AppendLine("<" + nodeName + ">" + strValue + "</" + nodeName + ">");
             }
           }
