@@ -227,8 +227,12 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 else if (dtPersonInfo?.Rows.Count == 1)
                 {
                     // The operator is asked to choose only when there are several injury records.
-                    // With one or none, bka042 goes to registration as an empty string.
-                    if (opResult.Content2 != null && opResult.Content2.Rows.Count > 1)
+                    // With one, its bka042 is taken; with none, bka042 goes as an empty string.
+                    if (opResult.Content2 != null && opResult.Content2.Rows.Count == 1)
+                    {
+                        strgscfh = opResult.Content2.Rows[0]["bka042"].ToString();
+                    }
+                    else if (opResult.Content2 != null && opResult.Content2.Rows.Count > 1)
                     {
                         DataTable dt = opResult.Content2.Copy();
                         dt = dt.DefaultView.ToTable(false, "bka042", "aae030", "aae031");
@@ -643,12 +647,16 @@ namespace jalmeDor.Ins.RENNERO.Gui
                 if (opResult.IsSuccess)
                 {
                     DataTable dtBizInfo = opResult.Content2;
-                    // opResult is overwritten on each pass, so the success check after the wait
-                    // reflects only the last call made.
+                    // opResult is overwritten on each pass; the loop stops at the first failed
+                    // call, so the success check after the wait sees that failure.
                     for (int i = 0; i < dtBizInfo.Rows.Count; i++)
                     {
                         vo110103.bka001 = dtBizInfo.Rows[i]["bka001"].ToString();
                         opResult = this.ybInterface.YB_DT_Invoke(vo110103, "bizinfo", "feeinfo");
+                        if (!opResult.IsSuccess)
+                        {
+                            break;
+                        }
                         if (dtFeeInfo == null)
                         {
                             // The first batch's table becomes the merge target. Later batches are
