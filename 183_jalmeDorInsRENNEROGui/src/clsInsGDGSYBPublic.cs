@@ -361,6 +361,11 @@ namespace jalmeDor.Ins.RENNERO.Gui
                             return -1;
                         }
                     }
+                    else
+                    {
+                        clsPublic.ShowWarn(ret.ErrorMessage);
+                        return -1;
+                    }
                     #endregion
                 }
 
