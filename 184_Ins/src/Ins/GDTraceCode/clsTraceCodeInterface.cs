@@ -44,7 +44,7 @@ namespace Ins.GDTraceCode
                 return;
 
             //将同一处方的相同药品数量合并，以便核对
-            DataTable dtSource_Unique = p_dtSource.AsEnumerable().GroupBy(row => new
+            DataTable dtSource_Unique = p_dtSource.Rows.Count == 0 ? p_dtSource.Clone() : p_dtSource.AsEnumerable().GroupBy(row => new
                 {
                     MedID = row.Field<string>("MedID"),
                     outpatrecipeid_chr = row.Field<string>("outpatrecipeid_chr")
