@@ -268,7 +268,7 @@ namespace jalmeDor.Ins.GZYB
                     // Only the current factorinfo row is read, with no nextrow loop, so any
                     // further rows are ignored.
                     Dictionary<string, int> dic04_0 = new Dictionary<string, int>();
-                    dic04_0.Add("last_balance", 3);
+                    dic04_0.Add("last_balance", 12);
                     //获取个人扩展信息中的各个字段的返回值
                     intReturn = m_intGetReturnValueByName("factorinfo", dic04_0, out Dictionary<string, string> dic04_0_1);
                     if (intReturn < 0)
@@ -808,7 +808,7 @@ namespace jalmeDor.Ins.GZYB
                         if (intRowCount > 0)
                         {
                             Dictionary<string, int> dic04_0 = new Dictionary<string, int>();
-                            dic04_0.Add("last_balance", 3);
+                            dic04_0.Add("last_balance", 12);
                             intReturn = m_intGetReturnValueByName("factorinfo", dic04_0, out Dictionary<string, string> dic04_0_1);
                             if (intReturn < 0)
                             {

@@ -247,7 +247,7 @@ namespace jalmeDor.Ins.GZYB
                             {
                                 //账户结余结构
                                 Dictionary<string, int> dicFactorinfo = new Dictionary<string, int>();
-                                dicFactorinfo.Add("last_balance", 3);
+                                dicFactorinfo.Add("last_balance", 12);
 
                                 //获取展户结余信息
                                 Dictionary<string, string> dicColFactorinfoOut;
@@ -435,7 +435,7 @@ namespace jalmeDor.Ins.GZYB
                             {
                                 //账户结余结构
                                 Dictionary<string, int> dicFactorinfo = new Dictionary<string, int>();
-                                dicFactorinfo.Add("last_balance", 3);
+                                dicFactorinfo.Add("last_balance", 12);
 
                                 //获取展户结余信息
                                 Dictionary<string, string> dicColFactorinfoOut;

@@ -142,9 +142,7 @@ namespace jalmeDor.Ins.GZYB
                 if (intRowCount > 0)//为1是成功状态，为0是失败
                 {
                     Dictionary<string, int> dcLastblanceParaNameAndLength = new Dictionary<string, int>();
-                    // last_balance is read with a length of 3, much shorter than the other fields
-                    // here.
-                    dcLastblanceParaNameAndLength.Add("last_balance", 3);
+                    dcLastblanceParaNameAndLength.Add("last_balance", 12);
                     intReturn = m_intGetReturnValueByName("factorinfo", dcLastblanceParaNameAndLength, out Dictionary<string, string> dicFactorInfoOutPara);
                     if (intReturn < 0)
                     {

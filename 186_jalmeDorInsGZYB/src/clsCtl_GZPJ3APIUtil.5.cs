@@ -200,7 +200,7 @@ namespace jalmeDor.Ins.GZYB
                         if (intRowCount > 0)//有结果信息则需获取
                         {
                             Dictionary<string, int> dicFactor = new Dictionary<string, int>();
-                            dicFactor.Add("last_balance", 3);
+                            dicFactor.Add("last_balance", 12);
                             Dictionary<string, string> dicFactorOut;
                             intRes = m_intGetReturnValueByName("factorinfo", dicFactor, out dicFactorOut);
                             if (intRes < 0)

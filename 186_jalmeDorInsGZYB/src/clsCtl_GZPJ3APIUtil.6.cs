@@ -228,7 +228,7 @@ namespace jalmeDor.Ins.GZYB
                             {
                                 //获取结账信息
                                 Dictionary<string, int> oFactorOutValString = new Dictionary<string, int>();
-                                oFactorOutValString.Add("last_balance", 3);
+                                oFactorOutValString.Add("last_balance", 12);
                                 Dictionary<string, string> oFactorOutValByName;
                                 iRetVal = m_intGetReturnValueByName("factorinfo", oFactorOutValString, out oFactorOutValByName);
                                 if (iRetVal < 0)
@@ -414,7 +414,7 @@ namespace jalmeDor.Ins.GZYB
                             {
                                 //获取结账信息
                                 Dictionary<string, int> oFactorOutValString = new Dictionary<string, int>();
-                                oFactorOutValString.Add("last_balance", 3);
+                                oFactorOutValString.Add("last_balance", 12);
                                 Dictionary<string, string> oFactorOutValByName;
                                 iRetVal = m_intGetReturnValueByName("factorinfo", oFactorOutValString, out oFactorOutValByName);
                                 if (iRetVal < 0)

@@ -300,7 +300,7 @@ namespace jalmeDor.Ins.GZYB
                 {
                     Dictionary<string, int> factor_pers_pars = new Dictionary<string, int>();
                     // Only the first factorinfo row is read; any further rows are ignored.
-                    factor_pers_pars.Add("last_balance", 3); //个人账户上年度余额                       
+                    factor_pers_pars.Add("last_balance", 12); //个人账户上年度余额                       
 
                     Dictionary<string, string> factor_return_pers;
                     ret = this.m_intGetReturnValueByName("factorinfo", factor_pers_pars, out factor_return_pers);

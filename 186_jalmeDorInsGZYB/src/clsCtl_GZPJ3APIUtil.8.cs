@@ -198,9 +198,7 @@ namespace jalmeDor.Ins.GZYB
                         {
                             //指定返回参数的长度：
                             Dictionary<string, int> dicFactorinfoParaLength = new Dictionary<string, int>();
-                            // last_balance is read with a length of 3, so values of up to three
-                            // characters, for example "999", fit.
-                            dicFactorinfoParaLength.Add("last_balance", 3);
+                            dicFactorinfoParaLength.Add("last_balance", 12);
                             Dictionary<string, string> dicFactorinfoRes;
                             intRes = this.m_intGetReturnValueByName("factorinfo", dicFactorinfoParaLength, out dicFactorinfoRes);
                             if (intRes < 0)

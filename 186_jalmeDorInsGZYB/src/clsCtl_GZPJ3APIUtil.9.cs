@@ -239,7 +239,7 @@ namespace jalmeDor.Ins.GZYB
                                 Dictionary<string, int> tempFactorParaTypeLenth = null;
                                 Dictionary<string, string> tempFactorOutPutValue = null;
                                 tempFactorParaTypeLenth = new Dictionary<string, int>();
-                                tempFactorParaTypeLenth.Add("last_balance", 3);
+                                tempFactorParaTypeLenth.Add("last_balance", 12);
                                 iFunResult = m_intGetReturnValueByName("factorinfo", tempFactorParaTypeLenth, out tempFactorOutPutValue);
                                 if (iFunResult < 0)
                                 {
@@ -443,7 +443,7 @@ namespace jalmeDor.Ins.GZYB
                                 Dictionary<string, int> tempFactorParaTypeLenth = null;
                                 Dictionary<string, string> tempFactorOutPutValue = null;
                                 tempFactorParaTypeLenth = new Dictionary<string, int>();
-                                tempFactorParaTypeLenth.Add("last_balance", 3);
+                                tempFactorParaTypeLenth.Add("last_balance", 12);
                                 iFunResult = m_intGetReturnValueByName("factorinfo", tempFactorParaTypeLenth, out tempFactorOutPutValue);
                                 if (iFunResult < 0)
                                 {
