@@ -268,7 +268,9 @@ namespace jalmeDor.Ins.GZYB
             }
             catch (AccessViolationException ex)
             {
-                this.Log(ex.ToString());
+                this.LogErr(ex.ToString());
+                Log(strLog.ToString());
+                return -1;
             }
 
             Log(strLog.ToString());
