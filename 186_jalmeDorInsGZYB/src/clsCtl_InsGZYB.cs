@@ -341,7 +341,7 @@ namespace jalmeDor.Ins.GZYB
                 {
                     // Only later items with a positive quantity are folded in. The first item of a
                     // code is kept whatever its quantity.
-                    if ((m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).YBItemCode == yb_code && (m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).Qty > 0)
+                    if (!totalHash.ContainsKey(j) && (m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).YBItemCode == yb_code && (m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).Qty > 0)
                     {
                         qty += (m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).Qty;
                         total += (m_objViewer.ChargeItemArr[j] as clsOutPatientChargeItem_VO).Total;
