@@ -785,13 +785,13 @@ namespace jalmeDor.Ins.GZYB
                                     m_objViewer.m_objGTYBVoArr[k].m_strOppSerialFee = strOppSerialFee;
                                     // When the refund's absolute amount is larger than the money
                                     // left on this platform row, m_strMoney is replaced by that
-                                    // remaining amount. Otherwise the negative refund is added to
+                                    // remaining amount, negated. Otherwise the negative refund is added to
                                     // decMoney, so a later refund matched to the same row sees
                                     // less. Example: row money 100 and a refund of -30 leave 70; a
-                                    // following refund of -80 then gets money "70".
+                                    // following refund of -80 then gets money "-70".
                                     if (Math.Abs(Convert.ToDecimal(m_objViewer.m_objGTYBVoArr[k].m_strMoney)) > decMoney)
                                     {
-                                        m_objViewer.m_objGTYBVoArr[k].m_strMoney = decMoney.ToString();
+                                        m_objViewer.m_objGTYBVoArr[k].m_strMoney = (-decMoney).ToString();
                                     }
                                     else
                                     {
