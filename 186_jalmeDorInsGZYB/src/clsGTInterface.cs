@@ -199,6 +199,8 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                p_objPatientVO = null;
+                return -1;
             }
 
             return 1;
@@ -291,10 +293,15 @@ namespace jalmeDor.Ins.GZYB
                     getbyname(p_intPtr, "persfundcon", pvalue);
                     p_objPatientVO.m_strPersFundcon = pvalue.ToString();
                 }
+                else
+                {
+                    return 0;
+                }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return 0;
             }
 
             return 1;
@@ -343,7 +350,7 @@ namespace jalmeDor.Ins.GZYB
 
                 if (run(p_intPtr) < 0)
                 {
-                    System.Text.StringBuilder sb = new StringBuilder();
+                    System.Text.StringBuilder sb = new StringBuilder(5000);
                     getmessage(p_intPtr, sb);
                     MessageBox.Show(sb.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -427,6 +434,7 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return 0;
             }
 
             return 1;
@@ -517,6 +525,7 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return 0;
             }
 
             return 1;
