@@ -556,7 +556,7 @@ namespace jalmeDor.Ins.GZYB
             }
             catch (Exception exp)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
                 return 0;
@@ -617,7 +617,7 @@ namespace jalmeDor.Ins.GZYB
             }
             catch (Exception exp)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
                 return 0;
@@ -811,7 +811,7 @@ namespace jalmeDor.Ins.GZYB
 
             catch (Exception exp)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
                 return 0;
@@ -1099,7 +1099,7 @@ namespace jalmeDor.Ins.GZYB
             {
                 // An error returns 0, the same as finding no row.
                 lngRes = 0;
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
             }
@@ -1155,7 +1155,7 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception exp)
             {
                 lngRes = -1;
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
             }
@@ -1237,7 +1237,7 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception exp)
             {
                 lngRes = 0;
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
             }
@@ -1376,7 +1376,7 @@ namespace jalmeDor.Ins.GZYB
             catch (Exception exp)
             {
                 lngRes = 0;
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 cnConnection.Close();
                 objLogText.Log2File(LogFilepath, LogExctitle + exp.Message);
             }
