@@ -192,6 +192,7 @@ namespace jalmeDor.Ins.GZYB
                 {
                     this.Cursor = Cursors.Default;
                     //显示错误信息
+                    ErrInfo = new StringBuilder(5000);
                     clsGTInterface.getmessage(pInterface, ErrInfo);
                     MessageBox.Show(ErrInfo.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
@@ -291,6 +292,7 @@ namespace jalmeDor.Ins.GZYB
             // The count belongs to whatever request last ran on pInterface. When neither radio
             // button is checked, no query runs above, so the count comes from the previous
             // request.
+            m_gdvPatientInfo.Rows.Clear();
             lCount = clsGTInterface.getrowcount(pInterface);
             if (lCount == 0)
             {
@@ -298,7 +300,7 @@ namespace jalmeDor.Ins.GZYB
                 return;
             }
             //存储每个字段的返回值
-            StringBuilder tmpValue = new StringBuilder();
+            StringBuilder tmpValue = new StringBuilder(5000);
 
             // Fields are read from the current result row. nextrow at the end of each pass moves
             // to the next row, so it must remain the last interface call in the loop.
@@ -348,7 +350,7 @@ namespace jalmeDor.Ins.GZYB
                 clsGTInterface.getbyname(pInterface, "reg_man", tmpValue);
                 strRow[10] = tmpValue.ToString();
                 //终结标志：0正常终结，3转院住院
-                clsGTInterface.getbyname(pInterface, "end_fla", tmpValue);
+                clsGTInterface.getbyname(pInterface, "end_flag", tmpValue);
                 // Only "0" and "3" get a text. Any other flag leaves this cell unset in the row.
                 if (tmpValue.ToString() == "0")
                 {
