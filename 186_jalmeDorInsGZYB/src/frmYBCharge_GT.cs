@@ -136,6 +136,7 @@ namespace jalmeDor.Ins.GZYB
                     if (clsGTInterface.run(pInterface) < 0)
                     {
                         this.Cursor = Cursors.Default;
+                        ErrInfo = new StringBuilder(5000);
                         clsGTInterface.getmessage(pInterface, ErrInfo);
                         MessageBox.Show(ErrInfo.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -208,7 +209,7 @@ namespace jalmeDor.Ins.GZYB
 
             //判断是否重新收过费
             int rowCount = clsGTInterface.getrowcount(pInterface);
-            StringBuilder str = new StringBuilder();
+            StringBuilder str = new StringBuilder(5000);
             string serialNo = "";
 
             #region 提取信息
@@ -248,9 +249,8 @@ namespace jalmeDor.Ins.GZYB
                 // before each group of getbyname calls.
                 clsGTInterface.setresultset(pInterface, "Info");
                 clsGTInterface.getbyname(pInterface, "last_balance", str);
-                // Convert.ToDecimal throws on text that is not a number, and no try block
-                // surrounds this handler.
-                last_balance = Convert.ToDecimal(str.ToString());
+                // The balance text is converted the same way as the fund amounts below.
+                last_balance = clsInsPublic.m_decConvertObjToDecimal(str);
                 
                 clsGTInterface.setresultset(pInterface, "Fund");
                 rowCount = clsGTInterface.getrowcount(pInterface);
