@@ -558,7 +558,7 @@ namespace jalmeDor.Ins.GZYB
                     getbyname(pInterface, "money", stb);
                     strRow[3] = stb.ToString();
                     dtDetail.Rows.Add(strRow);
-                    string[] strRow2 = new string[14];
+                    string[] strRow2 = new string[15];
                     getbyname(pInterface, "hjalriria_id", stb);
                     strRow2[0] = stb.ToString();
                     getbyname(pInterface, "serial_fee", stb);
@@ -585,8 +585,9 @@ namespace jalmeDor.Ins.GZYB
                     strRow2[11] = stb.ToString();
                     getbyname(pInterface, "reduce_money", stb);
                     strRow2[12] = stb.ToString();
+                    strRow2[13] = strRow2[1];
                     getbyname(pInterface, "hos_serial", stb);
-                    strRow2[13] = stb.ToString();
+                    strRow2[14] = stb.ToString();
 
                     dtFeeInfo_Tjtz.Rows.Add(strRow2);
                     nextrow(pInterface);
@@ -758,9 +759,10 @@ namespace jalmeDor.Ins.GZYB
                 return;
             }
             MessageBox.Show("取消上次结算业务成功。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            // Only the grid row and the item grid are cleared. dtDetail and dtFeeInfo_Tjtz keep
+            // Only the grid row, the grid selection and the item grid are cleared. dtDetail and dtFeeInfo_Tjtz keep
             // the reversed serial's rows until the next selection.
             dtSerial.Rows.RemoveAt(selNO);
+            dtSerial.ClearSelection();
             dtItem.Rows.Clear();
         }
 
