@@ -754,6 +754,7 @@ namespace jalmeDor.Ins.GZYB
             }
             catch (Exception ex)
             {
+                m_mthHideLoading();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -849,6 +850,11 @@ namespace jalmeDor.Ins.GZYB
                     clsCtl_NewGZRailwayUtil.nextrow(pInterface);
                 }
                 string[] person = null;
+                if (lst.Count == 0)
+                {
+                    MessageBox.Show("没找到满足条件的信息。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return true;
+                }
                 // When one card or ID number yields several personinfo rows, a chooser is shown.
                 // The chosen person is looked up again by indi_id, and that inner call fills the
                 // screen and the business list.
@@ -1303,7 +1309,10 @@ namespace jalmeDor.Ins.GZYB
                 // The local refund record is written only after the insurer accepted the cancel.
                 // It is keyed by the same serial number that was sent above.
                 clsDcl_InsGZYB objGZYBDcl = new clsDcl_InsGZYB();
-                objGZYBDcl.m_lngSaveGZRailwayMZReCharge(strSerial, this.LoginInfo.m_strEmpID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                if (objGZYBDcl.m_lngSaveGZRailwayMZReCharge(strSerial, this.LoginInfo.m_strEmpID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR) <= 0)
+                {
+                    MessageBox.Show("中心退费已成功，但本地保存退费记录失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             this.m_mthHideLoading();
         }
