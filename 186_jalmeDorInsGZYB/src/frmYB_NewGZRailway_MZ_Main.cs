@@ -363,7 +363,14 @@ namespace jalmeDor.Ins.GZYB
         {
             if (e.KeyCode == Keys.F1)//try 1
             {
-                m_mthCompute(0);
+                try
+                {
+                    m_mthCompute(0);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
             else if (e.KeyCode == Keys.F2)//TRY 2
             {
@@ -492,6 +499,7 @@ namespace jalmeDor.Ins.GZYB
             }
             catch (Exception ex)
             {
+                m_mthHideLoading();
                 MessageBox.Show(ex.Message);
             }
             #endregion
@@ -576,6 +584,11 @@ namespace jalmeDor.Ins.GZYB
                     clsCtl_NewGZRailwayUtil.nextrow(pInterface);
                 }
                 string[] selectperson = null;
+                if (arrRecords.Count == 0)
+                {
+                    MessageBox.Show("没找到满足条件的信息。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return true;
+                }
                 // When more than one person matches, the chosen one is looked up again by indi_id.
                 // That call returns a single record, so it takes the approval branch and fills the
                 // labels itself.
