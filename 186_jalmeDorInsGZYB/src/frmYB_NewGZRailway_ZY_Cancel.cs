@@ -345,6 +345,10 @@ namespace jalmeDor.Ins.GZYB
                 {
                     MessageBox.Show("病人退费成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
+                else
+                {
+                    MessageBox.Show("中心退费已成功，但本地保存退费记录失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             catch (Exception exc)
             {
