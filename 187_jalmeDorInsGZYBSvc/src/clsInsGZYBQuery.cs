@@ -1001,10 +1001,23 @@ namespace jalmeDor.Ins.GZYB.Svc
                            and b.hjalririaid_chr = ?
                            and c.hjalririaid_chr = ?
                          group by a.pchargeid_chr";
+                string strRegisterID = ID;
+                if (type == 2)
+                {
+                    DataTable dtbDayAccount = new DataTable();
+                    objHRPSvc.CreateDatabaseParameter(2, out objParam);
+                    objParam[0].Value = ID;
+                    objParam[1].Value = p_strHjalririaID;
+                    objHRPSvc.lngGetDataTableWithParameters(@"select c.registerid_chr from t_opr_bih_dayaccount c where c.dayaccountid_chr = ? and c.hjalririaid_chr = ?", out dtbDayAccount, objParam);
+                    if (dtbDayAccount != null && dtbDayAccount.Rows.Count > 0)
+                    {
+                        strRegisterID = dtbDayAccount.Rows[0][0].ToString();
+                    }
+                }
                 objHRPSvc.CreateDatabaseParameter(6, out objParam);
-                objParam[0].Value = ID;
-                objParam[1].Value = ID;
-                objParam[2].Value = ID;
+                objParam[0].Value = strRegisterID;
+                objParam[1].Value = strRegisterID;
+                objParam[2].Value = strRegisterID;
                 objParam[3].Value = p_strHjalririaID;
                 objParam[4].Value = p_strHjalririaID;
                 objParam[5].Value = p_strHjalririaID;

@@ -575,10 +575,23 @@ and a.hjalririaid_chr='" + strHjalririaIDSql + "' and b.hjalririaid_chr='" + str
                            and a.registerid_chr =? and a.hjalririaid_chr=? and b.hjalririaid_chr=? and c.hjalririaid_chr=? 
                          group by a.pchargeid_chr";
 
+                string strRegisterID = ID;
+                if (type == 2)
+                {
+                    DataTable dtDayAccount = new DataTable();
+                    objTable.CreateDatabaseParameter(2, ref objParams);
+                    objParams[0].Value = ID;
+                    objParams[1].Value = p_strHjalririaID;
+                    objTable.lngGetDataTableWithParameters("select registerid_chr from t_opr_bih_dayaccount where dayaccountid_chr = ? and hjalririaid_chr = ?", ref dtDayAccount, objParams);
+                    if (dtDayAccount.Rows.Count > 0)
+                    {
+                        strRegisterID = dtDayAccount.Rows[0][0].ToString();
+                    }
+                }
                 objTable.CreateDatabaseParameter(6, ref objParams);
-                objParams[0].Value = ID;
-                objParams[1].Value = ID;
-                objParams[2].Value = ID;
+                objParams[0].Value = strRegisterID;
+                objParams[1].Value = strRegisterID;
+                objParams[2].Value = strRegisterID;
                 objParams[3].Value = p_strHjalririaID;
                 objParams[4].Value = p_strHjalririaID;
                 objParams[5].Value = p_strHjalririaID;
