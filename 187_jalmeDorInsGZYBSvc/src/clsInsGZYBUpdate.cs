@@ -49,6 +49,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 string strMsg = objEx.Message;
 
                 clsLogText objLogger = new clsLogText();
+                lngRes = -1;
                 objLogger.LogError(objEx);
             }
             return lngRes;
@@ -129,6 +130,8 @@ namespace jalmeDor.Ins.GZYB.Svc
                 string strMsg = objEx.Message;
 
                 clsLogText objLogger = new clsLogText();
+                lngRes = -1;
+                ContextUtil.SetAbort();
                 objLogger.LogError(objEx);
             }
             return lngRes;
@@ -180,6 +183,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 string strMsg = objEx.Message;
 
                 clsLogText objLogger = new clsLogText();
+                lngRes = -1;
                 objLogger.LogError(objEx);
             }
             return lngRes;
@@ -258,6 +262,8 @@ namespace jalmeDor.Ins.GZYB.Svc
                 string strMsg = objEx.Message;
 
                 clsLogText objLogger = new clsLogText();
+                lngRes = -1;
+                ContextUtil.SetAbort();
                 objLogger.LogError(objEx);
             }
             return lngRes;
@@ -520,6 +526,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 catch (Exception objEx)
                 {
                     clsLogText objLogger = new clsLogText();
+                    lngRes = -1;
                     objLogger.LogError(objEx);
                 }
                 finally
@@ -572,6 +579,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 catch (Exception objEx)
                 {
                     clsLogText objLogger = new clsLogText();
+                    lngRes = -1;
                     objLogger.LogError(objEx);
                 }
                 finally

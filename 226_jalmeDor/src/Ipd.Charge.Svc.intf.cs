@@ -726,6 +726,8 @@ namespace jalmeDor {
                             objHRPSvc = null;
                         } catch (System.Exception objEx) {
                             jalmeDor.Pub.Utility.clsLogText objLogger = new jalmeDor.Pub.Utility.clsLogText();
+                            lngRes = -1;
+                            System.EnterpriseServices.ContextUtil.SetAbort();
                             objLogger.LogError(objEx);
                         }
                         return lngRes;

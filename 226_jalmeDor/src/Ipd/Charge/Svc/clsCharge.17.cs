@@ -167,7 +167,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     dbParamArr[12].Value = t_datNow;
                     dbParamArr[13].Value = objBihPatient.m_objYBChargeVO.GRZFJE1;
                     // JSRQ is parsed with the server's current culture. Text it cannot read
-                    // throws, the catch logs it, and later patients in the list are not inserted.
+                    // throws, the catch logs it, aborts the transaction and returns -1.
                     dbParamArr[14].Value = DateTime.Parse(objBihPatient.m_objYBChargeVO.JSRQ);
                     dbParamArr[15].Value = objBihPatient.m_strCurrentDeptID;
                     dbParamArr[16].Value = p_strHjalririaID;
@@ -180,11 +180,13 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 string error = ex.Message;
                 clsLogText LogObj = new clsLogText();
+                lngRes = -1;
+                ContextUtil.SetAbort();
                 LogObj.LogError(ex);
             }
 
-            // This holds the result of the last insert only. With an empty list it is the
-            // privilege-check result.
+            // This holds the result of the last insert only, or -1 on failure. With an empty list
+            // it is the privilege-check result.
             return lngRes;
         }
         /// <summary>
