@@ -246,7 +246,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 clsYBZDJBSetting[] objYBZDSetVOArr = null;
                 
                 //查询医保费用设置
-                lngRes = m_lngQueryYBSettingByPatientRegID(p_strRegesterID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out objYBPatientSetVO, out objYBZDSetVOArr);
+                lngRes = m_lngQueryYBSettingByPatientRegID(p_strRegesterID, p_strHjalririaID, out objYBPatientSetVO, out objYBZDSetVOArr);
                 // A failed or empty settings lookup returns 0 with the VO partly filled and no
                 // split computed.
                 if (lngRes <= 0 || objYBPatientSetVO == null)
@@ -484,7 +484,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                 clsYBZDJBSetting[] objYBZDSetVOArr = null;
 
                 //查询医保费用设置
-                lngRes = m_lngQueryYBSettingByPatientRegID(p_strRegesterID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out objYBPatientSetVO, out objYBZDSetVOArr);
+                lngRes = m_lngQueryYBSettingByPatientRegID(p_strRegesterID, p_strHjalririaID, out objYBPatientSetVO, out objYBZDSetVOArr);
                 if (lngRes <= 0 || objYBPatientSetVO == null)
                 {
                     lngRes = 0;
@@ -545,7 +545,7 @@ namespace jalmeDor.Ins.GZYB.Svc
                         {
                             p_objYBChargeInfo.m_decZDJBSocializeMoney = objMaxVO.m_decUpdateLimit_INT * objMaxVO.m_decGeneralfundRate_INT;
                             p_objYBChargeInfo.m_decZDJBIndividualMoney = objMaxVO.m_decUpdateLimit_INT - p_objYBChargeInfo.m_decZDJBSocializeMoney;
-                            p_objYBChargeInfo.m_decPersonalMoney = decTmp - objMaxVO.m_decUpdateLimit_INT;
+                            p_objYBChargeInfo.m_decPersonalMoney += decTmp - objMaxVO.m_decUpdateLimit_INT;
                         }
                     }
 
