@@ -726,7 +726,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                     }
                     else
                     {
-                        var dise = res5202.output?.diseinfo?[0];
+                        var dise = res5202.output?.diseinfo?.FirstOrDefault();
                         if (dise != null)
                         {
                             api4101A.setlinfo.wm_dise_code = dise.diag_code;
@@ -882,10 +882,10 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                     // psn_selfpay is 350. With fulamt_ownpay_amt 120 and overlmt_selfpay 30,
                     // psn_ownpay is 150. An empty or non-numeric amount makes decimal.Parse throw
                     // and ends the row as -1.
-                    api4101A.setlinfo.psn_selfpay = decimal.Parse(setlinfo_Vo.inscp_scp_amt) -
-                        decimal.Parse(setlinfo_Vo.hifp_pay)+ decimal.Parse(setlinfo_Vo.preselfpay_amt);  ///个人自费    
-                    api4101A.setlinfo.psn_ownpay = decimal.Parse(setlinfo_Vo.fulamt_ownpay_amt) +
-                        decimal.Parse(setlinfo_Vo.overlmt_selfpay);  ///个人自付    
+                    api4101A.setlinfo.psn_selfpay = (decimal.Parse(setlinfo_Vo.inscp_scp_amt) -
+                        decimal.Parse(setlinfo_Vo.hifp_pay)+ decimal.Parse(setlinfo_Vo.preselfpay_amt)).ToString();  ///个人自费    
+                    api4101A.setlinfo.psn_ownpay = (decimal.Parse(setlinfo_Vo.fulamt_ownpay_amt) +
+                        decimal.Parse(setlinfo_Vo.overlmt_selfpay)).ToString();  ///个人自付    
                     api4101A.setlinfo.acct_pay = setlinfo_Vo.acct_pay;   ///个人账户支付
                     api4101A.setlinfo.psn_cashpay = setlinfo_Vo.cash_payamt;   ///现金支付金额
                     api4101A.setlinfo.stas_type = "0";  ///统计类型
@@ -1078,7 +1078,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                                 // With no register record, the 5202 list is used as it comes. Its
                                 // first entry is main, and a blank adm_cond becomes "3", otherwise
                                 // "1".
-                                if (res5202.output?.diseinfo.Count > 0)
+                                if (res5202.output?.diseinfo?.Count > 0)
                                 {
                                     api4101A.diseinfo = new List<RequestApi4101A_diseinfo>();
                                     var diseList = res5202.output?.diseinfo?.ToList();
@@ -1150,7 +1150,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                             }
                         }
                     }
-                    api4101A.setlinfo.oprn_oprt_code_cnt = api4101A.oprninfo.Count;
+                    api4101A.setlinfo.oprn_oprt_code_cnt = api4101A.oprninfo.Count.ToString();
                     api4101A.icuinfo = new List<RequestApi4101A_icuinfo>();
                     api4101A.bldinfo = new List<RequestApi4101A_bldinfo>();
                 }
@@ -1830,7 +1830,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
             // A string no longer than length is returned unchanged.
             if (msg.Length > length)
             {
-                return msg.Substring(msg.Length - length - 1, length);
+                return msg.Substring(msg.Length - length, length);
             }
             else
                 return msg;
