@@ -90,7 +90,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
 
             // Only the first returned person is used, and its psn_no keys the 5260, 5201 and 5202
             // queries.
-            if (Api1101Response.output == null || (Api1101Response.output != null&&Api1101Response.output[0]==null))
+            if (Api1101Response.output == null || !Api1101Response.output.Any() || Api1101Response.output[0]==null)
             {
                 actionError?.Invoke("医保返回的参保人员信息为空，请检查身份证号是否录入正确");
                 return -1;
@@ -276,9 +276,10 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
             if (dr["med_type"].ToString() == "14")
             {
                 var line = new RequestApi4101_opspdiseinfo();
-                // If 5202 returned no output, diagn is null and the diagnosis is rebuilt from the
-                // 5201 disease code, with its name looked up in the OPSP_DISE_CODE dictionary.
-                var diagn = Api5202Response.output?.diseinfo[0];
+                // If 5202 returned no output or no diagnosis, diagn is null and the diagnosis is
+                // rebuilt from the 5201 disease code, with its name looked up in the OPSP_DISE_CODE
+                // dictionary.
+                var diagn = Api5202Response.output?.diseinfo?.FirstOrDefault();
                 if (diagn != null)
                 {
                     line.diag_code = diagn.diag_code;
@@ -313,7 +314,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
                     RequestApi4101_diseinfo rs = new RequestApi4101_diseinfo
                     {
                         maindiag_flag = "1",//主诊断标志
-                        adm_cond_type = Api5202Response.output?.diseinfo[0].adm_cond,
+                        adm_cond_type = Api5202Response.output?.diseinfo.FirstOrDefault()?.adm_cond,
                         diag_type = "1",
                         diag_code = specDic[dr["registerid_chr"].ToString()].diag_code,
                         diag_name = specDic[dr["registerid_chr"].ToString()].diag_name,
