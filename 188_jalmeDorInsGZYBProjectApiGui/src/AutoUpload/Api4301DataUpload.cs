@@ -37,17 +37,18 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
             else
             {
                 int total = dtResult.Rows.Count;
+                int failed = 0;
 
                 for(int i = 0; i < dtResult.Rows.Count; i++)
                 {
                     action?.Invoke(total, i + 1, $"{Title}正在上传  {i + 1}/{total}");
                     DataRow dr = dtResult.Rows[i];
-                    // No error callback is passed and the result is ignored, so failed rows are
-                    // not reported.
-                    UploadData(dr, null);
+                    // Failed rows are reported through the progress callback and counted.
+                    if (UploadData(dr, msg => action?.Invoke(total, i + 1, msg)) < 0)
+                        failed++;
                 }
                 
-                return 1;
+                return failed > 0 ? -1 : 1;
             }
 
         }
