@@ -76,6 +76,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                     return "0";
                 case "切口等级Ⅱ/愈合类型乙":
                     return "5";
+                case "切口等级Ⅱ/愈合类型丙":
+                    return "6";
                 case "切口等级Ⅲ/其他": 
                     return "12";
 
