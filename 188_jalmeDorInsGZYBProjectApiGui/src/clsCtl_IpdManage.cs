@@ -622,14 +622,15 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                                 }
                                 allFeee[j].cnt = "0";
                                 allFeee[j].det_item_fee_sumamt = "0";
-                                // The scan stops as soon as the net count reaches zero or more;
-                                // only then is the surviving entry's count and amount overwritten.
+                                // The surviving entry's count and amount are overwritten after
+                                // each absorbed entry, and the scan stops as soon as the net count
+                                // reaches zero or more.
                                 // A net of exactly zero leaves the entry at count 0, and the
                                 // filter below removes it.
+                                allFeee[i].cnt = itemNums.ToString();
+                                allFeee[i].det_item_fee_sumamt = itemMoney.ToString();
                                 if (itemNums >= decimal.Zero)
                                 {
-                                    allFeee[i].cnt = itemNums.ToString();
-                                    allFeee[i].det_item_fee_sumamt = itemMoney.ToString();
                                     break;
                                 }
                             }
@@ -687,14 +688,16 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                         {
                             //被合并的明细一并更新
                             List<string> mergeSerials = new List<string>();
-                            // On the last page, every merge group still held is flagged, whichever
-                            // page its surviving serial went up on. On earlier pages, only groups
-                            // whose survivor was accepted on that page are flagged and removed.
+                            // On the last page, every merge group still held is flagged, except
+                            // those whose surviving serial was rejected on that page. On earlier
+                            // pages, only groups whose survivor was accepted on that page are
+                            // flagged and removed.
                             if (page == pageCount)
                             {
                                 foreach (string key in dicMergeItem.Keys)
                                 {
-                                    mergeSerials.AddRange(dicMergeItem[key]);
+                                    if (!errorResults.Any(p => p.feedetl_sn.ToString() == key))
+                                        mergeSerials.AddRange(dicMergeItem[key]);
                                 }
                                 dicMergeItem.Clear();
                             }
@@ -1404,8 +1407,8 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                 {
                     //加载出院入院记录
                     m_objViewer.ucSelectYLLB.SelectItemCode = row["AKA130"].ToString();
-                    // Unlike m_mthLoadYBRegisterInfo, med_type, the disease code and name, and the
-                    // insurance area code are not refreshed here.
+                    // As in m_mthLoadYBRegisterInfo, med_type, the disease code and name, and the
+                    // insurance area code are refreshed here.
                     m_objViewer.ucSelectXZLB.SelectItemCode = row["BKA006"].ToString();
                     m_objViewer.txtSerialNo.Text = row["JYDJH_VCHR"].ToString();
                     m_objViewer.txtDisease.Text = row["AKC193"].ToString() + " " + row["AKC193_DEC"].ToString();
@@ -1419,6 +1422,10 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                     m_objViewer.UserData.psn_no = row["AAC001"].ToString();
                     m_objViewer.UserData.insutype = row["BKA006"].ToString();
                     m_objViewer.UserData.RecipeID = row["RECIPENO_CHR"].ToString();
+                    m_objViewer.UserData.med_type = row["AKA130"].ToString();
+                    m_objViewer.UserData.dise_codg = row["AAE011"].ToString();
+                    m_objViewer.UserData.dise_name = row["BKA015"].ToString();
+                    ybInterface.insuplc_admdvs = row["INSUPLC_ADMDVS"].ToString();
                 }
             }
         }
