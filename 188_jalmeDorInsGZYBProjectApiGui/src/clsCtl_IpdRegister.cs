@@ -224,11 +224,15 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                 if (lngRes > 0)
                 {
                     UtilHelper.ShowOk("医保入院登记成功！");
-                    // Only a positive save result changes the caption. The new caption contains
-                    // "修改", so the next m_mthRegister call modifies this registration instead of
-                    // creating another.
-                    m_objViewer.btnYBRegister.Text = "修改登记修改";
                 }
+                else
+                {
+                    UtilHelper.ShowWarn("医保入院登记成功，但保存HIS医保登记信息失败！");
+                }
+                // The caption changes once the platform accepted the registration. The new caption contains
+                // "修改", so the next m_mthRegister call modifies this registration instead of
+                // creating another.
+                m_objViewer.btnYBRegister.Text = "修改登记修改";
             }
 
         }
