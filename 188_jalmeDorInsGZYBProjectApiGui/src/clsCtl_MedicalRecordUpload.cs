@@ -1204,9 +1204,12 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
                                         {
                                             p.vali_flag = "1";
                                         });
-                                        // Only death records with die_dise_code set are kept, and
+                                        // The death diagnosis code is read as die_diag_code and sent as
+                                        // die_dise_code. Only death records with it set are kept, and
                                         // only the first of those is sent. Otherwise dieinfo is
                                         // null.
+                                        for (int k = 0; k < dieinfoes.Count; k++)
+                                            dieinfoes[k].die_dise_code = dtdieinfo.Rows[k]["die_diag_code"].ToString();
                                         dieinfoes = dieinfoes.Where(p => !String.IsNullOrEmpty(p.die_dise_code)).ToList();
                                         request.dieinfo = dieinfoes?.Count > 0 ? dieinfoes[0] : null;
                                     }
