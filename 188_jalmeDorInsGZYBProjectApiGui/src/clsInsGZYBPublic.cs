@@ -550,9 +550,15 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui
 
 
             // Reached only from the status "3" branch, either after a successful cancel or when no
-            // settlement record was found. In both cases 1 is returned without filling
-            // m_objYBChargeVO.
-            return 1;
+            // settlement record was found. In both cases the out values are zeroed and -1 is
+            // returned.
+            p_objInsReturnVO.m_objYBChargeVO = new clsYBCharge_VO();
+            p_objInsReturnVO.m_objYBChargeVO.SBZFJE = "0"; //医保支付金额
+            p_objInsReturnVO.m_objYBChargeVO.YYFDJE = "0"; //医院负担金额
+            p_objInsReturnVO.m_objYBChargeVO.JYDJH = "";
+            p_objInsReturnVO.m_decSubMny = 0.00M; //病人实际支付金额
+            p_objInsReturnVO.m_decAcctMny = 0.00M;//医保卡账户支付
+            return -1;
         }
 
         /// <summary>
