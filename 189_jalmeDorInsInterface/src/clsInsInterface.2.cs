@@ -36,6 +36,8 @@ namespace jalmeDor.Ins.Interface
                 if (intMZZY == 2)
                 {
                     objWHYBinfo = objLogin.m_lngGetYBInfoByYBCard(strTCDQBM);
+                    if (objWHYBinfo != null)
+                        lngRes = 1;
                 }
                 objLogin = null;
             }
