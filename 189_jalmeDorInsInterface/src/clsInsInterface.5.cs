@@ -178,8 +178,12 @@ namespace jalmeDor.Ins.Interface
                 case "022":
                     objINS = Assembly.LoadFrom(Application.StartupPath + @"\Ins.GALLAREL.Gui.dll").CreateInstance("jalmeDor.Ins.GALLAREL.Gui.clsInsZHYBPublic");
 
-                    // intMZZY is not checked here, so the inpatient routine runs for every value.
-                    lngRes = objINS.m_lngZHKHYBCancelCharge_ZY(p_objCancelVO.m_strInvoiceNO, p_objCancelVO.m_strEmpNo);
+                    // Outpatient (1) is not handled for this region and returns -1; the inpatient
+                    // routine runs for every other value.
+                    if (intMZZY != 1)
+                    {
+                        lngRes = objINS.m_lngZHKHYBCancelCharge_ZY(p_objCancelVO.m_strInvoiceNO, p_objCancelVO.m_strEmpNo);
+                    }
 
                     objINS = null;
                     break;
