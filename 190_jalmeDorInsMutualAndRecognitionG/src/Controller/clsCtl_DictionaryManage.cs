@@ -136,7 +136,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                 o.UpdateMessage("正在查询数据，请稍后...");
                 // The employee grid is unbound before the request. If the fetch fails, the grid
                 // stays empty.
-                m_objViewer.dgvEmployee.DataSource = null;
+                m_objViewer.Invoke((MethodInvoker)(() => m_objViewer.dgvEmployee.DataSource = null));
 
                 //接口实体
                 var jyxmVo = new RequestApiYLJGRY_Vo();
@@ -145,8 +145,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                 jyxmVo = new RequestApiYLJGRY_Vo()
                 {
                     YLJG_DM = provider.GetOrganCode(),
-                    PAGE = !string.IsNullOrEmpty(m_objViewer.txtJGPage.Text) ? m_objViewer.txtJGPage.Text : m_objViewer.txtJGPage.Text,
-                    PAGESIZE = !string.IsNullOrEmpty(m_objViewer.txtJGCount.Text) ? m_objViewer.txtJGCount.Text : m_objViewer.txtJGCount.Text
+                    PAGE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJGPage.Text) ? m_objViewer.txtJGPage.Text : m_objViewer.txtJGPage.Text)),
+                    PAGESIZE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJGCount.Text) ? m_objViewer.txtJGCount.Text : m_objViewer.txtJGCount.Text))
                 };
                 var responseEmployee = provider.Excute<RequestApiYLJGRY_Vo, ResponseWithJgry>(jyxmVo);
 
@@ -182,8 +182,11 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                         dt.Rows.Add(dr);
                     }
                 }
-                m_objViewer.dgvEmployee.DataSource = dt;
-                m_objViewer.dgvEmployee.Refresh();
+                m_objViewer.Invoke((MethodInvoker)(() =>
+                {
+                    m_objViewer.dgvEmployee.DataSource = dt;
+                    m_objViewer.dgvEmployee.Refresh();
+                }));
             }, null);
         }
         /// <summary>
@@ -194,7 +197,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
             WaittingUI.WaittingForWork(o =>
             {
                 o.UpdateMessage("正在查询数据，请稍后...");
-                m_objViewer.dgvDictory.DataSource = null;
+                m_objViewer.Invoke((MethodInvoker)(() => m_objViewer.dgvDictory.DataSource = null));
                 //创建检查项目TABLE
                 dtJcxm = CreateJcxmTable();
 
@@ -205,8 +208,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                 jyxmVo = new RequestApiJCXM_Vo()
                 {
                     YLJG_DM = provider.GetOrganCode(),
-                    PAGE = !string.IsNullOrEmpty(m_objViewer.txtJCPage.Text) ? m_objViewer.txtJCPage.Text : m_objViewer.txtJCPage.Text,
-                    PAGESIZE = !string.IsNullOrEmpty(m_objViewer.txtJCCount.Text) ? m_objViewer.txtJCCount.Text : m_objViewer.txtJCCount.Text
+                    PAGE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJCPage.Text) ? m_objViewer.txtJCPage.Text : m_objViewer.txtJCPage.Text)),
+                    PAGESIZE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJCCount.Text) ? m_objViewer.txtJCCount.Text : m_objViewer.txtJCCount.Text))
                 };
                 var responseJcxm = provider.Excute<RequestApiJCXM_Vo, ResponseWithJcxm>(jyxmVo);
 
@@ -236,8 +239,11 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                         dt.Rows.Add(dr);
                     }
                 }
-                m_objViewer.dgvDictory.DataSource = dt;
-                m_objViewer.dgvDictory.Refresh();
+                m_objViewer.Invoke((MethodInvoker)(() =>
+                {
+                    m_objViewer.dgvDictory.DataSource = dt;
+                    m_objViewer.dgvDictory.Refresh();
+                }));
             }, null);
         }
 
