@@ -217,7 +217,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                     }
                     if (patientInformation.CurrentDoctorName != null)
                     {
-                        model.YSXM = patientInformation.DoctorName;
+                        model.YSXM = patientInformation.CurrentDoctorName;
                     }
                     if (patientInformation.CurrentDeptID != null)
                     {
@@ -631,7 +631,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                     }
                     if (patientInformation.CurrentDoctorName != null)
                     {
-                        model.YSXM = patientInformation.DoctorName;
+                        model.YSXM = patientInformation.CurrentDoctorName;
                     }
                     if (patientInformation.CurrentDeptID != null)
                     {
