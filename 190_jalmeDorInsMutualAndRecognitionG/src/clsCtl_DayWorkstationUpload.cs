@@ -114,7 +114,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                 else
                 {
                     // For example, 12 rows are stored as "工作站数量：12,<message>".
-                    m_objDclMRR.m_lngSaveUploadHis(p_strDay, "6", 1, string.Format("工作站数量：{0},{1}",dtResult.Rows.Count,responseData.MESSAGE.Trim()));
+                    m_objDclMRR.m_lngSaveUploadHis(p_strDay, "6", 1, string.Format("工作站数量：{0},{1}",dtResult.Rows.Count,(responseData.MESSAGE ?? "").Trim()));
                 }
             }
             catch (Exception err)

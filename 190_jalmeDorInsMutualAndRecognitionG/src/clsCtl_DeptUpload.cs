@@ -113,7 +113,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                 }
                 else
                 {
-                    m_objDclMRR.m_lngSaveUploadHis(m_strDeptID, "3", 1, m_resopnsYB.MESSAGE.Trim());
+                    m_objDclMRR.m_lngSaveUploadHis(m_strDeptID, "3", 1, (m_resopnsYB.MESSAGE ?? "").Trim());
                 }
             }
             catch (Exception ex)

@@ -163,7 +163,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                 }
                 else
                 {
-                    m_objDclMRR.m_lngSaveUploadHis(m_strEmpID, "4", 1, m_resopnsYB.MESSAGE.Trim());
+                    m_objDclMRR.m_lngSaveUploadHis(m_strEmpID, "4", 1, (m_resopnsYB.MESSAGE ?? "").Trim());
                 }
             }
             catch (Exception ex)

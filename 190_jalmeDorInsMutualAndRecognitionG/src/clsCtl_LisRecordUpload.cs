@@ -563,7 +563,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                             m_objDclMRR.m_lngSaveUploadHis(p_strAppID + "_" + strUnitid, "1",0, responsedata.MESSAGE.Trim());
                             sbError.AppendLine(string.Concat(strMsgPrefix,":", responsedata.MESSAGE));
                         }
-                        else m_objDclMRR.m_lngSaveUploadHis(p_strAppID + "_" + strUnitid, "1",1, responsedata.MESSAGE.Trim());
+                        else m_objDclMRR.m_lngSaveUploadHis(p_strAppID + "_" + strUnitid, "1",1, (responsedata.MESSAGE ?? "").Trim());
                     }
                 }
 

@@ -205,7 +205,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                 }
                 else
                 {
-                    m_objDclMRR.m_lngSaveUploadHis(m_strPatientID, "2", 1, m_resopnsYB.MESSAGE.Trim());
+                    m_objDclMRR.m_lngSaveUploadHis(m_strPatientID, "2", 1, (m_resopnsYB.MESSAGE ?? "").Trim());
                 }
             }
             catch (Exception ex)

@@ -98,7 +98,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                 }
                 else
                 {
-                    m_objDclMRR.m_lngSaveUploadHis(UtilHelper.GetTimeStamp(), "5", 1, "工作站数量：" + GZZCOUNT + "," + m_resopnsYB.MESSAGE.Trim());
+                    m_objDclMRR.m_lngSaveUploadHis(UtilHelper.GetTimeStamp(), "5", 1, "工作站数量：" + GZZCOUNT + "," + (m_resopnsYB.MESSAGE ?? "").Trim());
                 }
             }
             catch (Exception ex)
