@@ -104,7 +104,7 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui
                         string strCardtype = "";
                         if (zyCtl.m_strPATIENTCARDID_CHR != null)
                         {
-                            requestxmcx.KH = zyCtl.m_strPatientID;
+                            requestxmcx.KH = zyCtl.m_strPATIENTCARDID_CHR;
                             m_objDclMulRecogn.m_lngGetRegisterCardInfo(zyCtl.m_strPATIENTCARDID_CHR, out strCardtype);
                             if (strCardtype != "")
                             {
