@@ -793,12 +793,14 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
             }
             finally
             {
-                // This block runs even after an exception, so p_objRequest is never null on
-                // return. When conversion fails, its JCJL list holds one null entry instead of a
-                // record.
-                p_objRequest = new clsPacsUpload_request();
-                p_objRequest.JCJL = new List<clsPaceUploadJCJL>();
-                p_objRequest.JCJL.Add(objRequest);
+                // This block runs even after an exception. When conversion fails, p_objRequest
+                // stays null.
+                if (objRequest != null)
+                {
+                    p_objRequest = new clsPacsUpload_request();
+                    p_objRequest.JCJL = new List<clsPaceUploadJCJL>();
+                    p_objRequest.JCJL.Add(objRequest);
+                }
             }
         }
         #endregion 转换检查记录
@@ -873,7 +875,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
         /// <summary>
         /// Sends the loaded record to the platform. It needs a non-empty report file in base64 and
         /// at least one loaded series, and only the first series is used. Returns "" on success,
-        /// otherwise the platform message or the exception message.
+        /// otherwise the platform message, the exception message, or 未生成检查记录 when no record
+        /// was built.
         /// </summary>
         internal string m_strUploadJCJL(string p_strBGBase64 = "")
         {
@@ -890,11 +893,11 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
                     if (this.m_providerUpload == null)
                         UtilHelper.ShowWarn("uploadJCJL 接口配置失败");
 
+                    // Cleared here so that the send below depends on this conversion and not on
+                    // the earlier load.
+                    this.m_blnDataIsReady = false;
                     if (this.m_providerUpload != null && this.m_lstObjDcmSeriesInfo?.Count > 0)
                     {
-                        // Cleared here so that, when a provider and a series exist, the send below
-                        // depends on this conversion and not on the earlier load.
-                        this.m_blnDataIsReady = false;
                         clsDicomSeriesInfo objDcmSeriesInfo = this.m_lstObjDcmSeriesInfo[0];
 
                         this.m_mthConvertPacsReport2JCJL(this.m_objRptInfo, this.m_objPatientInfo, objDcmSeriesInfo, this.m_objPacsMachine, this.m_objOrderDicInfo, this.m_objItemRelationPacs, this.m_providerUpload, p_strBGBase64, out this.m_objJCJL);
@@ -921,6 +924,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
                             flag = true;
                         }
                     }
+                    else
+                        return "未生成检查记录";
 
                 }
                 catch (Exception e)
@@ -953,9 +958,9 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
                 if (this.m_providerUnUpload == null)
                     UtilHelper.ShowWarn("cancelJCJL 接口配置失败");
 
+                this.m_blnDataIsReady = false;
                 if (this.m_providerUnUpload != null && this.m_lstObjDcmSeriesInfo?.Count > 0)
                 {
-                    this.m_blnDataIsReady = false;
                     clsDicomSeriesInfo objDcmSeriesInfo = this.m_lstObjDcmSeriesInfo[0];
 
                     // The full record is rebuilt here only to take JCH, JCJLID, BGRQ and YLJG_DM
@@ -993,6 +998,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.PacsRis.Gui
                         flag = true;
                     }
                 }
+                else
+                    return "未生成检查记录";
 
             }
             catch (Exception e)
