@@ -31,10 +31,10 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 {
                     Byte[] arr1 = Convert.FromBase64String(base64);
 
-                    using (var ms = new MemoryStream(arr1))
-                    {
-                        image = new Bitmap(ms);
-                    }
+                    // The stream is left open: a Bitmap needs its source stream for its whole
+                    // lifetime.
+                    var ms = new MemoryStream(arr1);
+                    image = new Bitmap(ms);
                 }
                 catch { }
             }
@@ -145,7 +145,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
         {
             // The file is opened outside the try, so a missing or locked file throws to the caller
             // instead of returning an empty string.
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             String Base64 = "";
             try
             {
