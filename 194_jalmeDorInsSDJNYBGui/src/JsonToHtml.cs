@@ -77,8 +77,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                         {
                             throw new Exception("无法将 \"" + obj.ToString() + " \"转换为JSON对象！");
                         }
-                        // colspan 3 lets the section heading span both the two-column and the
-                        // three-column outer tables.
+                        // colspan 3 lets the section heading span the whole row of the two-column
+                        // outer table.
                         sbr.Append(string.Format("<tr><td colspan='3'><h4>{0}</h4></td></tr>", WebUtility.HtmlEncode(jp.Name)));
 
                         foreach (var item in o.Properties())
@@ -231,7 +231,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
             JObject obj = JObject.Parse(jsonStr);
             var tableSbr = new StringBuilder();//表格明细
             tableSbr.Append("<table>");
-            tableSbr.Append("<thead><tr><th style='width:120px'>代码</th><th style='width:120px;'>名称</th><th style='width:120px'>参数值</th></tr></thead>");
+            tableSbr.Append("<thead><tr><th style='width:120px'>代码</th><th style='width:120px'>参数值</th></tr></thead>");
             tableSbr.Append("<tbody>");
 
             foreach (var jp in obj.Properties())
