@@ -221,9 +221,9 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                                 vo.setlinfo.dcla_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                             vo.setlinfo.psn_name = dr["psn_name"].ToString();
-                            if (dr["psn_name"].ToString() == "男")
+                            if (dr["gend"].ToString() == "男")
                                 vo.setlinfo.gend = "1";
-                            else if (dr["psn_name"].ToString() == "女")
+                            else if (dr["gend"].ToString() == "女")
                                 vo.setlinfo.gend = "2";
                             else
                                 vo.setlinfo.gend = "0";
@@ -667,9 +667,9 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                                 vo.setlinfo.dcla_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                             vo.setlinfo.psn_name = dr["psn_name"].ToString();
-                            if (dr["psn_name"].ToString() == "男")
+                            if (dr["gend"].ToString() == "男")
                                 vo.setlinfo.gend = "1";
-                            else if (dr["psn_name"].ToString() == "女")
+                            else if (dr["gend"].ToString() == "女")
                                 vo.setlinfo.gend = "2";
                             else
                                 vo.setlinfo.gend = "0";
