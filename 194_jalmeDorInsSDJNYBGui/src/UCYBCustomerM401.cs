@@ -224,7 +224,8 @@ namespace jalmeDor.Ins.SDJNYB.Gui
         /// <summary>
         /// Maps a department name to a category code by substring tests. Branches are tried top to
         /// bottom and the first hit wins. So the broad single-character tests ("内", "外", "骨", "妇",
-        /// "产", "眼") take every name containing that character, and those names never reach the
+        /// "产", "眼") take every name containing that character, apart from the few names each test
+        /// excludes, and those names never reach the
         /// branches below. Worked example: "神经外科" has no "内", matches "外", then matches "神经外科"
         /// inside, giving "0402". "骨科" matches the outer "骨" test, misses 普通外科 and 神经外科, and gives
         /// "0403". A name that matches nothing keeps the default "0400". A null name throws on the
@@ -234,7 +235,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
         {
             string strDeptCode = "0400";
             //预防保健科类
-            if (strDeptName.Contains("预防保健"))
+            if (strDeptName.Contains("预防保健") && !strDeptName.Contains("口腔预防保健"))
             {
                 strDeptCode = "0100";
             }
@@ -244,7 +245,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 strDeptCode = "0200";
             }
             //内科
-            else if (strDeptName.Contains("内"))
+            else if (strDeptName.Contains("内") && !strDeptName.Contains("中医"))
             {
                 strDeptCode = "0300";
                 //呼吸内科
@@ -304,7 +305,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 }
             }
             //外科
-            else if (strDeptName.Contains("外") || strDeptName.Contains("骨"))
+            else if ((strDeptName.Contains("外") && !strDeptName.Contains("口腔颌面外科")) || strDeptName.Contains("骨"))
             {
                 strDeptCode = "0400";
                 //普通外科
@@ -559,7 +560,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 }
             }
             //眼科
-            else if (strDeptName.Contains("眼"))
+            else if (strDeptName.Contains("眼") || (!strDeptName.Contains("中医") && (strDeptName.Contains("耳鼻咽喉科") || strDeptName.Contains("耳科") || strDeptName.Contains("鼻科") || strDeptName.Contains("咽喉科"))))
             {
                 strDeptCode = "1000";
                 //耳鼻咽喉科
@@ -589,7 +590,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                 }
             }
             //口腔科
-            else if (strDeptName.Contains("口腔"))
+            else if (strDeptName.Contains("口腔") && !strDeptName.Contains("口腔颌面外科") && !strDeptName.Contains("正畸") && !strDeptName.Contains("口腔修复") && !strDeptName.Contains("口腔预防保健"))
             {
                 strDeptCode = "1200";
             }
