@@ -611,7 +611,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
 			   #endregion
 
 			   //如果有多个参保身份则选择身份
-			   multisbjds_data defData = new multisbjds_data();
+			   multisbjds_data defData = null;
 			   // The identity dialog appears only when the service flags multisbj "1" and returns
 			   // more than one identity. Otherwise the first listed identity, if any, becomes the
 			   // default.
