@@ -137,14 +137,14 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                         paramVo.p_ypbz = "0";
                     // The insurer expects the price of the smallest unit, e.g. 12.00 per box with
                     // packqty_dec 10 gives 1.2.
-                    paramVo.p_dj = (itemPrice / rowNo).ToString();//单价需要是最小单位，除以转换系数
+                    paramVo.p_dj = (rowNo == 0 ? itemPrice : itemPrice / rowNo).ToString();//单价需要是最小单位，除以转换系数
                     paramVo.p_zxgg = rowValue["itemipunit_chr"].ToString();
                     paramVo.p_bhsl = rowNo.ToString();
                     paramVo.p_zdgg = rowValue["itemopunit_chr"].ToString();
                     paramVo.p_mzjsxmbh = m_mthTurnItemCode(rowValue["itemcatname_vchr"].ToString());
                     paramVo.p_zyjsxmbh = m_mthTurnItemCode(rowValue["itemcatname_vchr"].ToString());
                     paramVo.p_jj = "";
-                    paramVo.p_scqy = m_mthTurnItemCode(rowValue["pdcarea_vchr"].ToString());
+                    paramVo.p_scqy = rowValue["pdcarea_vchr"].ToString();
                     paramVo.p_spm = rowValue["itemname_vchr"].ToString();
                     paramVo.p_dw = rowValue["itemunit_chr"].ToString();
                     paramVo.p_gmpbz = "";
