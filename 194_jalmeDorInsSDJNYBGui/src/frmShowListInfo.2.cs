@@ -121,12 +121,20 @@ namespace jalmeDor.Ins.SDJNYB.Gui
                
                 m.oprn_oprt_name = gridoprninfo.Rows[i].Cells["oprn_oprt_name"].Value.ToString();
                 m.oprn_oprt_code = gridoprninfo.Rows[i].Cells["oprn_oprt_code"].Value.ToString();
-                // Convert.ToDateTime throws on text it cannot parse. That ends the click before
+                // Text that cannot be parsed is reported and ends the click before
                 // DialogResult is set, so the dialog stays open and n4101_Vo is left partly
                 // filled. A blank cell becomes "*"; otherwise only the date part is kept, e.g.
                 // "5/6 14:30" of some year becomes "yyyy-05-06".
+                DateTime oprnDate;
                 if (gridoprninfo.Rows[i].Cells["oprn_oprt_date"].Value != null && !string.IsNullOrEmpty(gridoprninfo.Rows[i].Cells["oprn_oprt_date"].Value.ToString()))
-                    m.oprn_oprt_date = Convert.ToDateTime(gridoprninfo.Rows[i].Cells["oprn_oprt_date"].Value.ToString()).ToString("yyyy-MM-dd");
+                {
+                    if (!DateTime.TryParse(gridoprninfo.Rows[i].Cells["oprn_oprt_date"].Value.ToString(), out oprnDate))
+                    {
+                        MessageBox.Show("手术日期格式不正确");
+                        return;
+                    }
+                    m.oprn_oprt_date = oprnDate.ToString("yyyy-MM-dd");
+                }
                 else
                     m.oprn_oprt_date = "*";
                 
