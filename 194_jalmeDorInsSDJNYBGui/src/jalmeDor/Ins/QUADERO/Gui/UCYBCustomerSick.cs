@@ -208,6 +208,7 @@ namespace jalmeDor.Ins.QUADERO.Gui
                 {
                     if (m_objSave.ShowDialog() == DialogResult.OK)
                     {
+                        objSet.Tables.Clear();
                         objSet.Tables.Add(ObjSource[i]);
                         objExport.DataSource = objSet;
 
