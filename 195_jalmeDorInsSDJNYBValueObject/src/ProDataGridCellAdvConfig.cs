@@ -30,7 +30,7 @@ namespace jalmeDor.Ins.SDJNYB.ValueObject
         public IList<ListBoxDataGridItem> ValueConfig { get; set; } = null;
         public ProDataGridCellAdvConfig Clone()
         {
-            return this;
+            return (ProDataGridCellAdvConfig)MemberwiseClone();
         }
     }
 
