@@ -8,7 +8,7 @@ namespace jalmeDor.Ins.SDJNYB.ValueObject
     /// </summary>
     public class add_dept_vo : IYBApiDataRequest
     {
-        public string infno { get; set; } = " add_dept";
+        public string infno { get; set; } = "add_dept";
         public string p_ksbm
         {
             get;
