@@ -20,7 +20,7 @@ namespace jalmeDor.Ins.SDJNYB.ValueObject {
         public string infno {
             get;
             set;
-        } = " query_si_code";
+        } = "query_si_code";
         #endregion Model
     }
 }
