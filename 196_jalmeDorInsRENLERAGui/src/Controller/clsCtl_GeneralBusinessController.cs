@@ -5,6 +5,7 @@ using jalmeDor.Pub.Utility;
 using jalmeDor.Base.Global.Info;
 using jalmeDor.Base.Gui;
 using System.Linq;
+using System.Collections.Generic;
 using Base.GeneralInterface;
 
 namespace jalmeDor.Ins.RENLERA.Gui.Controller
@@ -259,25 +260,25 @@ namespace jalmeDor.Ins.RENLERA.Gui.Controller
                 {
                     dtbMultiDimensionData.Columns.Add(item1.ColumnName);
                 }
-                // The loop starts at 1 to match Skip(1) in the join, so the first detail column is
+                // The loop starts at 1, so the first detail column is
                 // left out of the merge.
+                List<int> lstDetailIndex = new List<int>();
                 for (int i = 1; i < dtbBihOrderDetailInfo.Columns.Count; i++)
                 {
                     DataColumn dataColumn = dtbBihOrderDetailInfo.Columns[i];
                     if (!dtbMultiDimensionData.Columns.Contains(dataColumn.ColumnName))
                     {
                         dtbMultiDimensionData.Columns.Add(dataColumn.ColumnName);
+                        lstDetailIndex.Add(i);
                     }
                 }
                 // Inner join on orderid_chr. A base order with no detail rows is dropped. An order
                 // with three detail rows yields three merged rows.
-                foreach (var joinDt in dtbBihOrderBaseInfo.AsEnumerable().Join(dtbBihOrderDetailInfo.AsEnumerable(), baseInfo => baseInfo.Field<string>("orderid_chr"), detailInfo => detailInfo.Field<string>("orderid_chr"), (baseInfo, detailInfo) => baseInfo.ItemArray.Concat(detailInfo.ItemArray.Skip(1))))
+                foreach (var joinDt in dtbBihOrderBaseInfo.AsEnumerable().Join(dtbBihOrderDetailInfo.AsEnumerable(), baseInfo => baseInfo.Field<string>("orderid_chr"), detailInfo => detailInfo.Field<string>("orderid_chr"), (baseInfo, detailInfo) => baseInfo.ItemArray.Concat(detailInfo.ItemArray.Where((v, k) => lstDetailIndex.Contains(k)))))
                 {
                     DataRow newRow = dtbMultiDimensionData.NewRow();
                     // Values are assigned by position. A detail column whose name already exists
-                    // in the base table is not added, yet its value stays in the joined array.
-                    // ItemArray throws ArgumentException when it receives more values than the
-                    // table has columns.
+                    // in the base table is not added, and its value is left out of the joined array.
                     newRow.ItemArray=joinDt.ToArray();
                     dtbMultiDimensionData.Rows.Add(newRow);
                 }
