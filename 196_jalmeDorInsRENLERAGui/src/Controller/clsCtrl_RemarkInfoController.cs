@@ -42,8 +42,11 @@ namespace jalmeDor.Ins.RENLERA.Gui.Controller
         public void m_mthRemarkInfo()
         {
             DataTable dltMsg = new DataTable();
-            // The query starts at the current pageno and appends each page it receives to
+            // The query starts at the first page and appends each page it receives to
             // dtShowResult.
+            pageno = 1;
+            dtShowResult.Clear();
+            m_objViewer.cmbPage.Items.Clear();
             m_dtbGetRemarkInfo();
         }
         /// <summary>
