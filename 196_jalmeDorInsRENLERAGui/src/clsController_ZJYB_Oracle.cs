@@ -142,6 +142,12 @@ namespace jalmeDor.Ins.RENLERA.Gui
                 return;
             }
 
+            if (objRegister == null)
+            {
+                this.m_objViewer.Cursor = Cursors.Default;
+                return;
+            }
+
             this.m_objViewer.txtInsureNo.Text = objRegister.JYDJH;
 
             this.m_objViewer.m_objYBRegister = new clsYBRegister_VO();
@@ -242,6 +248,7 @@ namespace jalmeDor.Ins.RENLERA.Gui
             if (this.objDomain.m_lngGetMedicineStorageBaseInfo(out dtb) < 1)
             {
                 clsMessageBox.Show("获取药库信息失败!");
+                return;
             }
             foreach (DataRow oDataRow in dtb.Rows)
             {
