@@ -144,7 +144,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
                 dt.Columns["bka034"].ColumnName = "结束人";
                 dt.Columns["bka033"].ColumnName = "结束人工号";
                 dt.Columns["bka891"].ColumnName = "结算标识";
-                dt.Columns["bka039 "].ColumnName = "完成标志";
+                dt.Columns["bka039"].ColumnName = "完成标志";
                 dt.Columns["bka015"].ColumnName = "登记人";
                 dt.Columns["bka032"].ColumnName = "业务结束日期";
                 dt.Columns["bka031"].ColumnName = "出院疾病诊断";
