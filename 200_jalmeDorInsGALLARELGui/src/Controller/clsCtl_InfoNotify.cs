@@ -117,7 +117,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui.Controller
             // aaz218 comes from the public field strJYDJH, set from the registration in m_thInit.
             inputXml.AppendLine("<aaz218>" + this.strJYDJH + "</aaz218>");//交易登记号
             inputXml.AppendLine("<aac002>" + this.m_objViewer.textBZNum.Text + "</aac002>");//身份证号
-            inputXml.AppendLine("<bka006>" + m_objViewer.comboBox1.DisplayMember + "</bka006>");
+            inputXml.AppendLine("<bka006>" + m_objViewer.comboBox1.Text + "</bka006>");
             inputXml.AppendLine("<bka601>" + (m_objViewer.cmbCommand.SelectedIndex + 1).ToString() + "</bka601>");
             inputXml.AppendLine("<bka602>" + m_objViewer.cmbComStatus.SelectedIndex.ToString() + "</bka602>");
             inputXml.AppendLine("<ic_reg_permit>" + m_objViewer.textBox1.Text + "</ic_reg_permit>");
