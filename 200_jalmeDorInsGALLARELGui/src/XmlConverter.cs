@@ -8,7 +8,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
 {
     /// <summary>
     /// Turns interface XML into DataTable or DataSet objects and builds the reply XML by joining
-    /// strings. Cell values go in through ToString() as they are.
+    /// strings. Cell values and the given result code and message are escaped as XML text.
     /// </summary>
     public class XmlConverter
     {
@@ -158,7 +158,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
                         // Each cell becomes one element named after its column. For example,
                         // column akb020 with value 001 gives <akb020>001</akb020>. DBNull gives an
                         // empty element.
-                        sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[i][j] + "</" + dt.Columns[j].ColumnName + ">");
+                        sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(Convert.ToString(dt.Rows[i][j])) + "</" + dt.Columns[j].ColumnName + ">");
                     }
                     if (!string.IsNullOrEmpty(childNodeName))
                     {
@@ -191,7 +191,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
 
             for (int j = 0; j < dt.Columns.Count; j++)
             {
-                sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[0][j] + "</" + dt.Columns[j].ColumnName + ">");
+                sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(Convert.ToString(dt.Rows[0][j])) + "</" + dt.Columns[j].ColumnName + ">");
             }
 
             sbXml.AppendLine("</program>");
@@ -206,16 +206,15 @@ namespace jalmeDor.Ins.GALLAREL.Gui
         /// <returns>string</returns>
         public static string DataTableToXmlCharge(DataTable dt, string ResultCode, string ErrorMsg)
         {
-            // Only row 0 goes into <payInfo>. An empty table throws on Rows[0]. Nothing is caught
-            // here, so the exception reaches the caller.
+            // Only row 0 goes into <payInfo>. An empty table gives an empty <payInfo>.
             StringBuilder sbXml = new StringBuilder();
             sbXml.AppendLine("<res>");
-            sbXml.AppendLine("<resultCode>" + ResultCode + "</resultCode>");
-            sbXml.AppendLine("<resultDesc>" + ErrorMsg + "</resultDesc>");
+            sbXml.AppendLine("<resultCode>" + System.Security.SecurityElement.Escape(ResultCode) + "</resultCode>");
+            sbXml.AppendLine("<resultDesc>" + System.Security.SecurityElement.Escape(ErrorMsg) + "</resultDesc>");
             sbXml.AppendLine("<payInfo>");
-            for (int j = 0; j < dt.Columns.Count; j++)
+            for (int j = 0; dt.Rows.Count > 0 && j < dt.Columns.Count; j++)
             {
-                sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[0][j] + "</" + dt.Columns[j].ColumnName + ">");
+                sbXml.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(Convert.ToString(dt.Rows[0][j])) + "</" + dt.Columns[j].ColumnName + ">");
             }
             sbXml.AppendLine("</payInfo>");
             sbXml.AppendLine("</res>");
@@ -283,7 +282,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
                         for (int j = 0; j < iColCount; j++)
                         {
                             string strName = p_dtbSource.Columns[j].ColumnName.ToLower();
-                            string strValue = p_dtbSource.Rows[0][j].ToString().Trim();
+                            string strValue = System.Security.SecurityElement.Escape(p_dtbSource.Rows[0][j].ToString().Trim());
                             sbXml.AppendLine("<" + strName + ">" + strValue + "</" + strName + ">");
                         }
                     }
@@ -333,8 +332,8 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             try
             {
                 sbXml.AppendLine("<res>");
-                sbXml.AppendLine("<resultCode>" + ResultCode + "</resultCode>");
-                sbXml.AppendLine("<resultDesc>" + ErrorMsg + "</resultDesc>");
+                sbXml.AppendLine("<resultCode>" + System.Security.SecurityElement.Escape(ResultCode) + "</resultCode>");
+                sbXml.AppendLine("<resultDesc>" + System.Security.SecurityElement.Escape(ErrorMsg) + "</resultDesc>");
                 if (p_dtbInfo != null)
                 {
                     if (p_dtbInfo.Rows.Count > 0)
@@ -349,7 +348,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
                                 // they are.
                                 strName = strName[0].ToString().ToUpper() + strName.Substring(1, strName.Length - 1);
                             }
-                            string strValue = p_dtbInfo.Rows[0][j].ToString().Trim();
+                            string strValue = System.Security.SecurityElement.Escape(p_dtbInfo.Rows[0][j].ToString().Trim());
                             sbXml.AppendLine("<" + strName + ">" + strValue + "</" + strName + ">");
                         }
                     }
