@@ -131,7 +131,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
             WaittingUI.WaittingForWork(o =>
             {
                 OperateResult<DataTable> result = ybInterface.YB_DT_Invoke(vo_zfjsxx);
-                if (result.IsSuccess)
+                if (result.IsSuccess && result.Content != null && result.Content.Rows.Count > 0)
                 {
                     DataRow dr = result.Content.Rows[0];
                     ChargeVO.akb020 = dr["akb020"].ToString();//医疗机构编码
@@ -204,7 +204,7 @@ namespace jalmeDor.Ins.GALLAREL.Gui
                 {
                     m_objViewer.RequireUIThread(() =>
                     {
-                        UtilTools.ShowWarn(result.ErrorMessage);
+                        UtilTools.ShowWarn(result.IsSuccess ? "医保结算成功，未返回结算数据，HIS保存失败" : result.ErrorMessage);
                     });
                 }
             }, null, "正在调用接口做医保结算，请稍后...",m_objViewer);
