@@ -31,9 +31,9 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
 
         /// <summary>
         /// Discount ratio in percent, applied as scale / 100: 80 turns zfMoney 500 into 400. Every
-        /// "scale &gt; 0" test below lets it override the fixed ratios. m_mthShowLJJE,
-        /// m_mthShowScaleSetting and m_mthCharge set it only when a config row is found. A lookup
-        /// without a row keeps the value from the previous one.
+        /// "scale &gt; 0" test below lets it override the fixed ratios. m_mthShowLJJE and
+        /// m_mthShowScaleSetting set it only when a config row is found; a lookup there without a
+        /// row keeps the value from the previous one. m_mthCharge sets it to 0 when no row is found.
         /// </summary>
         public decimal scale = 0;
          
@@ -277,6 +277,10 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
             {
                 scale = clsCommon.ConvertObjToDecimal(dtPresentLibrary.Rows[0]["scale"].ToString());
             }
+            else
+            {
+                scale = 0;
+            }
             //Log
             m_objLog.LogError("开始计算优惠金额");
 
@@ -330,10 +334,9 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
                     decimal jeCLZF = 0;//材料费
 
                     DataRow row1 = null;
-                    // Only the first category present is read, in the order FW, YP, CL. The other
-                    // amounts stay 0 even when their rows exist. So the outpatient formulas see
-                    // jeFW only when FW exists. The inpatient formula sees the YP pair or the CL
-                    // pair, never both, and neither when FW is present.
+                    // Each category present is read: FW, YP and CL. Amounts of a missing category
+                    // stay 0. So the outpatient formulas see jeFW only when FW exists, and the
+                    // inpatient formula sees both the YP and the CL pairs.
                     if (dic.ContainsKey("FW"))
                     {
                         dic.TryGetValue("FW", out row1);
@@ -341,14 +344,14 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
                         jeFW = clsCommon.ConvertObjToDecimal(row1["je"].ToString());
                         jeFWZF = clsCommon.ConvertObjToDecimal(row1["zfje"].ToString());
                     }
-                    else if (dic.ContainsKey("YP"))
+                    if (dic.ContainsKey("YP"))
                     {
                         dic.TryGetValue("YP", out row1);
 
                         jeYP = clsCommon.ConvertObjToDecimal(row1["je"].ToString());
                         jeYPZF = clsCommon.ConvertObjToDecimal(row1["zfje"].ToString());
                     }
-                    else if (dic.ContainsKey("CL"))
+                    if (dic.ContainsKey("CL"))
                     {
                         dic.TryGetValue("CL", out row1);
 
@@ -449,9 +452,9 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
                     dv.RowFilter = "med_chrgitm_type in ('08','09','10','11')";
 
                     DataTable dtqfqfbz = dv.ToTable();
-                    object feeAjeC = dtqfqfbz.Compute("sum(je)", "");//总费用
-                    object feeAzfC = dtqfqfbz.Compute("sum(zf)", "");//全自负
-                    object feeApreselfC = dtqfqfbz.Compute("sum(preselfpay_amt)", "");//预付
+                    object feeAjeC = dtqfqfbz.Rows.Count > 0 ? dtqfqfbz.Compute("sum(je)", "") : (object)0;//总费用
+                    object feeAzfC = dtqfqfbz.Rows.Count > 0 ? dtqfqfbz.Compute("sum(zf)", "") : (object)0;//全自负
+                    object feeApreselfC = dtqfqfbz.Rows.Count > 0 ? dtqfqfbz.Compute("sum(preselfpay_amt)", "") : (object)0;//预付
                     // feeA is fully self-paid plus pre-self-paid, and feeB is the rest of the
                     // total. Example: je 1000, zf 100 and preselfpay 50 give feeA 150 and feeB
                     // 850.
