@@ -887,7 +887,7 @@ namespace jalmeDor.Ins.SYNEVAN.Gui
             try
             {
                 proxy = clsServiceProxyFactory.Create<Inf_clsInsSYNEVANQuery>();
-                returnValue = proxy.m_lngGetGWJPatientSettlementStatistics(p_tmpStrBeginDate, p_strBeginDate, p_strBeginDate, p_strEndDate, p_ReportType, p_GwjFlag, p_strIsOutpatientOrInpatient, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                returnValue = proxy.m_lngGetGWJPatientSettlementStatistics(p_tmpStrBeginDate, p_tmpStrEndDate, p_strBeginDate, p_strEndDate, p_ReportType, p_GwjFlag, p_strIsOutpatientOrInpatient, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception exc)
             {
