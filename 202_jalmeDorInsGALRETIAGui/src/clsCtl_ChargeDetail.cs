@@ -100,11 +100,12 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                          // amount goes straight to the Yes/No prompt.
                          if (clsCommon.ConvertObjToDecimal(m_strPayMoney) > 0)
                          {
-                             m_strInvoiceNO = clsYBPublic.GetPosInfo_3("11", DateTime.Now.ToString("yyyyMMddhhmmss"),
+                             m_strInvoiceNO = clsYBPublic.GetPosInfo_3("11", DateTime.Now.ToString("yyyyMMddHHmmss"),
                                             retStr.Split('|')[2], retStr.Split('|')[4], m_objViewer.strName,"0.00",m_objViewer.M_decZFY.ToString("#0.00"),
                                            m_strGRZF, m_strPayMoney, "");//调医保 
-                             // An empty reply leaves isCashPay false and type -1, so the save
-                             // below uses the first call's result.
+                             // An empty reply is handled like a failed reply, so the operator
+                             // is asked before the settlement call is repeated.
+                             isCashPay = string.IsNullOrEmpty(m_strInvoiceNO);
                              if (!string.IsNullOrEmpty(m_strInvoiceNO))
                              {
                                  UtilTools.ShowWarn(m_strInvoiceNO);
