@@ -94,8 +94,13 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     // throws here.
                     m_objViewer.txtIDCard.Text = dt.Rows[0]["idcard_chr"].ToString();
                     m_objViewer.textCBH.Text = dt.Rows[0]["grsxh"].ToString();
-                    // The registration list is not cleared here, so entries build up across name
-                    // changes until m_mthSearchInfo clears them.
+                    // The registration list is rebuilt from the rows of the selected name, and the
+                    // settlement list and transfer number of the earlier one are emptied.
+                    m_objViewer.cboJZDJH.Items.Clear();
+                    m_objViewer.cmbJSYWH.Items.Clear();
+                    m_objViewer.txtSNZZH.Text = "";
+                    m_objViewer.txtSNZZH.Visible = false;
+                    m_objViewer.label2.Visible = false;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         if (!m_objViewer.cboJZDJH.Items.Contains(dt.Rows[i]["jzjlh"].ToString()))
@@ -109,13 +114,19 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     DataView v1 = dtInfo.DefaultView;
                     v1.RowFilter = "jzjlh = '" + m_objViewer.cboJZDJH.Text.Replace("'", "''") + "'";
                     DataTable dt = v1.ToTable();
+                    m_objViewer.cmbJSYWH.Items.Clear();
+                    m_objViewer.txtSNZZH.Text = "";
+                    m_objViewer.txtSNZZH.Visible = false;
+                    m_objViewer.label2.Visible = false;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        // Settlement numbers are added without clearing the list or checking for
-                        // duplicates.
-                        m_objViewer.cmbJSYWH.Items.Add(dt.Rows[i]["jsywh"]);
+                        // Each settlement number of the selected registration is listed once.
+                        if (!m_objViewer.cmbJSYWH.Items.Contains(dt.Rows[i]["jsywh"].ToString()))
+                        {
+                            m_objViewer.cmbJSYWH.Items.Add(dt.Rows[i]["jsywh"].ToString());
+                        }
                         // The transfer-number box and its label are shown only when a row has
-                        // snzzdjh, and nothing here hides them again.
+                        // snzzdjh; they are emptied and hidden before the rows are read.
                         if (!string.IsNullOrEmpty(dt.Rows[i]["snzzdjh"].ToString()))
                         {
                             m_objViewer.txtSNZZH.Visible = true;
