@@ -169,8 +169,8 @@ namespace jalmeDor.Ins.GALRETIA.Gui
 
                 if (!strRecipeID.Contains(dtRetrun.Rows[j]["处方单据号"].ToString()))
                 {
-                    // strRecipeID collects 处方单据号 only from fetched rows. Hand-built rows are not
-                    // added, and this list is what gets saved with the settlement.
+                    // strRecipeID collects 处方单据号 from fetched rows here. Hand-built rows add theirs
+                    // below, and this list is what gets saved with the settlement.
                     strRecipeID.Add(dtRetrun.Rows[j]["处方单据号"].ToString());
                 }
 
@@ -198,6 +198,10 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     dr["开单科室"] = vo.m_strDeptName;
                     dr["社保目录编码"] = vo.YBItemCode;
                     dr["处方单据号"] = vo.RecipeID;
+                    if (!strRecipeID.Contains(vo.RecipeID))
+                    {
+                        strRecipeID.Add(vo.RecipeID);
+                    }
                     dr["执行天数"] = clsCommon.ConvertObjToDecimal(vo.PreDays);
                     // A zero or unparsable day count is stored as 1.
                     if (clsCommon.ConvertObjToDecimal(dr["执行天数"].ToString()) == 0)
@@ -610,9 +614,9 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             if (clsYBPublic.m_lngFun2026(m_objViewer.m_txtaaz217.Text, m_objViewer.txtJSYWH.Text) > 0)
             {
                 MessageBox.Show("pos确认成功");
+                // The form closes with OK only when the confirmation call returned success.
+                m_objViewer.DialogResult = DialogResult.OK;
             }
-            // The form closes with OK whether or not the confirmation call returned success.
-            m_objViewer.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
