@@ -135,10 +135,10 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 if (dr["xzlb_vchr"] != null && !string.IsNullOrEmpty(dr["xzlb_vchr"].ToString()))
                 {
                     // There is no break, so the last matching item wins. This loop compares the
-                    // whole item text with the stored value.
+                    // code column of each bound item with the stored value.
                     for (int i = 0; i < m_objViewer.cboXZLX.Items.Count; i++)
                     {
-                        if (m_objViewer.cboXZLX.Items[i].ToString().Equals(dr["xzlb_vchr"].ToString()))
+                        if (((DataRowView)m_objViewer.cboXZLX.Items[i])["code"].ToString().Equals(dr["xzlb_vchr"].ToString()))
                         {
                             m_objViewer.cboXZLX.SelectedIndex = i;
                         }
@@ -151,9 +151,9 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     for (int i = 0; i < m_objViewer.cboJZLB.Items.Count; i++)
                     {
 
-                        // The visit type compares only the text before the first '-' of each item
-                        // with the stored code.
-                        if (m_objViewer.cboJZLB.Items[i].ToString().Trim().Split('-')[0].ToString().Equals(dr["jzlb_vchr"].ToString()))
+                        // The visit type compares the code column of each bound item with the
+                        // stored code.
+                        if (((DataRowView)m_objViewer.cboJZLB.Items[i])["code"].ToString().Equals(dr["jzlb_vchr"].ToString()))
                         {
                             m_objViewer.cboJZLB.SelectedIndex = i;
                         }
@@ -427,7 +427,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             // "2".
             objDgzydjVo.YBDY = (m_objViewer.cboYBDY.SelectedIndex + 1).ToString();
             objDgzydjVo.SHBZH = m_objViewer.txtSHBZH.Text.Trim();
-            objDgzydjVo.ZRYY = m_objViewer.cboBFZYZT.Text.Trim();
+            objDgzydjVo.ZRYY = m_objViewer.txtZRYY.Text.Trim();
             objDgzydjVo.JSFFBZ = m_objViewer.cboJSFF.SelectedIndex.ToString();
             objDgzydjVo.XM = m_objViewer.txtName.Text.Trim();
             objDgzydjVo.Doctor = m_objViewer.txtDoctor.Text.Trim();
@@ -451,9 +451,9 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         m_objViewer.txtJZJLH.Text = cashierno;
                         for (int i = 0; i < m_objViewer.cboXZLX.Items.Count; i++)
                         {
-                            // Items are matched on the text before the first '-', the same way as
-                            // the visit type in m_mthInit.
-                            if (m_objViewer.cboXZLX.Items[i].ToString().Trim().Split('-')[0].ToString().Equals(insXzlb))
+                            // Items are matched on their code column, the same way as the visit
+                            // type in m_mthInit.
+                            if (((DataRowView)m_objViewer.cboXZLX.Items[i])["code"].ToString().Equals(insXzlb))
                             {
                                 m_objViewer.cboXZLX.SelectedIndex = i;
                             }
@@ -488,6 +488,10 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                             // The cancel call gets an empty registration VO. The admission is
                             // identified only by the JZJLH set on the extra VO.
                             objDgzydjVo = new clsGALRIRAZydj_VO();
+                            if (objDgextraVo == null)
+                            {
+                                objDgextraVo = new clsDGExtra_VO();
+                            }
                             objDgextraVo.JZJLH = cashierno;
                             clsYBPublic.m_lngFun2003(objDgzydjVo, objDgextraVo);//取消医保结算
                         }
@@ -508,6 +512,11 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     MessageTip.ShowWarning(m_objViewer, "没有进行医保入院登记！", -1);
                     return;
                 }
+                if (objDgextraVo == null)
+                {
+                    objDgextraVo = new clsDGExtra_VO();
+                }
+                objDgextraVo.JZJLH = m_objViewer.txtJZJLH.Text.Trim();
 
                 Waitting.WaittingForWork(new Action<WaittingForWorkObject>((o) =>
                 {
@@ -521,6 +530,10 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         {
                             m_objViewer.DialogResult = DialogResult.OK;
                             System.Windows.Forms.MessageBox.Show("医保住院登记信息修改成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question); 
+                        }
+                        else
+                        {
+                            System.Windows.Forms.MessageBox.Show("医保住院登记信息修改保存失败，请重新修改", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
                         }
                     }
                     else
