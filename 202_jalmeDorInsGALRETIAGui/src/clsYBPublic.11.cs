@@ -234,7 +234,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                                 arlDetele.Add(j);
                                 // Each merged row gets the same cap check as the first row of its
                                 // group.
-                                dectemp = clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["xjje"]) * clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["mcyl"]);
+                                dectemp = pdtDetail.Columns.Contains("xjje") ? clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["xjje"]) * clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["mcyl"]) : 0;
                                 if (Math.Abs(dectemp) > 0 && Math.Abs(dectemp) < Math.Abs(clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["je"])))
                                 {
                                     deczf = deczf + clsCommon.ConvertObjToDecimal(pdtDetail.Rows[j]["je"]) - dectemp;
@@ -315,7 +315,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         DataRow dr = dtInfo.NewRow();
                         try
                         {
-                            clsYBPublic.GetFieldValue(h, "JJYWH ", sb, 1024);
+                            clsYBPublic.GetFieldValue(h, "JJYWH", sb, 1024);
                             dr["交接业务号"] = sb.ToString().Trim();
 
                             clsYBPublic.GetFieldValue(h, "HZRQ", sb, 1024);
