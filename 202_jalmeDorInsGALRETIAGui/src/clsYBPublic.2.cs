@@ -221,6 +221,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
 
                             // Only items whose JSXM and FYXJ reads both succeeded reach the list.
                             objDgmzjsfhVo.listXMDetail.Add(vo);
+                            NextRow(pDataHandle);
 
                         }
                         catch (Exception ex)
@@ -354,6 +355,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                             vo.FYXJ = HelperTools.toNDecimal(sv);
 
                             objDgmzjsfhVo.listXMDetail.Add(vo);
+                            NextRow(pDataHandle);
                         }
                         catch (Exception ex)
                         {
@@ -480,6 +482,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                             vo.FYXJ = HelperTools.toNDecimal(sv);
 
                             objDgmzjsfhVo.listXMDetail.Add(vo);
+                            NextRow(pDataHandle);
 
                         }
                         catch (Exception ex)
