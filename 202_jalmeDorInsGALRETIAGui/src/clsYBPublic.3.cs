@@ -175,9 +175,10 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 {
                     InsertRow(InstanceHandle);
                     SetField(InstanceHandle, "JZJLH", lstDGzyxmcsVo[i].JZJLH.ToString().Trim());
-                    // Only the last 12 characters of XMXH are sent. A value shorter than 12
-                    // characters makes Substring throw, and nothing in this method catches it.
-                    SetField(InstanceHandle, "XMXH", lstDGzyxmcsVo[i].XMXH.ToString().Trim().Substring(lstDGzyxmcsVo[i].XMXH.ToString().Length - 12));
+                    // Only the last 12 characters of the trimmed XMXH are sent. A shorter value is
+                    // sent whole.
+                    string strXMXH = lstDGzyxmcsVo[i].XMXH.ToString().Trim();
+                    SetField(InstanceHandle, "XMXH", strXMXH.Length > 12 ? strXMXH.Substring(strXMXH.Length - 12) : strXMXH);
                     SetField(InstanceHandle, "KZRQ", lstDGzyxmcsVo[i].KZRQ.ToString().Trim());
                     SetField(InstanceHandle, "TZRQ", lstDGzyxmcsVo[i].TZRQ.ToString().Trim());
                     SetField(InstanceHandle, "YYXMBH", lstDGzyxmcsVo[i].YYXMBH.ToString().Trim());
@@ -846,6 +847,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                             childVo.JSXM = p_strTempValue.ToString().Trim();
                             GetFieldValue(InstanceHandle, "FYXJ", p_strTempValue, 1024);
                             childVo.FYXJ = HelperTools.toNDecimal(p_strTempValue);
+                            NextRow(InstanceHandle);
                             objDgzyjsfhVo.listXMDetail.Add(childVo);
                         }
                         catch (Exception ex)
