@@ -414,6 +414,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     lngRes = -1;
                 }
             }
+            DestroyInstance(pDataHandle);
             return lngRes;
         }
 
@@ -772,7 +773,8 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                                 // The refund request carries the current time, the stored pzh_pos
                                 // and ckh_pos values, the original settlement day and the stored
                                 // Amt. Fixed empty and "0" arguments fill the remaining positions.
-                                GetPosInfo_3(refundFlag, System.DateTime.Now.ToString("yyyyMMddhhmmss"), pzh_pos, ckh_pos, Convert.ToDateTime(jsrq).ToString("yyyyMMdd"), "", "", "0", Amt, "");
+                                if (!string.IsNullOrEmpty(jsrq))
+                                    GetPosInfo_3(refundFlag, System.DateTime.Now.ToString("yyyyMMddHHmmss"), pzh_pos, ckh_pos, Convert.ToDateTime(jsrq).ToString("yyyyMMdd"), "", "", "0", Amt, "");
                             }
                             // The local settlement record is updated with the visit and settlement
                             // numbers only after the insurance reversal succeeded.
@@ -905,7 +907,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                                     // stored. With an empty JSRQ the insurance reversal and the
                                     // local update still happen, but the card terminal is not
                                     // called.
-                                    GetPosInfo_3(refundFlag, System.DateTime.Now.ToString("yyyyMMddhhmmss"), pzh_pos, ckh_pos, MlZY_JSrq.ToString("yyyyMMdd"), "", "", "0", Amt, "");
+                                    GetPosInfo_3(refundFlag, System.DateTime.Now.ToString("yyyyMMddHHmmss"), pzh_pos, ckh_pos, MlZY_JSrq.ToString("yyyyMMdd"), "", "", "0", Amt, "");
                                 }
                             }
                             // As on the inpatient path, the local record is updated only after a
