@@ -278,7 +278,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         ChargeVo.JSXM = strBuffer.ToString().Trim();
                         lDic["2044回参 数据集JSXM="] = strBuffer.ToString();
 
-                        GetFieldValue(handle, "FYXJ ", strBuffer, 1024);
+                        GetFieldValue(handle, "FYXJ", strBuffer, 1024);
                         ChargeVo.FYXJ = strBuffer.ToString().Trim();    //费用现金         
                         lDic["2044回参 数据集FYXJ="] = strBuffer.ToString();
 
@@ -405,7 +405,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 // Type "31" is the charge request. The amount goes as the strZFY text it arrived
                 // with. The last three fields are left empty because a charge has no original
                 // transaction to refer to.
-                string str = clsYBPublic.GetPosBankInfo_3("31", DateTime.Now.ToString("yyyyMMddhhmmss"), strZFY, "", "", "");
+                string str = clsYBPublic.GetPosBankInfo_3("31", DateTime.Now.ToString("yyyyMMddHHmmss"), strZFY, "", "", "");
 
                 if (!string.IsNullOrEmpty(str))
                 {
@@ -466,7 +466,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         {
                             strType = "34";
                         }
-                        string str = clsYBPublic.GetPosBankInfo_3(strType, DateTime.Now.ToString("yyyyMMddhhmmss"), strAmt, strPosPZH, oDate.ToString("yyyyMMdd"), strPosRRN);
+                        string str = clsYBPublic.GetPosBankInfo_3(strType, DateTime.Now.ToString("yyyyMMddHHmmss"), strAmt, strPosPZH, oDate.ToString("yyyyMMdd"), strPosRRN);
                         if (!string.IsNullOrEmpty(str))
                         {
                             var ary = str.Split('|');
@@ -636,6 +636,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 if (strBuffer.ToString() == "1")
                 {
 
+                    lngRes = 1;
                     dtInfo.Columns.Add("登记病种");
                     dtInfo.Columns.Add("登记医院");
                     dtInfo.Columns.Add("待遇享受标志");
@@ -697,6 +698,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 if (strBuffer.ToString() == "1")
                 {
 
+                    lngRes = 1;
                     dtInfo.Columns.Add("特定病种享受标志");
                     dtInfo.Columns.Add("特定病种本季度起付累计");
                     dtInfo.Columns.Add("特殊病种享受标志");
