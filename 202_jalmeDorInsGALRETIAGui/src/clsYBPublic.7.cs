@@ -324,7 +324,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                         // The indexer overwrites instead of adding, so repeated rows do not raise
                         // a duplicate-key exception; only the last row's values remain.
                         dicR["2044回参 数据集JSXM="] = sb.ToString();//dataSet
-                        GetFieldValue(p, "FYXJ ", sb, 1024);
+                        GetFieldValue(p, "FYXJ", sb, 1024);
                         vo.FYXJ = sb.ToString().Trim();
                         dicR["2044回参 数据集FYXJ="] = sb.ToString();
 
@@ -467,7 +467,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
 
                     // Unlike 2052, the returned value is not trimmed.
                     lngReturn = 1;
-                    GetParam(p, "JJYWH ", builder, 1024);
+                    GetParam(p, "JJYWH", builder, 1024);
                     strJJYWH = builder.ToString();
                 }
                 else
