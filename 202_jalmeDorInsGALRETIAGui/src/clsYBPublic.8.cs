@@ -864,10 +864,14 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     }
                     else
                     {
-                        StringBuilder strMsg = new StringBuilder(1024);
-                        GetParam(Instace, "MSG", strMsg, 1024);
-                        MessageBox.Show("错误信息:" + strMsg.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        lngRes = -1;
                     }
+                }
+                else
+                {
+                    StringBuilder strMsg = new StringBuilder(1024);
+                    GetParam(Instace, "MSG", strMsg, 1024);
+                    MessageBox.Show("错误信息:" + strMsg.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 }
             }
 
