@@ -184,10 +184,11 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 intError = SendPosInfo(psinfo, 1000);
                 // The outcome is read from the byte at index 1 of the buffer after SendPosInfo
                 // returns. Values 1 to 4 each return -1 at once with their own message.
-                Int16 f = Convert.ToInt16(Encoding.ASCII.GetBytes(psinfo.ToString())[1].ToString());
+                Int16 f = (Int16)(psinfo.ToString()[1] - '0');
                 if (f == 0)
                 {
                     intError = 1;
+                    return intError;
                 }
                 else if (f == 1)
                 {
@@ -379,7 +380,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                     // bridge's system message is shown and -1 is returned.
                     if (Res < 0)
                     {
-                        StringBuilder sbMessage = new StringBuilder(32);
+                        StringBuilder sbMessage = new StringBuilder(66);
                         Res = GetSysMessage(m_intPtrLogin, sbMessage, 66);
                         MessageBoxEx.Show("  [ 医保登录信息 ] 失败.            ", "系统提示", sbMessage.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Question);
                         Res = DestroyInstance(m_intPtrLogin);
@@ -480,7 +481,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                 Res = RunInstance(intPtr);
                 if (Res < 0)
                 {
-                    StringBuilder sbMessage = new StringBuilder(32);
+                    StringBuilder sbMessage = new StringBuilder(66);
                     Res = GetSysMessage(intPtr, sbMessage, 66);
                     MessageBox.Show(sbMessage.ToString(), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     DestroyInstance(intPtr);
@@ -771,6 +772,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
                             Res = GetFieldValue(DgmzjsPtr, "FYXJ", currResult, 1024);
                             objDetailVo.FYXJ = HelperTools.toNDecimal(currResult);
                             objDgmzjsfhVo.listXMDetail.Add(objDetailVo);
+                            NextRow(DgmzjsPtr);
                         }
                         catch (Exception e)
                         {
