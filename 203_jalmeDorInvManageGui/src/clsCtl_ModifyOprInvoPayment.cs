@@ -332,7 +332,7 @@ namespace jalmeDor.Inv.Manage.Gui
                     CVitFun_MO = clsServiceProxyFactory.Create<Inf_clsSvc_ModifyOprInvoPayment_Update>();
                     lngRes = CVitFun_MO.m_lngModifyOpInvoPayment(lstOprInvoPayment, strInvoNo, strOldPaymentDesc, strNewPaymentDesc, strSource, strAllowEmpId, strReason, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
                     // A result above zero is the only success. A thrown exception is written to
-                    // the log and no message box is shown.
+                    // the log and the clerk is told the change failed.
                     if (lngRes > 0)
                     {
                         MessageBox.Show("支付方式调整成功。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -346,6 +346,7 @@ namespace jalmeDor.Inv.Manage.Gui
                 {
                     clsLogText LogPro = new clsLogText();
                     LogPro.LogError("连接中间件clsSvc_ModifyOprInvoPayment_Update异常：\r\n" + ex.Message);
+                    MessageBox.Show("支付方式调整失败。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     LogPro = null;
                 }
                 finally
