@@ -42,9 +42,9 @@ namespace jalmeDor.Inv.Manage.Gui
 			
 			//mz	
 			this.m_objManage.m_lngGetApplyInvoice("mz", "", out dtbResult);
-			if(dtbResult == null || dtbResult.Rows.Count == 0)
+			if(dtbResult == null)
 			{
-				return;
+				dtbResult = new DataTable();
 			}
 			this.m_objViewer.m_lstApplyInvoiceMan.Items.Clear();
 			System.Windows.Forms.ListViewItem item;
@@ -68,7 +68,9 @@ namespace jalmeDor.Inv.Manage.Gui
 					item.SubItems.Add(num.ToString());
 				}
 				catch
-				{}
+				{
+					item.SubItems.Add("");
+				}
 				// Outpatient codes are "1" for fee and "2" for registration.
 				// m_lngModifyT_opr_opinvoiceman maps the label text, not the code, back to a combo
 				// index, so the labels must stay identical.
@@ -108,7 +110,9 @@ namespace jalmeDor.Inv.Manage.Gui
 					item.SubItems.Add(num.ToString());
 				}
 				catch
-				{}
+				{
+					item.SubItems.Add("");
+				}
 				// Inpatient codes differ from outpatient ones: "0" is fee and "1" is deposit.
 				if(dr[5].ToString() == "0")
 				{
@@ -171,11 +175,10 @@ namespace jalmeDor.Inv.Manage.Gui
 			{
 				number1 = "0";
 			}
-			else if(p1 == 0)
+			else if(p1 == 0 && t1ch[0] > '/' && t1ch[0] < ':')
 			{
-				// p1 is 0 both for all-digit text and for text whose only non-digit is the first
-				// character. The whole string is taken, and in the second case it then fails to
-				// parse, which callers catch.
+				// p1 is 0 with a digit first only for all-digit text, and the whole string is
+				// taken.
 				number1 = text1.Substring(p1,text1.Length);
 			}
 			else
@@ -186,7 +189,7 @@ namespace jalmeDor.Inv.Manage.Gui
 			{
 				number2 = "0";
 			}
-			else if(p2 == 0)
+			else if(p2 == 0 && t2ch[0] > '/' && t2ch[0] < ':')
 			{
 				number2 = text2.Substring(p2,text2.Length);
 			}
@@ -379,9 +382,9 @@ namespace jalmeDor.Inv.Manage.Gui
 			DataTable dtbResult = null;
 			//mz	
 			this.m_objManage.m_lngGetApplyInvoice("mz",num1,out dtbResult);
-			if(dtbResult == null || dtbResult.Rows.Count == 0)
+			if(dtbResult == null)
 			{
-				return;
+				dtbResult = new DataTable();
 			}
 			this.m_objViewer.m_lstApplyInvoiceMan.Items.Clear();
 			System.Windows.Forms.ListViewItem item;
@@ -401,7 +404,9 @@ namespace jalmeDor.Inv.Manage.Gui
 					item.SubItems.Add(num.ToString());
 				}
 				catch
-				{}
+				{
+					item.SubItems.Add("");
+				}
 				if(dr[5].ToString() == "1")
 				{
 					item.SubItems.Add("门诊--收费发票");
@@ -438,7 +443,9 @@ namespace jalmeDor.Inv.Manage.Gui
 					item.SubItems.Add(num.ToString());
 				}
 				catch
-				{}
+				{
+					item.SubItems.Add("");
+				}
 				if(dr[5].ToString() == "0")
 				{
 					item.SubItems.Add("住院--收费发票");
@@ -467,7 +474,7 @@ namespace jalmeDor.Inv.Manage.Gui
 			this.m_objViewer.m_txtINVOICENOFROM_VCHR.Text = this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems[3].Text;
 			this.m_objViewer.m_txtINVOICENOTO_VCHR.Text = this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems[4].Text;
 			this.m_objViewer.m_txtINVOICENUMBET_INT.Text = this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems[5].Text;
-			string type = this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems[6].Text;
+			string type = this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems.Count > 6 ? this.m_objViewer.m_lstApplyInvoiceMan.SelectedItems[0].SubItems[6].Text : "";
 			//'发票类别 {0:门诊—挂号 1:门诊—收费 2:住院—预交金 3:住院—收费}
 			if(type == "门诊--挂号发票")
 			{
