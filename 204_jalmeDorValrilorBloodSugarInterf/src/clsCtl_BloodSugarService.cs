@@ -82,7 +82,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                     #region 患者信息查询
                     // Missing input sends an empty start time. Otherwise the startTime column of
                     // the first row is used.
-                    if (dtAll == null || dtAll.Rows.Count == 0)
+                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
                         or = m_mthGetPatientInfo("");
                     else
                         or = m_mthGetPatientInfo(dtAll.Rows[0]["startTime"].ToString());
@@ -93,19 +93,31 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                     #region 患者转科信息查询
                     // Reads startTime from the first row, so the request must contain a startTime
                     // element.
-                    or = m_mthGetPatientTransferred(dtAll.Rows[0]["startTime"].ToString());
+                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    {
+                        or.IsSuccess = false;
+                        or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";
+                    }
+                    else
+                        or = m_mthGetPatientTransferred(dtAll.Rows[0]["startTime"].ToString());
                     #endregion
                     break;
 
                 case "getLeavePatient":
                     #region 患者出院信息查询
-                    or = m_mthGetLeavePatient(dtAll.Rows[0]["startTime"].ToString());
+                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    {
+                        or.IsSuccess = false;
+                        or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";
+                    }
+                    else
+                        or = m_mthGetLeavePatient(dtAll.Rows[0]["startTime"].ToString());
                     #endregion
                     break;
 
                 case "getOrderInfo":
                     #region 医嘱执行情况查询
-                    if (dtAll == null || dtAll.Rows.Count == 0)
+                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
                         or = m_mthGetOrderInfo("");
                     else
                         or = m_mthGetOrderInfo(dtAll.Rows[0]["startTime"].ToString());
@@ -114,7 +126,13 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
 
                 case "getEndOrderInfo":
                     #region 停止医嘱接口
-                    or = m_mthGetEndOrderInfo(dtAll.Rows[0]["startTime"].ToString());
+                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    {
+                        or.IsSuccess = false;
+                        or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";
+                    }
+                    else
+                        or = m_mthGetEndOrderInfo(dtAll.Rows[0]["startTime"].ToString());
                     #endregion
                     break;
                 #endregion
@@ -488,7 +506,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
             OperResult result = new OperResult();
             // An input table with no rows skips the proxy call and returns the result exactly as
             // constructed.
-            if (dtData.Rows.Count > 0)
+            if (dtData != null && dtData.Rows.Count > 0)
             {
                 Inf_clsBloodSugarService proxy = null;
                 DataTable dt = new DataTable();
