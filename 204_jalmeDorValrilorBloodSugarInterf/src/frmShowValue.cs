@@ -93,6 +93,8 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                 dt = dvw2.ToTable();
                 for ( int i = 0 ; i < dt2.Rows.Count ; i++ )
                 {
+                    dvw2.RowFilter = "rq = '" + dt2.Rows[i]["rq"].ToString() + "'";
+                    dt = dvw2.ToTable();
 
                     // Row 0 appends after the last row.
                     int rs = this.dataWindowControl1.InsertRow( 0 );
