@@ -117,6 +117,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                     else
                     {
                         CreateVmcardQRcodeRequest_Vo requestDataCreateVmcard = createVmcard;
+                        string plainName = createVmcard.name, plainIdCode = createVmcard.idCode, plainPhone = createVmcard.phone, plainLinkman = createVmcard.linkman;
                         //名字
                         createVmcard.name = provider.encrypt(createVmcard.name);
                         //身份证号
@@ -137,14 +138,14 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                         if (responseCreate.returnCode == 0)
                         {
                             personInfo = new VmcardPersonInfoResponse_Vo();
-                            personInfo.name = requestDataCreateVmcard.name;
-                            personInfo.idCode = requestDataCreateVmcard.idCode;
+                            personInfo.name = plainName;
+                            personInfo.idCode = plainIdCode;
                             personInfo.idCardTypeCode = requestDataCreateVmcard.idCardTypeCode;
                             personInfo.sex = requestDataCreateVmcard.sex;
                             personInfo.nation = requestDataCreateVmcard.nation;
                             personInfo.birthday = requestDataCreateVmcard.birthday;
-                            personInfo.phone = requestDataCreateVmcard.phone;
-                            personInfo.linkman = requestDataCreateVmcard.linkman;
+                            personInfo.phone = plainPhone;
+                            personInfo.linkman = plainLinkman;
                             personInfo.erhcCardNo = responseCreate.datas.erhcCardNo;
                             personInfo.empi = responseCreate.datas.empi;
                             personInfo.qrCode = responseCreate.datas.qrCode;
