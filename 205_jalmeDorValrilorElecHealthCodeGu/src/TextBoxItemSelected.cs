@@ -176,21 +176,22 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
             // PointToClient below.
             Point ptLocation = Parent.PointToScreen(this.Location);
             ptLocation.Y += this.Height;
+            Rectangle rcParent = objCtrlParent.RectangleToScreen(objCtrlParent.ClientRectangle);
             //向左扩展
-            if (ptLocation.X + m_ctlItemSelect.Width > objCtrlParent.Right)
+            if (ptLocation.X + m_ctlItemSelect.Width > rcParent.Right)
             {
                 ptLocation.X = ptLocation.X + this.Width - m_ctlItemSelect.Width;
-                if (ptLocation.X < objCtrlParent.Left)
-                    ptLocation.X = objCtrlParent.Left + 10;
+                if (ptLocation.X < rcParent.Left)
+                    ptLocation.X = rcParent.Left + 10;
 
             }
             // Flips the list above the box, so its bottom edge meets the box's top. The result is
             // kept at least 30 below the parent's Top.
-            if (ptLocation.Y + m_ctlItemSelect.Height > objCtrlParent.Bottom)
+            if (ptLocation.Y + m_ctlItemSelect.Height > rcParent.Bottom)
             {
                 ptLocation.Y = ptLocation.Y - m_ctlItemSelect.Height - this.Height;
-                if (ptLocation.Y < objCtrlParent.Top + 30)
-                    ptLocation.Y = objCtrlParent.Top + 30;
+                if (ptLocation.Y < rcParent.Top + 30)
+                    ptLocation.Y = rcParent.Top + 30;
 
             }
 
