@@ -7,6 +7,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
     public partial class UCElecHealthTermRegister : UserControl
     {
         private clsDcl_Common objSvc = null;
+        private DataRow drEditing = null;
 
         public UCElecHealthTermRegister()
         {
@@ -101,12 +102,12 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
             else
             {
                 // The form has no field for MACHINENAME, so the stored value is carried over from
-                // the selected row. Otherwise the update would send it as DBNull.
-                dtData.Rows[0]["MACHINENAME"] = (dgvData.SelectedRows[0].DataBoundItem as DataRowView).Row["MACHINENAME"];
-                // The update is keyed on the code of the selected grid row, not the code text box,
+                // the row picked for editing. Otherwise the update would send it as DBNull.
+                dtData.Rows[0]["MACHINENAME"] = drEditing["MACHINENAME"];
+                // The update is keyed on the code of the row picked for editing, not the code text box,
                 // so an edited code replaces the stored one. The lowercase name still matches,
                 // because DataRow lookup by name falls back to a case-insensitive match.
-                string terminalcode = (dgvData.SelectedRows[0].DataBoundItem as DataRowView).Row["terminalcode"].ToString();
+                string terminalcode = drEditing["terminalcode"].ToString();
                 long rs = objSvc.ModifyTerminalRegisteredInfo(terminalcode, dtData);
                 if (rs > 0)
                 {
@@ -159,6 +160,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
         {
             // Switches the save button to update mode for this row.
             btnSave.Text = "修改";
+            drEditing = dr;
 
             txtINSTALLATIONPOSITIOR.Text = dr["INSTALLATIONPOSITIOR"].ToString();
             txtREMARK.Text = dr["remark"].ToString();
