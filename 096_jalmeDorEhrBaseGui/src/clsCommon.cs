@@ -421,7 +421,7 @@ namespace jalmeDor.Ehr.Base.Gui
 
         /// <summary>
         /// Splits on sign but skips only one character after each match, so sign should be a single
-        /// character. A separator at position 0 stops the split: "a,,b" gives "a" and ",b", and
+        /// character. An empty field is kept: "a,,b" gives "a", an empty string and "b", and
         /// "a," gives "a" and an empty string. A blank str gives an empty list; a null str throws.
         /// </summary>
         public static ArrayList m_ArrGettoken(string str, string sign)
@@ -435,7 +435,7 @@ namespace jalmeDor.Ehr.Base.Gui
                 do
                 {
                     intLength = str.IndexOf(sign);
-                    if (intLength > 0)
+                    if (intLength >= 0)
                     {
                         p_arrList.Add(str.Substring(0,intLength));
                         str = str.Substring(intLength+1);
@@ -444,7 +444,7 @@ namespace jalmeDor.Ehr.Base.Gui
                     {
                         p_arrList.Add(str);
                     }
-                } while (intLength > 0);
+                } while (intLength >= 0);
             }
             return p_arrList;
         }

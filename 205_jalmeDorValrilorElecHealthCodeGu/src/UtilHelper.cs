@@ -52,7 +52,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
             do
             {
                 index = str.IndexOf(sign); //替换符号
-                if (index > 0)
+                if (index >= 0)
                 {
                     arrSting.Add(str.Substring(0, index));
                     str = str.Substring(index + 1);
@@ -61,7 +61,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                 {
                     arrSting.Add(str);
                 }
-            } while (index > 0);
+            } while (index >= 0);
             return arrSting;
         }
 
@@ -83,7 +83,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
             do
             {
                 index = str.IndexOf(sign); //替换符号
-                if (index > 0)
+                if (index >= 0)
                 {
                     arrSting.Add(str.Substring(0, index));
                     str = str.Substring(index + 1);
@@ -92,7 +92,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                 {
                     arrSting.Add(str);
                 }
-            } while (index > 0);
+            } while (index >= 0);
             return arrSting;
         }
 
@@ -262,7 +262,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                         }
                         else
                         {
-                            intD = intD + (DateTime.DaysInMonth(dtmInpatientDate.Year, dtmInpatientDate.Month - 1) - dtmBirthDate.Day);//上一个月的天数 减去 生日那个月的天数  
+                            intD = intD + (DateTime.DaysInMonth(dtmInpatientDate.Year, dtmInpatientDate.Month - 1) - Math.Min(dtmBirthDate.Day, DateTime.DaysInMonth(dtmInpatientDate.Year, dtmInpatientDate.Month - 1)));//上一个月的天数 减去 生日那个月的天数  
                             intM--;
                         }
                     }
@@ -583,8 +583,9 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                 {
                     byte[] bytes = Convert.FromBase64String(base64);
                     using (var ms = new MemoryStream(bytes))
+                    using (var bmp = new Bitmap(ms))
                     {
-                        img = new Bitmap(ms);
+                        img = new Bitmap(bmp);
                     }
                 }
                 catch { }

@@ -178,9 +178,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                 //查找分割符号所在位置
                 SignPosition = str.IndexOf(sign); //Ascii
 
-                // Only a match past position 0 splits. If the rest starts with sign, it is added
-                // whole and the loop stops.
-                if (SignPosition > 0)
+                // Any match splits, so an empty field gives an empty token.
+                if (SignPosition >= 0)
                 {
                     ArrStr.Add(str.Substring(0, SignPosition));
                     // One character is skipped after each match, so sign is taken to be one
@@ -192,7 +191,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                     ArrStr.Add(str);
                 }
 
-            } while (SignPosition > 0);
+            } while (SignPosition >= 0);
             return ArrStr;
 
         }

@@ -1714,10 +1714,9 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
         //str：0040中的字符;sign:0040中字符的分隔符
         public ArrayList m_ArrGettoken(string str, string sign)
         {
-            // Splits str on sign. A separator splits only when it sits past the first character,
-            // and one character is skipped after each split, so sign is taken as a single
-            // character. Examples with ";": "a;b;c" gives a, b and c; "a;" gives a and an empty
-            // token; ";a" gives the single token ";a"; "a;;b" gives a and ";b". Blank or
+            // Splits str on sign. One character is skipped after each split, so sign is taken as a
+            // single character. Examples with ";": "a;b;c" gives a, b and c; "a;" gives a and an
+            // empty token; ";a" gives an empty token and a; "a;;b" gives a, an empty token and b. Blank or
             // whitespace-only input gives an empty list, and null throws.
             ArrayList arrayList = new ArrayList();
             if (str.Trim() == "")
@@ -1728,7 +1727,7 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
             do
             {
                 num = str.IndexOf(sign);
-                if (num > 0)
+                if (num >= 0)
                 {
                     arrayList.Add(str.Substring(0, num));
                     str = str.Substring(num + 1);
@@ -1738,7 +1737,7 @@ and c.hjalririaid_chr = '" + p_strHjalririaId + @"'
                     arrayList.Add(str);
                 }
             }
-            while (num > 0);
+            while (num >= 0);
             return arrayList;
         }
 
