@@ -60,8 +60,8 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
         /// <returns></returns>
         public static List<chargeDetail> ReCalcRounding(List<chargeDetail> chargeDetailList)
         {
-            // Nets refund lines into charge lines. Any non-negative amount is >= a negative one,
-            // so every negative line folds into the first positive line. Those objects are changed
+            // Nets refund lines into charge lines. Each negative line folds into the first positive
+            // line that stays at zero or above after absorbing it. Those objects are changed
             // in place, so the caller's items change too. Example: 10.00 for 2 units plus -3.00
             // gives amt 7.00 and std 3.5000.
             List<chargeDetail> listMinus = chargeDetailList?.Where(p => p.amt < (decimal)0.00)?.ToList();
@@ -73,7 +73,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
                 {
                     foreach (chargeDetail chargedetail in listPositive)
                     {
-                        if (chargedetail.amt >= listMinus[i].amt)
+                        if (chargedetail.amt + listMinus[i].amt >= (decimal)0.00)
                         {
                             chargedetail.amt += listMinus[i].amt;
                             chargedetail.selfAmt += listMinus[i].selfAmt;
@@ -105,7 +105,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
                 {
                     foreach (listDetail chargedetail in listPositive)
                     {
-                        if (chargedetail.amt >= listMinus[i].amt)
+                        if (chargedetail.amt + listMinus[i].amt >= (decimal)0.00)
                         {
                             chargedetail.amt += listMinus[i].amt;
                             chargedetail.selfAmt += listMinus[i].selfAmt;
