@@ -350,6 +350,16 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
                 Logger.WriteLog("响应信息内容：" + text);
                 var text1 = Params.CommonEncoding.GetString(Convert.FromBase64String(res.message));
                 Logger.WriteLog("响应内容详情：" + text1);
+                if (res.result != "S0000")
+                {
+                    errorMessage = text1;
+                    return false;
+                }
+            }
+            else
+            {
+                errorMessage = printError;
+                return false;
             }
             Logger.WriteLog("----------------------");
             return true;
