@@ -72,7 +72,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
             eInvoice.Svc.GetInsOpdChargeData(drbase["registerid"].ToString(), out insdata);
 
             // When a settlement exists, its fund, other fund, own and account figures replace the
-            // bill's own defaults. selfCashPay feeds both rlpay and ownself.
+            // bill's own defaults. selfCashPay feeds rlpay and selfPayAmt feeds ownself.
             if (insdata != null)
             {
                 fundpaysum = insdata.hifpPay;
@@ -80,7 +80,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
                 othersum = insdata.otherfundPay;
                 rlpay = insdata.selfCashPay;
                 accountPay = insdata.accountPay;
-                ownself = insdata.selfCashPay;
+                ownself = insdata.selfPayAmt;
             }
             else
             {
