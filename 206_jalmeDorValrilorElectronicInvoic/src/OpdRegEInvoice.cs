@@ -88,7 +88,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
 
             // Unlike the outpatient charge invoice, there is no grouping by category: each row is
             // its own chargeDetail, with sortNo following row position from 1.
-            for (int i = 0; i < dtCharge.Rows.Count; i++)
+            for (int i = 0; dtCharge != null && i < dtCharge.Rows.Count; i++)
             {
                 DataRow drCharge = dtCharge.Rows[i];
                 string chargecode = drCharge["itemid"].ToString();
