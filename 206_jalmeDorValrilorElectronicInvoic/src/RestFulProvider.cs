@@ -45,6 +45,11 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
                 {
                     item.URL = item.URL + "?" + data;
                 }
+                else
+                {
+                    item.ContentType = HTTPCONTENTTYPE;
+                    item.Postdata = data;
+                }
                 HttpResult result = helper.GetHtml(item);
                 if (result != null)
                 {
