@@ -47,6 +47,7 @@ namespace jalmeDor.Valrilor.FollowUpWebService.Ctl
             }
             if (lngResult > 0)
             {
+                dataArray = DtbPatientInfo;
                 if (dataArray.Rows.Count > 0)
                 {
                     returnReusltJson = JsonConvert.ReturnJson("S1.0101", "操作成功！", dataArray);
