@@ -265,7 +265,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
         /// </summary>
         public const string CNYLJGDM = "YLJGDM"; 
         private string _YLJGDM;
-        [SelvaZa.DbCore.Entitys.Entity("YLJGDM", 0, false)]
+        [SelvaZa.DbCore.Entitys.Entity("YLJGDM", 0, false, IsPrimaryKey=true)]
         public string YLJGDM
         {
            get{ return _YLJGDM;}
@@ -279,7 +279,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
         
         public const string CNJZLSH = "JZLSH"; 
         private string _JZLSH;
-        [SelvaZa.DbCore.Entitys.Entity("JZLSH", 1, false)]
+        [SelvaZa.DbCore.Entitys.Entity("JZLSH", 1, false, IsPrimaryKey=true)]
         public string JZLSH
         {
            get{ return _JZLSH;}
@@ -294,7 +294,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
         public const string CNMZZYBZ = "MZZYBZ"; 
         private string _MZZYBZ;
         /// <summary>
-        /// In this class only MZZYBZ is flagged IsPrimaryKey. YLJGDM and JZLSH carry no key flag.
+        /// In this class YLJGDM, JZLSH and MZZYBZ are all flagged IsPrimaryKey and together form the key.
         /// </summary>
         [SelvaZa.DbCore.Entitys.Entity("MZZYBZ", 2, true, IsPrimaryKey=true)]
         public string MZZYBZ
