@@ -76,9 +76,9 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
         public int ShowMaxRowCount = 0;
         private void m_mthAddData()
         {
+            this.m_lsvResult.Items.Clear();
             if (m_dtbSource.Rows.Count > 0)
             {
-                this.m_lsvResult.Items.Clear();
                 int iIndex = 0;
                 foreach (DataRow dr in m_dtbSource.Rows)
                 {
@@ -246,7 +246,10 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
                 {
                     m_objBindingControl.m_objTag = lstItemTmp;
                     if (lstItemTmp != null)
+                    {
                         m_objBindingControl.m_strText = m_strItemText(lstItemTmp);
+                        m_objBindingControl.m_strTextID = m_strItemTextID(lstItemTmp);
+                    }
                 }
             }
         }
