@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Base.ObjectGenerator;
 using jalmeDor.Ins.SDJNYB.Gui;
 using jalmeDor.Ins.SDJNYB.ValueObject;
 using jalmeDor.Ins.ValueObject;
+using jalmeDor.Ins.ZENVIVAN.Gui;
+using jalmeDor.Ins.ZENVIVAN.Gui.Models;
 using jalmeDor.Inv.Manage.Gui;
 using jalmeDor.Opd.ValueObject;
 using Xunit;
@@ -636,6 +642,159 @@ namespace jalmeDor.Tests
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strRegisterId);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_dayaccount where registerid_chr = ?", strRegisterId);
                 clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strRegisterId);
+            }
+        }
+
+        [Fact]
+        public void Pj3ChargeListMergesItemsOfOneCodeAroundARefundedOne()
+        {
+            // 东莞PJ3医保门诊 (177 frmYB_GZCity_PJ3): its charge list folds later lines of one insurance code into the first;
+            // a refunded line (quantity 0) between two charged ones of that code made the load throw.
+            s_mthLoginAsAdmin();
+            using (jalmeDor.Ins.CPPJ3YB.Gui.frmYB_GZCity_PJ3 frm = new jalmeDor.Ins.CPPJ3YB.Gui.frmYB_GZCity_PJ3())
+            {
+                frm.m_objChargeItemArr.Add(new clsOutPatientChargeItem_VO { ItemID = "PJ3T01", ItemCode = "A01", ItemName = "血常规", YBItemCode = "YB001", Qty = 1, Price = 5, Total = 5 });
+                frm.m_objChargeItemArr.Add(new clsOutPatientChargeItem_VO { ItemID = "PJ3T01", ItemCode = "A01", ItemName = "血常规", YBItemCode = "YB001", Qty = 0, Price = 5, Total = 0 });
+                frm.m_objChargeItemArr.Add(new clsOutPatientChargeItem_VO { ItemID = "PJ3T01", ItemCode = "A01", ItemName = "血常规", YBItemCode = "YB001", Qty = 2, Price = 5, Total = 10 });
+                ((jalmeDor.Ins.CPPJ3YB.Gui.clsCtl_InsGZPJ3)frm.objController).m_mthLoadChargeItem();
+
+                DataGridView dgvChargeItem = frm.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(2, dgvChargeItem.Rows.Count);
+                Assert.Equal("3", dgvChargeItem.Rows[0].Cells[6].Value.ToString());
+                Assert.Equal("15", dgvChargeItem.Rows[0].Cells[7].Value.ToString());
+                Assert.Equal("0", dgvChargeItem.Rows[1].Cells[6].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void ZenvivanAuditNoteOfAMonthlySettlementIsAskedOfTheInsuranceCentreAndRead()
+        {
+            // 医保信息查询 (月度结算申报处理结果) double-clicked row: its 审核说明 (0529) is asked of the insurance centre
+            SYDYB0529_vo vo0529 = new SYDYB0529_vo
+            {
+                sign = "",
+                transid = "",
+                aab299 = "210100",
+                akb026 = "",
+                akb021 = "",
+                yzz060 = "2024",
+                yzz061 = "03",
+                aac002 = "210102199001011234",
+                aac043 = "01",
+                aac044 = "210102199001011234",
+                ykc618 = "S0529",
+                startrow = "0"
+            };
+            string strAsked = null;
+            SYDYBResult<DataTable, DataTable> result;
+            using (var objListener = new System.Net.HttpListener())
+            {
+                objListener.Prefixes.Add("http://127.0.0.1:8030/");
+                objListener.Start();
+                var tskAnswer = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var objContext = objListener.GetContext();
+                    using (StreamReader objReader = new StreamReader(objContext.Request.InputStream, Encoding.UTF8))
+                    {
+                        strAsked = objReader.ReadToEnd();
+                    }
+                    byte[] arrBody = Encoding.UTF8.GetBytes("<Response><retcode>0</retcode><errmsg/><transid>T0529</transid>"
+                        + "<output><totalrow>1</totalrow><yzz022>审核通过</yzz022></output><detail><row><yzz026>说明一</yzz026></row></detail></Response>");
+                    objContext.Response.OutputStream.Write(arrBody, 0, arrBody.Length);
+                    objContext.Response.Close();
+                });
+                result = WebServiceHelper.Invoke(vo0529, "output", "detail");
+                tskAnswer.Wait(5000);
+            }
+            Assert.True(result.IsSuccess, result.ErrorMessage);
+            Assert.Contains("<TransNo>0529</TransNo>", strAsked);
+            Assert.Contains("<ykc618>S0529</ykc618>", strAsked);
+            Assert.Equal("审核通过", result.Content1.Rows[0]["yzz022"].ToString());
+            Assert.Equal("说明一", result.Content2.Rows[0]["yzz026"].ToString());
+        }
+
+        [Fact]
+        public void GuangzhouInpatientSettlementReadGivesNoRowWhenTheInsurerDatabaseIsDown()
+        {
+            // 广州医保住院结算 reads the insurer's settlement row from its front database; with nothing
+            // answering at the configured address the read reports no row instead of failing the charge
+            s_mthLoginAsAdmin();
+            clsYBCharge_VO objYBCharge;
+            long lngRes = new jalmeDor.Ins.GZYB.clsInsGZYBPublic().m_lngReceiveData("server=127.0.0.1,1;database=yb;uid=yb;pwd=yb;Connect Timeout=3", "J0001", out objYBCharge);
+            Assert.Equal(0, lngRes);
+            Assert.Null(objYBCharge);
+        }
+
+        [Fact]
+        public void MutualRecognitionWorkstationCountAcceptedWithoutMessageIsKeptAsUploaded()
+        {
+            s_mthLoginAsAdmin();
+            // 工作站数量上传 (190): the platform accepts the count with CODE 1 and no MESSAGE; the upload reports success and its history row is kept as uploaded
+            Assembly objGui = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ins.MutualAndRecognition.Gui.dll"));
+            object objCtl = Activator.CreateInstance(objGui.GetType("jalmeDor.Ins.MutualAndRecognition.Gui.clsCtl_WorkstationCountUpload"));
+            string strCount = (DateTime.Now.Ticks % 100000000).ToString();
+            string strResult;
+            using (var objListener = new System.Net.HttpListener())
+            {
+                objListener.Prefixes.Add("http://127.0.0.1:8025/hr/");
+                objListener.Start();
+                var tskAnswer = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var objContext = objListener.GetContext();
+                    byte[] arrBody = System.Text.Encoding.UTF8.GetBytes("{\"CODE\":1}");
+                    objContext.Response.ContentType = "application/json";
+                    objContext.Response.OutputStream.Write(arrBody, 0, arrBody.Length);
+                    objContext.Response.Close();
+                });
+                strResult = (string)objCtl.GetType().GetMethod("m_strUpload").Invoke(objCtl, new object[] { strCount });
+                tskAnswer.Wait(5000);
+            }
+            Assert.Equal(string.Empty, strResult);
+
+            object objDcl = Activator.CreateInstance(objGui.GetType("jalmeDor.Ins.MutualAndRecognition.Gui.DomainController.clsDcl_MulRecognitionRecord"));
+            object[] arrArgs = { "", "5", null };
+            objDcl.GetType().GetMethod("m_lngGetUploadHis").Invoke(objDcl, arrArgs);
+            DataRow drHis = ((DataTable)arrArgs[2]).Rows.Cast<DataRow>().Single(dr => dr["RESPONSE_VCHR"].ToString().StartsWith("工作站数量：" + strCount + ","));
+            Assert.Equal("1", drHis["RESULT_INT"].ToString());
+        }
+
+        [Fact]
+        public void GallarelBusinessInfoQueryShowsTheCentresRowsUnderTheirHeadings()
+        {
+            s_mthLoginAsAdmin();
+            // 医保业务信息查询 (1923): the centre's bizinfo rows are renamed to readable headings and bound to the grid
+            string[] arrColumns = { "akb020", "aka130", "aaa027", "aac001", "aac003", "aac004", "aac002", "bka100", "aac006", "aae005", "aab001", "bka008",
+                "bka503", "baa027", "bka006", "bka013", "bka014", "bka034", "bka033", "bka891", "bka039", "bka015", "bka032", "bka031", "bka030", "akb021",
+                "aaz218", "bka017", "bka019", "bka021", "bka023", "bka025", "bka026", "bka036", "bka042", "bka043", "bka045", "bka046", "bka047", "bka502",
+                "bka501", "bka005", "bka004", "aae140" };
+            string strRow = string.Concat(arrColumns.Select(strColumn => "<" + strColumn + ">" + (strColumn == "aac003" ? "张三" : strColumn == "aac004" ? "1" : strColumn == "aae140" ? "310" : strColumn == "bka039" ? "1" : "") + "</" + strColumn + ">"));
+            string strReply = "<program><return_code>1</return_code><return_code_message></return_code_message><output><bizinfo>" + strRow + "</bizinfo></output></program>";
+            jalmeDor.Pub.ReadCard.OperateResult<DataTable> objResult;
+            using (var objListener = new System.Net.HttpListener())
+            {
+                objListener.Prefixes.Add("http://127.0.0.1:8028/yb/");
+                objListener.Start();
+                var tskAnswer = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var objContext = objListener.GetContext();
+                    byte[] arrBody = System.Text.Encoding.UTF8.GetBytes(strReply);
+                    objContext.Response.OutputStream.Write(arrBody, 0, arrBody.Length);
+                    objContext.Response.Close();
+                });
+                objResult = new jalmeDor.Ins.GALLAREL.Gui.clsYBInterface().YB_DT_Invoke("bizh120102", "<program><function_id>bizh120102</function_id></program>", "bizinfo");
+                tskAnswer.Wait(5000);
+            }
+            Assert.True(objResult.IsSuccess, objResult.ErrorMessage);
+            using (jalmeDor.Ins.GALLAREL.Gui.frmBusinessInfo frm = new jalmeDor.Ins.GALLAREL.Gui.frmBusinessInfo())
+            {
+                frm.objController.GetType().GetMethod("m_mthShowTable").Invoke(frm.objController, new object[] { objResult.Content });
+                System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)typeof(jalmeDor.Ins.GALLAREL.Gui.frmBusinessInfo)
+                    .GetField("dataGridView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                DataTable dtShown = (DataTable)dgv.DataSource;
+                Assert.Equal("张三", dtShown.Rows.Cast<DataRow>().Single()["姓名"].ToString());
+                Assert.Equal("男", dtShown.Rows[0]["性别"].ToString());
+                Assert.Equal("1", dtShown.Rows[0]["完成标志"].ToString());
+                Assert.Equal("城镇职工基本医疗", dtShown.Rows[0]["险种编码"].ToString());
             }
         }
     }

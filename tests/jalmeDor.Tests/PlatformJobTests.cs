@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using jalmeDor.Base.HRPService;
 using jalmeDor.Opd.ValueObject;
 using Xunit;
@@ -1567,6 +1568,36 @@ namespace jalmeDor.Tests
             clsParameterSqlTool.s_lngExecute("delete from t_web_userbindcard where phone_vchr = ?", p_strKey);
             clsParameterSqlTool.s_lngExecute("delete from t_bse_patientcard where patientcardid_chr = ?", p_strKey);
             clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", p_strKey);
+        }
+
+        [Fact]
+        public void TheGlucoseReportShowsEachDaysReadingsOnThatDaysRow()
+        {
+            // 血糖单 (204 frmShowValue): readings sent by the platform on two days give one report row per day, each with that day's
+            // date and readings.
+            s_mthLoginAsAdmin();
+            string strRegisterId = "G" + DateTime.Now.Ticks.ToString().Substring(8, 10);
+            var objService = new jalmeDor.Valrilor.BloodSugarInterface.Ctl.clsCtl_BloodSugarService { stHjalririaId = "0000001" };
+            string strRow = "<row><registerId>" + strRegisterId + "</registerId><measureTime>{0}</measureTime><timeType>{1}</timeType><value>{2}</value></row>";
+            try
+            {
+                Assert.Contains("<resultCode>1</resultCode>", objService.m_mthCallService("<req>" + string.Format(strRow, "2026-12-14 08:00:00", "早餐前", "5.2")
+                    + string.Format(strRow, "2026-12-15 07:00:00", "早餐前", "6.3") + "</req>", "sendGluInfo"));
+                using (var frm = new jalmeDor.Valrilor.BloodSugarInterface.Ctl.frmShowValue())
+                {
+                    frm.nPatient_VO = new jalmeDor.Ipd.ValueObject.clsBihPatient_VO { RegisterID = strRegisterId };
+                    BindingFlags enmAll = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(jalmeDor.Valrilor.BloodSugarInterface.Ctl.frmShowValue).GetMethod("frmShowValue_Load", enmAll).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    var dw = (Sybase.DataWindow.DataWindowControl)typeof(jalmeDor.Valrilor.BloodSugarInterface.Ctl.frmShowValue).GetField("dataWindowControl1", enmAll).GetValue(frm);
+                    Assert.Equal(2, dw.RowCount);
+                    Assert.Equal("12-14 08:00 5.2", dw.GetItemString(1, "colrq0") + " " + dw.GetItemString(1, "colsj0") + " " + dw.GetItemString(1, "colvalue0"));
+                    Assert.Equal("12-15 07:00 6.3", dw.GetItemString(2, "colrq0") + " " + dw.GetItemString(2, "colsj0") + " " + dw.GetItemString(2, "colvalue0"));
+                }
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bih_gluinfo where registerid_chr = ?", strRegisterId);
+            }
         }
     }
 }
