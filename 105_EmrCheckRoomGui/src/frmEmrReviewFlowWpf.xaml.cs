@@ -389,11 +389,11 @@ namespace Emr.CheckRoom.Gui
             if (blnHasOther)
             {
                 objDomain.m_lngIsConReviewFlowList(objCurrent.m_strDeptID, out isTure);
-            }
-            if (!isTure && blnHasOther)
-            {
-                MessageBox.Show("该科室已存在一套审核流程");
-                return;
+                if (!isTure)
+                {
+                    MessageBox.Show("该科室已存在一套审核流程");
+                    return;
+                }
             }
             if (objDomain.m_lngModifyReviewFlow(objVo) > 0)
              {

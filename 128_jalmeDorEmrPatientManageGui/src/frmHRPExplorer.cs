@@ -2037,8 +2037,8 @@ namespace jalmeDor.Emr.PatientManage.Gui
 				}
 
 				clsEmrDept_VO objStoredDept = objpCurrentDepartment;
-				// Change events are ignored while the list is filled, then enabled before item 0
-				// is selected so its beds load.
+				// Change events are ignored while the list is filled, then enabled before the stored
+				// department (or item 0) is selected, so its beds load once.
 				this.m_blnCanSeachEventTakePlaceDept = false;
 				if (objArr != null)
 				{
@@ -2046,7 +2046,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 
 					this.m_blnCanSeachEventTakePlaceDept = true;
 
-					if ( m_cboDept.Items.Count > 0 ) m_cboDept.SelectedIndex = 0;
+					if ( m_cboDept.Items.Count > 0 ) m_cboDept.SelectedIndex = m_intStoredIndex(m_cboDept, objStoredDept);
 				}
 				this.DeptIDArr = new string[objArr.Length];
 				for (int i = 0; i < objArr.Length;i++)
@@ -2061,11 +2061,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 
 				//记录科室运行中的状态
-				if (objStoredDept != null)
-				{
-					m_mthSelectStored(m_cboDept, objStoredDept);
-				}
-				else
+				if (objStoredDept == null)
 				{
 					if (m_cboDept.Items.Count > 0 && m_cboDept.SelectedItem != null)
 					{
@@ -2127,7 +2123,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
 
 					this.m_blnCanSeachEventTakePlaceArea = true;
 
-					if ( m_cboArea.Items.Count > 0 )m_cboArea.SelectedIndex = 0;
+					if ( m_cboArea.Items.Count > 0 )m_cboArea.SelectedIndex = m_intStoredIndex(m_cboArea, objStoredArea);
 
 				}
 
@@ -2143,11 +2139,7 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 }
                 this.m_bgwConsultation.RunWorkerAsync(this.DeptIDArr);
 
-				if (objStoredArea != null)
-				{
-					m_mthSelectStored(m_cboArea, objStoredArea);
-				}
-				else
+				if (objStoredArea == null)
 				{
 					if (m_cboArea.Items.Count > 0 && m_cboArea.SelectedItem != null)
 					{
@@ -2232,22 +2224,6 @@ namespace jalmeDor.Emr.PatientManage.Gui
                 }
             }
             return 0;
-        }
-
-        /// <summary>
-        /// Selects the listed item with the stored choice's ID, if any; the list holds newly read
-        /// objects.
-        /// </summary>
-        private static void m_mthSelectStored(ToolStripComboBox p_cbo, clsEmrDept_VO p_objStored)
-        {
-            foreach (clsEmrDept_VO objItem in p_cbo.Items)
-            {
-                if (objItem.m_strDEPTID_CHR == p_objStored.m_strDEPTID_CHR)
-                {
-                    p_cbo.SelectedItem = objItem;
-                    break;
-                }
-            }
         }
 
         private void m_bgwConsultation_DoWork(object sender, DoWorkEventArgs e)

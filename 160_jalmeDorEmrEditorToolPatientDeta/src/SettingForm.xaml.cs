@@ -149,25 +149,21 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
                 // row.
                 if (setting.OnCheck)
                 {
-                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("检查", false, n);
                     n++;
                 }
                 if (setting.OnMedicaladvice)
                 {
-                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("医嘱", false, n);
                     n++;
                 }
                 if (setting.OnRecord)
                 {
-                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("病历", false, n);
                     n++;
                 }
                 if (setting.OnTest)
                 {
-                    if (mainGrid.RowDefinitions.Count <= n) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
                     addRow("检验", false, n);
                     n++;
                 }
@@ -241,6 +237,9 @@ namespace jalmeDor.Emr.EditorTool.PatientDetailView
         /// <param name="rowIndex">行数据</param>
         private void addRow(string str, bool check, int rowIndex)
         {
+            // A row past the grid's rows, as for a built-in group missing from the sort list,
+            // gets its row here.
+            if (mainGrid.RowDefinitions.Count <= rowIndex) mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
             // Builds the three cells of one row: the name in column 0, the checkbox in column 1
             // and the 1-based number in column 3. Column 2 stays empty. Every cell selects its row
             // on MouseDown.
