@@ -89,7 +89,6 @@ namespace com.obsania.jalmeDor.ValueObject
             int ageDay = dt.Day - this.m_dtmBirth.Day;
             int ageHour = dt.Hour - this.m_dtmBirth.Hour;
             int ageMinute = dt.Minute - this.m_dtmBirth.Minute;
-            TimeSpan timeSpan = dt.Date - this.m_dtmBirth.Date;
 
             if (ageMinute < 0)
             {

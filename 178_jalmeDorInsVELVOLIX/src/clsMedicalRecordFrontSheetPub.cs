@@ -78,7 +78,7 @@ namespace jalmeDor.Ins.VELVOLIX
             string registerid_chr = "";
             string scflag = "";
 
-            m_objViewer.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+            m_objViewer.InvokeToForm(() =>
             {
             if (m_objViewer.checkBox1.Checked)
             {
@@ -106,7 +106,7 @@ namespace jalmeDor.Ins.VELVOLIX
             {
                 scflag = "1";
             }
-            }));
+            });
 
             dt = objDcl_YB.m_lngMedicalRecordInfoPub(this.m_objViewer.p_strCaseId,this.m_objViewer.p_strCaseType, startTime, endTime, registerid_chr, scflag);
             if (dt != null && dt.Rows.Count > 0)

@@ -162,14 +162,8 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
                         UtilHelper.ShowWarn(vo.info + "病种大类查询失败：" + res2.err_msg, "医保智能监管系统提示");
                         return;
                     }
-                    if (res2.infcode == 0)
-                    {
-                        if (res2.output != null)
-                        {
-                            if (res2.output.sick_type!=null)
-                                m_mthShowDataIn(res2.output.sick_type, out lsh);
-                        }
-                    }
+                    if (res2.output.sick_type!=null)
+                        m_mthShowDataIn(res2.output.sick_type, out lsh);
                 } while (res2.output.result.ishas == "1");
             }
             // The grid is bound only after every page is collected. An early return leaves it

@@ -1478,15 +1478,13 @@ namespace jalmeDor.Ins.ExamineAndRemind.Gui
             {
                 for (int allIndex = 0; allIndex < checkGridRowslist.Count; allIndex++)
                 {
-                    API3506_vo inputVo = new API3506_vo();
-                    inputVo.selinfo = new List<RequestApi3506_data_Vo>();
                     var itemList = checkGridRowslist[allIndex];
                     List<string> listSeriesID = new List<string>();
                     for (int i = 0; i < itemList.Count; i++)
                     {
                         o.UpdateMessage($"第{allIndex + 1}/{checkGridRowslist.Count}批，{i}/{itemList.Count} 正在上传，请稍后...");
                         DataGridViewRow dr = itemList[i];
-                        inputVo = new API3506_vo();
+                        API3506_vo inputVo = new API3506_vo();
                         inputVo.selinfo = new List<RequestApi3506_data_Vo>();
                         RequestApi3506_data_Vo input = new RequestApi3506_data_Vo();
                         input.prod_retn_id = dr.Cells["prod_retn_id_7"].Value.ToString();

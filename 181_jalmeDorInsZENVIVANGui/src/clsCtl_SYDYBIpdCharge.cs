@@ -185,8 +185,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             // The flag is set when the configured parameter text lists this patient's payment type
             // id as a whole id, not as part of a longer one. It controls aac043 ("90" or "01") on
             // every request, and which result fields are shown and saved.
-            string strKSParam = clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            blPatient_KS = !string.IsNullOrEmpty(paytypeid) && System.Text.RegularExpressions.Regex.IsMatch(strKSParam, @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(paytypeid) + @"(?!\w)");
+            blPatient_KS = clsPublic.m_blnIsListedIn0052(paytypeid);
         }
 
         /// <summary>

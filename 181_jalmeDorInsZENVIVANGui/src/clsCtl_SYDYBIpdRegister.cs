@@ -176,7 +176,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 strPatType = dtReg.Rows[0]["paytypeid_chr"].ToString();
             // The pay type counts as listed when the parameter "0052" text holds it as a whole id.
             // An empty pay type, when no inpatient row is found, is never listed.
-            blPatient_KS = !string.IsNullOrEmpty(strPatType) && System.Text.RegularExpressions.Regex.IsMatch(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strPatType) + @"(?!\w)");
+            blPatient_KS = clsPublic.m_blnIsListedIn0052(strPatType);
         }
         /// <summary>
         /// 显示医保人员信息
@@ -274,7 +274,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
                 strPatType = dtReg.Rows[0]["paytypeid_chr"].ToString();
             // Same pay-type test as in m_mthLoadInfo. A listed pay type triggers the two-step card
             // authentication before the identity query.
-            bool blPatient_KS = !string.IsNullOrEmpty(strPatType) && System.Text.RegularExpressions.Regex.IsMatch(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strPatType) + @"(?!\w)");
+            bool blPatient_KS = clsPublic.m_blnIsListedIn0052(strPatType);
             if (blPatient_KS)
             {
                 // Output buffer for the card reader. Fields come back separated by '|'.

@@ -500,7 +500,7 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
             {
                 paytypeid = dtbs.Rows[0]["paytypeid_chr"].ToString();
             }
-            bool isShiNei = !string.IsNullOrEmpty(paytypeid) && System.Text.RegularExpressions.Regex.IsMatch(clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(paytypeid) + @"(?!\w)");
+            bool isShiNei = clsPublic.m_blnIsListedIn0052(paytypeid);
 
             if (isShiNei)//市内住院
             {

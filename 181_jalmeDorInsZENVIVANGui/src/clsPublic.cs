@@ -57,6 +57,17 @@ namespace jalmeDor.Ins.ZENVIVAN.Gui
         }
         #endregion
 
+        /// <summary>
+        /// Whether parameter 0052 lists the pay type id as a whole id, not as part of a longer one;
+        /// an empty id is never listed.
+        /// </summary>
+        public static bool m_blnIsListedIn0052(string p_strPayTypeID)
+        {
+            return !string.IsNullOrEmpty(p_strPayTypeID) && System.Text.RegularExpressions.Regex.IsMatch(
+                clsGlobalParameterSettingTool.s_strGetSysParameterValue("0052", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR),
+                @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(p_strPayTypeID) + @"(?!\w)");
+        }
+
         #region 转换
         public static decimal m_decConvertObjToDecimal(object p_objValue)
         {

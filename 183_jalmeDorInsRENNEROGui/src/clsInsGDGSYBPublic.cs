@@ -307,8 +307,8 @@ namespace jalmeDor.Ins.RENNERO.Gui
                     //弹窗预览医保住院预结费用，并提取快捷支付方式
                     if (ret.IsSuccess)
                     {
-                        // A successful call with no rows shows no dialog, leaves m_objYBChargeVO
-                        // null and returns 1.
+                        // A successful call with no rows shows no dialog, warns and returns -1,
+                        // as a failed call does.
                         if (ret.Content != null && ret.Content.Rows.Count > 0)
                         {
                             frmYBChargeDetail frmChargeDetail = new frmYBChargeDetail();

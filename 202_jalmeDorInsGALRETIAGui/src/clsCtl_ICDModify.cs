@@ -57,11 +57,6 @@ namespace jalmeDor.Ins.GALRETIA.Gui
             // An empty result is bound as well, so the grid never keeps the previous query's rows.
             dt = new DataTable();
             objDomain.m_lngGetChargeICD(m_objViewer.timeRQ_S.Value, m_objViewer.timeRQ.Value, out dt);
-            if (dt.Rows.Count == 0)
-            {
-                m_objViewer.m_gridChargeInfo.DataSource = dt;
-                return;
-            }
             m_objViewer.m_gridChargeInfo.DataSource = dt;
         }
         /// <summary>

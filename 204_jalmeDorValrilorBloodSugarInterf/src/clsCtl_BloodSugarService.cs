@@ -51,6 +51,8 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                 }
             }
 
+            // The query interfaces read startTime from the first row of the request.
+            bool blnNoStartTime = dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime");
             switch (strName)
             {
                 #region Get接口
@@ -82,7 +84,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                     #region 患者信息查询
                     // Missing input sends an empty start time. Otherwise the startTime column of
                     // the first row is used.
-                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    if (blnNoStartTime)
                         or = m_mthGetPatientInfo("");
                     else
                         or = m_mthGetPatientInfo(dtAll.Rows[0]["startTime"].ToString());
@@ -93,7 +95,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                     #region 患者转科信息查询
                     // Reads startTime from the first row, so the request must contain a startTime
                     // element.
-                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    if (blnNoStartTime)
                     {
                         or.IsSuccess = false;
                         or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";
@@ -105,7 +107,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
 
                 case "getLeavePatient":
                     #region 患者出院信息查询
-                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    if (blnNoStartTime)
                     {
                         or.IsSuccess = false;
                         or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";
@@ -117,7 +119,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
 
                 case "getOrderInfo":
                     #region 医嘱执行情况查询
-                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    if (blnNoStartTime)
                         or = m_mthGetOrderInfo("");
                     else
                         or = m_mthGetOrderInfo(dtAll.Rows[0]["startTime"].ToString());
@@ -126,7 +128,7 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
 
                 case "getEndOrderInfo":
                     #region 停止医嘱接口
-                    if (dtAll == null || dtAll.Rows.Count == 0 || !dtAll.Columns.Contains("startTime"))
+                    if (blnNoStartTime)
                     {
                         or.IsSuccess = false;
                         or.ErrorMessage = "[" + strName + "]入参格式错误，请修改";

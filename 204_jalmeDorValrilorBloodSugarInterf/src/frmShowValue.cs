@@ -90,7 +90,6 @@ namespace jalmeDor.Valrilor.BloodSugarInterface.Ctl
                 DataTable dt2 = dvw.ToTable( true , new string[] { "rq" } );
                 DataView dvw2 = dt.DefaultView;
                 dvw2.Sort = "measureTime asc";
-                dt = dvw2.ToTable();
                 for ( int i = 0 ; i < dt2.Rows.Count ; i++ )
                 {
                     dvw2.RowFilter = "rq = '" + dt2.Rows[i]["rq"].ToString() + "'";

@@ -267,7 +267,6 @@ namespace jalmeDor.EmrEditor.Plug.Preview
             dialog.MaxPage = (uint)viewer.Document.DocumentPaginator.PageCount;
             if (dialog.ShowDialog().GetValueOrDefault())
             {
-                XpsDocumentWriter writer = PrintQueue.CreateXpsDocumentWriter(dialog.PrintQueue);
                 // For landscape, the media size is set to the printable area before the paginator
                 // is written.
                 if (dialog.PrintTicket.PageOrientation == PageOrientation.Landscape)

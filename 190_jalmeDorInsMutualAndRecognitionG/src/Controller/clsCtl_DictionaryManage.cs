@@ -131,12 +131,14 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
         /// </summary>
         internal void m_mthQueryJgry()
         {
+            // The employee grid is unbound before the request. If the fetch fails, the grid
+            // stays empty. The page boxes are read here, on the form's thread.
+            m_objViewer.dgvEmployee.DataSource = null;
+            string strPage = m_objViewer.txtJGPage.Text;
+            string strPageSize = m_objViewer.txtJGCount.Text;
             WaittingUI.WaittingForWork(o =>
             {
                 o.UpdateMessage("正在查询数据，请稍后...");
-                // The employee grid is unbound before the request. If the fetch fails, the grid
-                // stays empty.
-                m_objViewer.Invoke((MethodInvoker)(() => m_objViewer.dgvEmployee.DataSource = null));
 
                 //接口实体
                 var jyxmVo = new RequestApiYLJGRY_Vo();
@@ -145,8 +147,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                 jyxmVo = new RequestApiYLJGRY_Vo()
                 {
                     YLJG_DM = provider.GetOrganCode(),
-                    PAGE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJGPage.Text) ? m_objViewer.txtJGPage.Text : m_objViewer.txtJGPage.Text)),
-                    PAGESIZE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJGCount.Text) ? m_objViewer.txtJGCount.Text : m_objViewer.txtJGCount.Text))
+                    PAGE = strPage,
+                    PAGESIZE = strPageSize
                 };
                 var responseEmployee = provider.Excute<RequestApiYLJGRY_Vo, ResponseWithJgry>(jyxmVo);
 
@@ -194,10 +196,12 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
         /// </summary>
         internal void m_mthQueryJcxm()
         {
+            m_objViewer.dgvDictory.DataSource = null;
+            string strPage = m_objViewer.txtJCPage.Text;
+            string strPageSize = m_objViewer.txtJCCount.Text;
             WaittingUI.WaittingForWork(o =>
             {
                 o.UpdateMessage("正在查询数据，请稍后...");
-                m_objViewer.Invoke((MethodInvoker)(() => m_objViewer.dgvDictory.DataSource = null));
                 //创建检查项目TABLE
                 dtJcxm = CreateJcxmTable();
 
@@ -208,8 +212,8 @@ namespace jalmeDor.Ins.MutualAndRecognition.Gui.Controller
                 jyxmVo = new RequestApiJCXM_Vo()
                 {
                     YLJG_DM = provider.GetOrganCode(),
-                    PAGE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJCPage.Text) ? m_objViewer.txtJCPage.Text : m_objViewer.txtJCPage.Text)),
-                    PAGESIZE = (string)m_objViewer.Invoke((Func<string>)(() => !string.IsNullOrEmpty(m_objViewer.txtJCCount.Text) ? m_objViewer.txtJCCount.Text : m_objViewer.txtJCCount.Text))
+                    PAGE = strPage,
+                    PAGESIZE = strPageSize
                 };
                 var responseJcxm = provider.Excute<RequestApiJCXM_Vo, ResponseWithJcxm>(jyxmVo);
 
