@@ -320,9 +320,13 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui
                 using (
                     Brush gridBrush = new SolidBrush(e.CellStyle.BackColor))
                 {
-                    // Any non-current cell repaint hides the button. The current value cell's
-                    // repaint shows it again.
-                    btn.Visible = false;
+                    // A non-current cell repaint hides the button only when the current cell
+                    // does not use it. The current value cell's repaint shows it again.
+                    if (CurrentCell == null || !IsDisplayByConfig || CurrentCell.ColumnIndex % 2 == 0
+                        || (CurrentCell.Tag as ProDataGridCellAdvConfig)?.CellType == DataElmentEnum.Text)
+                    {
+                        btn.Visible = false;
+                    }
                     e.Graphics.FillRectangle(gridBrush, e.CellBounds);
                     Rectangle r2 = e.CellBounds;
                     if (e.ColumnIndex == this.Columns.Count - 1)
@@ -422,22 +426,23 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui
             // same as clicking the button.
             if (CurrentCell != null && IsDisplayByConfig && ((ProDataGridCellAdvConfig)CurrentCell.Tag) != null && ((ProDataGridCellAdvConfig)CurrentCell.Tag).CellType != DataElmentEnum.Text)
             {
-                // Btn_Click directly: Mono paints every cell on each repaint, so the last non-current
-                // cell hides btn again and PerformClick on a hidden button does nothing.
+                // Btn_Click directly: the button is placed and shown only when the new current cell
+                // is repainted, and PerformClick on a hidden button does nothing.
                 Btn_Click(btn, EventArgs.Empty);
             }
             base.OnCellDoubleClick(e);
         }
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            ProDataGridCellAdvConfig cellTag = CurrentCell.Tag as ProDataGridCellAdvConfig;
+            DataGridViewCell changedCell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+            ProDataGridCellAdvConfig cellTag = changedCell.Tag as ProDataGridCellAdvConfig;
             if (cellTag != null && cellTag.CellType == DataElmentEnum.Text)
             {
                 // Typed text is copied into the config so GetDataGridValus returns it. Only Text
                 // cells are mirrored; picker cells are written by the popup callbacks.
-                CurrentCell.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                changedCell.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                 cellTag.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                CurrentCell.Tag = cellTag;
+                changedCell.Tag = cellTag;
             }
             base.OnCellValueChanged(e);
         }
