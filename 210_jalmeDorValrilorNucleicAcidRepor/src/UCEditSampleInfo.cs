@@ -38,13 +38,13 @@ namespace jalmeDor.Valrilor.NucleicAcidReport.Gui
             // give (297, 171).
             this.Location = new Point((parentControl.Width - this.Width) / 2, (parentControl.Height - this.Height) / 2);
 
+            this.sampleInfoVO = vo;
             this.mask.Controls.Add(this);
             this.mask.Location = new Point(0, 0);
             this.mask.Size = parentControl.Size;
 
             parentControl.Controls.Add(this.mask);
             this.mask.ShowMask();
-            this.sampleInfoVO = vo;
         }
 
         public void Hide()
@@ -81,7 +81,10 @@ namespace jalmeDor.Valrilor.NucleicAcidReport.Gui
                 this.txtAge.Text = this.sampleInfoVO.age;
                 this.txtCertNo.Text = this.sampleInfoVO.identityNumber;
                 DateTime dt = DateTime.Now;
-                DateTime.TryParse(this.sampleInfoVO.sampleDate, out dt);
+                if (!DateTime.TryParse(this.sampleInfoVO.sampleDate, out dt))
+                {
+                    dt = DateTime.Now;
+                }
                 this.dtpSamlpleDate.Value = dt;
                 this.txtSampleLocationUnit.Text = this.sampleInfoVO.sampleLocationUnit;
             }
