@@ -56,7 +56,7 @@ namespace Valrilor.PhysioTech.Gui
                 }
                 else if (dtDetail.Rows[i]["RESTTIME_CHR"].ToString().Equals("1"))
                 {
-                    ulType = "移动";
+                    ulType = "固定";
                 }
                 else
                 {
