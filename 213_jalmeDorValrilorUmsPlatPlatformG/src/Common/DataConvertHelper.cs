@@ -179,6 +179,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                         if (tempRow != null)
                             resultTable.Rows.Add(tempRow.ItemArray);
                         DataRow lastRow = newTable.NewRow();
+                        lastRow.ItemArray = item.ItemArray;
                         for (int i3 = 0; i3 < groupFileds.Length; i3++)
                         {
                             lastRow[groupFileds[i3]] = newTable.Rows[i2][groupFileds[i3]];
@@ -200,7 +201,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                     }
                     else
                     {
-                        DataRow lastRow = ReturnCurrentRow(newTable, strGroupFields, i2, false);
+                        DataRow lastRow = ReturnCurrentRow(newTable, strGroupFields, i2, i2 == 0);
                         resultTable.Rows.Add(lastRow.ItemArray);
                         lastRow = CreateGroupRow(newTable, strGroupFields, numColumns, lastGroupRowIndex, i2);
                         if (lastRow != null)
@@ -302,7 +303,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                             deObj += d;
                     }
                 }
-                if (nc == "sum_count" || nc == "ratio_amount")
+                if (nc == "sum_count")
                 {
                     newRow[nc] = tObj;
                 }
