@@ -111,7 +111,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
         public bool ExportDBF(string fileName, List<InterfaceInfoColumn_Vo> columns, DataTable dtDataSource)
         {
             bool flag = false;
-            using (Stream stream = File.Open(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+            using (Stream stream = File.Open(fileName, FileMode.Create, FileAccess.ReadWrite))
             {
                 using (DBFWriter writer = new DBFWriter())
                 {
