@@ -66,13 +66,13 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Driver
             {
                 objError.Log2File(objError.m_strGetFilePath + "\\log.txt", "Function Called in lngGetDataTableWithParameters \r\n" + strSQL);
                 StringBuilder builder = new StringBuilder();
-                // A parameter whose Value is null throws here, before the query runs. Values are
+                // A parameter whose Value is null is logged as empty. Values are
                 // written to the log file as plain text.
                 for (int i = 0; i < Params.Length; i++)
                 {
                     builder.Append(i.ToString());
                     builder.Append(": = ");
-                    builder.Append(Params[i].Value.ToString());
+                    builder.Append(Params[i].Value);
                     builder.Append(" ; ");
                 }
                 string getvalues = builder.ToString();
@@ -80,11 +80,14 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Driver
 
 
                 objCommand = new MySqlCommand(strSQL, objConnection);
-                // These are added under the caller's own names while the SQL now uses @1, @2 and
-                // so on, so callers must name them to match in placeholder order. Only
+                // Named parameters keep the caller's names while the SQL now uses @1, @2 and
+                // so on; unnamed ones are given those names in placeholder order. Only
                 // MySqlParameter instances work, because the cast throws for anything else.
                 for (int i = 0; i < Params.Length; i++)
+                {
+                    if (string.IsNullOrEmpty(Params[i].ParameterName)) Params[i].ParameterName = "@" + (i + 1).ToString();
                     objCommand.Parameters.Add((MySqlParameter)Params[i]);
+                }
                 // 300000 seconds is about 83 hours, so in practice a query is never cut off by
                 // this timeout.
                 objCommand.CommandTimeout = 300000;//单位秒
@@ -126,12 +129,12 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Driver
             {
                 objError.Log2File(objError.m_strGetFilePath + "\\log.txt", "Function Called in lngExecuteParameterProc \r\n" + strSQL);
                 StringBuilder builder = new StringBuilder();
-                // A parameter whose Value is null throws here, before the procedure runs.
+                // A parameter whose Value is null is logged as empty.
                 for (int i = 0; i < Params.Length; i++)
                 {
                     builder.Append(i.ToString());
                     builder.Append(": = ");
-                    builder.Append(Params[i].Value.ToString());
+                    builder.Append(Params[i].Value);
                     builder.Append(" ; ");
                 }
                 string getvalues = builder.ToString();
@@ -182,12 +185,12 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Driver
             {
                 objError.Log2File(objError.m_strGetFilePath + "\\log.txt", "Function Called in lngExecuteParameterSQL \r\n" + strSQL);
                 StringBuilder builder = new StringBuilder();
-                // A parameter whose Value is null throws here, before the statement runs.
+                // A parameter whose Value is null is logged as empty.
                 for (int i = 0; i < Params.Length; i++)
                 {
                     builder.Append(i.ToString());
                     builder.Append(": = ");
-                    builder.Append(Params[i].Value.ToString());
+                    builder.Append(Params[i].Value);
                     builder.Append(" ; ");
                 }
                 string getvalues = builder.ToString();
@@ -386,7 +389,19 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Driver
 
                 objCommand = new MySqlCommand(strSQL, objConnection);
                 objConnection.Open();
-                lngRecordsAffected = objCommand.ExecuteNonQuery();
+                long lngTotal = 0;
+                for (int i = 0; i < p_arlValues[0].Length; i++)
+                {
+                    objCommand.Parameters.Clear();
+                    for (int j = 0; j < p_arlValues.Length; j++)
+                    {
+                        MySqlParameter p = new MySqlParameter("@" + (j + 1).ToString(), ConvertDbTypeToOracleDbType(DbTypes[j]));
+                        p.Value = p_arlValues[j][i];
+                        objCommand.Parameters.Add(p);
+                    }
+                    lngTotal += objCommand.ExecuteNonQuery();
+                }
+                lngRecordsAffected = lngTotal;
                 // The result is 1 when rows changed and 0 otherwise, unlike ExecuteSQL, which
                 // returns -1 when nothing changed.
                 if (lngRecordsAffected > 0) lngRES = 1;
