@@ -311,9 +311,11 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
             {
                 using (Brush gridBrush = new SolidBrush(e.CellStyle.BackColor))
                 {
-                    // Painting any cell other than the current one hides the button again. The
-                    // current cell's own repaint shows it, so the button follows the selection.
-                    btn.Visible = false;
+                    // Painting any cell other than the current one hides the button again, unless
+                    // the current cell is a picker cell, whose own repaint places and shows it.
+                    var curConfig = this.CurrentCell?.Tag as ProDataGridCellAdvConfig;
+                    if (curConfig == null || !IsDisplayByConfig || curConfig.CellType == DataElmentEnum.Text)
+                        btn.Visible = false;
                     e.Graphics.FillRectangle(gridBrush, e.CellBounds);
                     //绘制边线
                     Rectangle rect = e.CellBounds;
@@ -411,7 +413,8 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
         /// <param name="e"></param>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            var cell = this.CurrentCell.Tag as ProDataGridCellAdvConfig;
+            var dgvCell = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this.Rows[e.RowIndex].Cells[e.ColumnIndex] : null;
+            var cell = dgvCell?.Tag as ProDataGridCellAdvConfig;
             if (cell != null)
             {
                 switch (cell.CellType)
@@ -421,9 +424,9 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                             // Only plain-text cells copy typed text back into config.Value here.
                             // Picker results are written to the config by GetSelectedItem and
                             // GetSelectedDateText, because this switch ignores every other type.
-                            CurrentCell.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                            dgvCell.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                             cell.Value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                            CurrentCell.Tag = cell;
+                            dgvCell.Tag = cell;
                         }
                         break;
                     default:
