@@ -97,6 +97,11 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                 p.UpdateMessage("正在处理，请稍候");
                 DictInfoManager.Instance.m_mthClearDicCache();
                 ResponseResult<InterfaceInfo_Vo> res0 = m_objSvc.m_lngGetInterfaceInfoDetail(m_objViewer.interfaceId);
+                if (res0.code != ResultStatus.Success)
+                {
+                    p.Context.Send((object t) => MessageUtil.ShowWarn(res0.message), null);
+                    return;
+                }
                 this.interfaceInfo_Vo = res0.data;
             });
         }
@@ -250,6 +255,11 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                         objLog.LogError(string.Format("2.开始行转列...RowCount={0}", dt.Rows.Count));
                         dt = DataConvertHelper.ConverDataTable(interfaceInfo_Vo, dt);
                         objLog.LogError(string.Format("2.1.After...RowCount={0}", dt.Rows.Count));
+                    }
+                    if (dt == null)
+                    {
+                        m_objViewer.tlsMsg.Text = "0条";
+                        return;
                     }
                     // The loops below index rowno, B36C and C09C by name, so these columns are
                     // added when the SQL result lacks them. C09C is therefore always present at
