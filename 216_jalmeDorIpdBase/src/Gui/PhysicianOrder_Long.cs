@@ -326,15 +326,20 @@ namespace jalmeDor.Ipd.Base.Gui
         {
             e.Graphics.Clear(Color.White);
 
-            // In the Normal version all paging goes through the odd/even handler, which needs the
-            // preview dialog to know the print type. With any other sender, such as the null
-            // passed by m_mthPrintPage, nothing is drawn after the page is cleared.
+            // In the Normal version all paging goes through the odd/even handler, which takes the
+            // print type from the preview dialog; a print document sender prints every page. With
+            // any other sender, such as the null passed by m_mthPrintPage, nothing is drawn after
+            // the page is cleared.
             if (clsGlobalValueTool.m_blnDeriveVersionChecking(enmDeriveVersion.Normal))
             {
                 if(sender is frmPrintPreviewDialogPF)
                 {
                     frmPrintPreviewDialogPF frmPreview = sender as frmPrintPreviewDialogPF;
                     e.HasMorePages = PrintPage_OddEvenSupport(e,frmPreview.M_intPrintType);      
+                }
+                else if (sender is PrintDocument)
+                {
+                    e.HasMorePages = PrintPage_OddEvenSupport(e, 0);
                 }
             }
             else
@@ -1298,6 +1303,18 @@ namespace jalmeDor.Ipd.Base.Gui
             }
             return strOrderName;
         }
+        /// <summary>
+        /// Parses a time and cuts it to the minute; an empty or unreadable value gives DateTime.MinValue.
+        /// </summary>
+        private DateTime m_dtmParseToMinute(string p_strTime)
+        {
+            DateTime dtmTime;
+            if (!DateTime.TryParse(p_strTime, out dtmTime))
+            {
+                return DateTime.MinValue;
+            }
+            return DateTime.Parse(dtmTime.ToString("yyyy-MM-dd HH:mm"));
+        }
         #endregion
 
         #region IDisposable Member
@@ -1576,12 +1593,12 @@ namespace jalmeDor.Ipd.Base.Gui
                                                 // seconds do not break the match: 08:30:15 and
                                                 // 08:30:50 compare equal.
                                                 if (intEnd == 0 && intBegin == 0 && m_intIndex > 0 
-                                                    && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                                    && m_dtmParseToMinute(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()) 
                                                     == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
                                                     && dtbValues.Rows[m_intIndex - 1]["enddoctor"].ToString().Trim() == dtbValues.Rows[m_intIndex]["enddoctor"].ToString().Trim()) 
                                                 {
                                                     if ((m_intIndex + 1) < dtbValues.Rows.Count && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
-                                                        == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                                        == m_dtmParseToMinute(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()) 
                                                         && dtbValues.Rows[m_intIndex]["enddoctor"].ToString().Trim() == dtbValues.Rows[m_intIndex + 1]["enddoctor"].ToString().Trim()) //停医嘱医师
                                                     {
                                                         e.Graphics.DrawString("..", m_fntSmallContent, m_bruName, intMarginLeft + 692, intTop - 4);
@@ -1601,13 +1618,13 @@ namespace jalmeDor.Ipd.Base.Gui
                                             if (!String.IsNullOrEmpty(stopNurse)) //停医嘱护士
                                             {
                                                 if (intEnd == 0 && intBegin == 0 && m_intIndex > 0 
-                                                    && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                                    && m_dtmParseToMinute(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()) 
                                                     == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
                                                     && dtbValues.Rows[m_intIndex - 1]["endnurse"].ToString().Trim() == dtbValues.Rows[m_intIndex]["endnurse"].ToString().Trim())
                                                 {
                                                     if ((m_intIndex + 1) < dtbValues.Rows.Count 
                                                         && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
-                                                        == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                                        == m_dtmParseToMinute(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()) 
                                                         && dtbValues.Rows[m_intIndex]["endnurse"].ToString().Trim() == dtbValues.Rows[m_intIndex + 1]["endnurse"].ToString().Trim()) 
                                                     {
                                                         e.Graphics.DrawString("..", m_fntSmallContent, m_bruName, intMarginLeft + 738, intTop - 4);
@@ -1719,12 +1736,12 @@ namespace jalmeDor.Ipd.Base.Gui
                             if (!String.IsNullOrEmpty(doc)) //停医嘱医师
                             {
                                 if (intEnd == 0 && intBegin == 0 && m_intIndex > 0 
-                                    && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                    && m_dtmParseToMinute(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()) 
                                     == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
                                     && dtbValues.Rows[m_intIndex - 1]["enddoctor"].ToString().Trim() == dtbValues.Rows[m_intIndex]["enddoctor"].ToString().Trim()) //停医嘱医师
                                 {
                                     if ((m_intIndex + 1) < dtbValues.Rows.Count && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
-                                        == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                        == m_dtmParseToMinute(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()) 
                                         && dtbValues.Rows[m_intIndex]["enddoctor"].ToString().Trim() == dtbValues.Rows[m_intIndex + 1]["enddoctor"].ToString().Trim())//停医嘱医师
                                         e.Graphics.DrawString("..", m_fntSmallContent, m_bruName, intMarginLeft + 692, intTop - 4);
                                     else
@@ -1736,13 +1753,13 @@ namespace jalmeDor.Ipd.Base.Gui
                             if (!String.IsNullOrEmpty(stopNurse)) //停医嘱护士
                             {
                                 if (intEnd == 0 && intBegin == 0 && m_intIndex > 0 
-                                    && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                    && m_dtmParseToMinute(dtbValues.Rows[m_intIndex - 1]["endtime"].ToString().Trim()) 
                                     == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
                                     && dtbValues.Rows[m_intIndex - 1]["endnurse"].ToString().Trim() == dtbValues.Rows[m_intIndex]["endnurse"].ToString().Trim())
                                 {
                                     if ((m_intIndex + 1) < dtbValues.Rows.Count 
                                         && DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
-                                        == DateTime.Parse(DateTime.Parse(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()).ToString("yyyy-MM-dd HH:mm")) 
+                                        == m_dtmParseToMinute(dtbValues.Rows[m_intIndex + 1]["endtime"].ToString().Trim()) 
                                         && dtbValues.Rows[m_intIndex]["endnurse"].ToString().Trim() == dtbValues.Rows[m_intIndex + 1]["endnurse"].ToString().Trim())
                                         e.Graphics.DrawString("..", m_fntSmallContent, m_bruName, intMarginLeft + 738, intTop - 4);
                                     else
@@ -2273,7 +2290,8 @@ namespace jalmeDor.Ipd.Base.Gui
                         // isStopOrder is 0 when the stop time is earlier than the last print time,
                         // meaning the stop was already on paper; otherwise it is 1. Without a
                         // print time it stays 1.
-                        DateTime tmpTime = DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim());
+                        DateTime tmpTime;
+                        DateTime.TryParse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim(), out tmpTime);
                         int isStopOrder = 1;                        
                         string printTime = dtbValues.Rows[m_intIndex]["printorderdat"].ToString();
                         if (!string.IsNullOrWhiteSpace(printTime))
@@ -2691,11 +2709,11 @@ namespace jalmeDor.Ipd.Base.Gui
                                         // The dosage box is 25 tall per order in the recipe, so a
                                         // dosage beside a three-order group can span 75.
                                         int intMaxRows = m_intGetIdenticalRecipeHaveGroup(dtbValues, sRecipeNo);
-                                        e.Graphics.DrawString(dosage, m_fntSmallContent, Brushes.Black, new RectangleF(intMaxLength + 10, intTop, 603 - intMaxLength, intMaxRows * 25), format);
+                                        e.Graphics.DrawString(dosage, m_fntSmallContent, Brushes.Black, new RectangleF(intMaxLength + 10, intTop, Math.Max(0, 603 - intMaxLength), intMaxRows * 25), format);
                                     }
                                     else
                                     {
-                                        e.Graphics.DrawString(dosage, m_fntSmallContent, Brushes.Black, new RectangleF(intMaxLength + 10, intTop, 603 - intMaxLength, 100), format);
+                                        e.Graphics.DrawString(dosage, m_fntSmallContent, Brushes.Black, new RectangleF(intMaxLength + 10, intTop, Math.Max(0, 603 - intMaxLength), 100), format);
                                     }
 
                                     if (dtbValues.Rows[m_intIndex]["status_int"].ToString() == "-1")
@@ -2935,7 +2953,8 @@ namespace jalmeDor.Ipd.Base.Gui
 
                     if (!dicOrderPrintRecrod.ContainsKey(m_intIndex))
                     {
-                        DateTime tmpTime = DateTime.Parse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim());
+                        DateTime tmpTime;
+                        DateTime.TryParse(dtbValues.Rows[m_intIndex]["endtime"].ToString().Trim(), out tmpTime);
                         DateTime printTime;
                         string printTimeString = dtbValues.Rows[m_intIndex]["printorderdat"].ToString();
                         // Without a print time the current time is used instead. A stop already in
@@ -3217,7 +3236,7 @@ namespace jalmeDor.Ipd.Base.Gui
             float nextTop = (m_intTopMargin + size.Height);
             size = ee.Graphics.MeasureString("长期医嘱单", m_fntLargeTitle);
             x = (ee.PageBounds.Width - size.Width) / 2;
-            int strCount = m_dtData.Rows.Count;                    
+            int strCount = m_dtData == null ? 0 : m_dtData.Rows.Count;                    
             if (clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == enmHjalriria.RenMinYiYuan)
             {
                 e.Graphics.DrawString("长期医嘱单", m_fntLargeTitle, Brushes.Black, x, nextTop - 20);
