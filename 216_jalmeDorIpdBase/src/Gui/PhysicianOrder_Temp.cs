@@ -469,6 +469,10 @@ namespace jalmeDor.Ipd.Base.Gui
                     frmPrintPreviewDialogPF frmSender = sender as frmPrintPreviewDialogPF;
                     e.HasMorePages = PrintPage_OddEvenSupport(e, frmSender.M_intPrintType);
                 }
+                else
+                {
+                    e.HasMorePages = PrintPage_OddEvenSupport(e, 0);
+                }
             }
             else
             {
@@ -1138,12 +1142,13 @@ namespace jalmeDor.Ipd.Base.Gui
             {
                 return false;
             }
-            if (GetMinuteTime(dtb, m_intIndex - 1, p_strTimeColumn) != GetMinuteTime(dtb, m_intIndex, p_strTimeColumn)
+            if (dtb.Rows[m_intIndex - 1][p_strTimeColumn].ToString().Trim() == "" || dtb.Rows[m_intIndex][p_strTimeColumn].ToString().Trim() == ""
+                || GetMinuteTime(dtb, m_intIndex - 1, p_strTimeColumn) != GetMinuteTime(dtb, m_intIndex, p_strTimeColumn)
                 || dtb.Rows[m_intIndex - 1][p_strNameColumn].ToString().Trim() != dtb.Rows[m_intIndex][p_strNameColumn].ToString().Trim())
             {
                 return false;
             }
-            if (m_intIndex + 1 >= dtb.Rows.Count
+            if (m_intIndex + 1 >= dtb.Rows.Count || dtb.Rows[m_intIndex + 1][p_strTimeColumn].ToString().Trim() == ""
                 || GetMinuteTime(dtb, m_intIndex, p_strTimeColumn) != GetMinuteTime(dtb, m_intIndex + 1, p_strTimeColumn))
             {
                 return false;
