@@ -76,7 +76,7 @@ namespace jalmeDor.Ipd.Base.Gui
             try
             {
                 objBLL = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ipd.Base.Svc.Inf_clsCommonQuery>();
-                iZyh = objBLL.m_strGetZyhByAreaAndBedID(objPrincipal, DeptID, BedID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+                iZyh = objBLL.m_strGetZyhByDeptIDAndBedID(objPrincipal, DeptID, BedID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             catch (Exception ex)
             {
