@@ -123,9 +123,16 @@ namespace jalmeDor.Ipd.Base.Gui
                 //定义一个容量为30的缓冲区
                 System.Text.StringBuilder str = new System.Text.StringBuilder(30);
 
-                // SJECardTrack must be an integer string. If it is empty or non-numeric, int.Parse
-                // throws before Rcard runs.
-                result = Rcard(str, int.Parse(m_strTrack));
+                // SJECardTrack must be an integer string. If it is empty or non-numeric, the read
+                // ends here as a settings error before Rcard runs.
+                int intTrack;
+                if (!int.TryParse(m_strTrack, out intTrack))
+                {
+                    m_intStatus = -3;
+                    m_strCardNo = "串口设置错误";
+                    return;
+                }
+                result = Rcard(str, intTrack);
                 m_intStatus = result;
                 switch (result)
                 {
