@@ -24,8 +24,8 @@ namespace jalmeDor.Ipd.Base.Svc
         /// Every public method runs inside the COM+ transaction that the class attributes require
         /// and is marked AutoComplete. A normal return therefore commits, and only an explicit
         /// ContextUtil.SetAbort rolls back. Each method catches and logs its own exceptions and
-        /// then returns normally, so an error partway through leaves the earlier writes in the
-        /// transaction unless SetAbort was already called. Instances are pooled, and the class
+        /// then returns normally. Unless the catch block or earlier code called SetAbort, an error
+        /// partway through leaves the earlier writes in the transaction. Instances are pooled, and the class
         /// keeps no per-call state in fields.
         /// </summary>
         public clsRefund() { }
@@ -99,6 +99,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsRelationID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                     //将退费申请状态置为已清退费申请
                     strSql = "update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr=? ";
@@ -108,6 +113,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsApplyID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
                 // This only clears the local references; the caller's lists are not affected.
@@ -191,12 +201,13 @@ namespace jalmeDor.Ipd.Base.Svc
                     if (objBIHChargeVO.m_blnStatus)
                     {
                         //退药执行单修改
+                        blnPartRefund = false;
                         if (objBIHChargeVO.m_intPutMedicineFlag == 1)
                         {
                             bool blnNotPut = true;
                             string tmppchargeid = string.Empty;
                             // 如果执行申请未发药，修改一条记录,否则增加一条冲退记录
-                            strSql = @"select a.pchargeid_chr,a.status_int,isput_int
+                            strSql = @"select a.pchargeid_chr,a.status_int,isput_int,a.putmeddetailid_chr
                                       from t_bih_opr_putmeddetail a
                                      where a.pchargeid_chr = ? 
                                        and a.status_int = 1 and a.hjalririaid_chr=?";
@@ -204,9 +215,10 @@ namespace jalmeDor.Ipd.Base.Svc
                             objParams[0].Value = objBIHChargeVO.PChargeID;
                             objParams[1].Value = p_strHjalririaID;
                             lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out dtbResult, objParams);
-                            if (lngRes < 0 && dtbResult.Rows.Count < 1)
+                            if (lngRes < 0 || dtbResult.Rows.Count < 1)
                             {
-                                return lngRes;
+                                ContextUtil.SetAbort();
+                                return -1;
                             }
                             DataRow drowResult = dtbResult.Rows[0];
                             // isput_int 0 means the pending row has not been dispensed, so it is
@@ -252,6 +264,7 @@ namespace jalmeDor.Ipd.Base.Svc
                                     }
                                     else
                                     {
+                                        ContextUtil.SetAbort();
                                         return -1;
                                     }
                                 }
@@ -314,13 +327,15 @@ namespace jalmeDor.Ipd.Base.Svc
                                                 from t_bih_opr_putmeddetail a
                                                where a.pchargeid_chr = ?
                                                  and a.status_int = 0
-                                                 and isput_int = 0 and a.hjalririaid_chr=?";
-                                    objHRPSvc.CreateDatabaseParameter(5, out objParams);
+                                                 and isput_int = 0 and a.hjalririaid_chr=?
+                                                 and a.putmeddetailid_chr = ?";
+                                    objHRPSvc.CreateDatabaseParameter(6, out objParams);
                                     objParams[0].Value = objBIHChargeVO.RefAmount;
                                     objParams[1].Value = tmppchargeid;
                                     objParams[2].Value = EmpID;
                                     objParams[3].Value = tmppchargeid;
                                     objParams[4].Value = p_strHjalririaID;
+                                    objParams[5].Value = drowResult["putmeddetailid_chr"].ToString();
                                     lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
                                     blnPartRefund = true;
                                 }
@@ -372,10 +387,9 @@ namespace jalmeDor.Ipd.Base.Svc
                                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
                             }
                         }
-                        // blnPartRefund is declared before the loop and nothing in the loop sets
-                        // it back to false. Once one item takes the partial not-yet-dispensed
-                        // path, that item and every later item in the call use the two inserts in
-                        // the else branch. Those write null attachorderid_vchr and
+                        // blnPartRefund is cleared at the start of each item. Only an item that
+                        // takes the partial not-yet-dispensed path uses the two inserts in the
+                        // else branch. Those write null attachorderid_vchr and
                         // putmedicineflag_int -1 instead of copying them from the original charge.
                         // Inside each pair, the t_sys_setting value only decides whether
                         // orderexectype_int is copied from the original ("1") or written as 9.
@@ -394,8 +408,8 @@ namespace jalmeDor.Ipd.Base.Svc
                                 // earlier refund row of -8 give 10 + (-8) = 2. Asking for 3 gives
                                 // 2 < 3, so nothing is inserted, lngRtn comes back 0 and the
                                 // original id is reported as an error. Asking for 2 goes through.
-                                // With no earlier refund rows the clause never blocks, and each
-                                // earlier refund row is compared with the original on its own.
+                                // With no earlier refund rows the clause never blocks, and several
+                                // earlier refund rows are added up before the comparison.
                                 strSql = @"insert into t_opr_bih_patientcharge
                                         (pchargeid_chr, patientid_chr, registerid_chr, active_dat,
                                          orderid_chr, orderexectype_int, orderexecid_chr, clacarea_chr,
@@ -432,9 +446,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                             }
                             else
                             {
@@ -474,9 +489,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                             }
                         }
                         else if (strReturnBillNOType == "1")
@@ -517,9 +533,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=? 
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                         }
                         else
                         {
@@ -559,9 +576,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=? 
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                         }
                         // The fourteen markers are positional and must follow the order they
                         // appear in the SQL text. 0 is the new charge id, 1 the nvl fallback order
@@ -611,13 +629,15 @@ namespace jalmeDor.Ipd.Base.Svc
                 String str = e.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(e);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
                 objHRPSvc.Dispose();
                 objHRPSvc = null;
             }
-            // The value is whatever the last database call returned, including after a logged
+            // The value is whatever the last database call returned, or -1 after a logged
             // exception. A positive result alone does not show that every item was refunded, so
             // p_glsErrorPchargeID has to be checked.
             return lngRes;
@@ -694,6 +714,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsRelationID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                     //将退费申请状态置为已清退费申请
                     strSql = "update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr=?";
@@ -703,6 +728,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsApplyID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
                 p_glsApplyID = null;
@@ -814,12 +844,13 @@ namespace jalmeDor.Ipd.Base.Svc
                     {
                         //退药执行单修改
                         //单或配伍（按残留量计算）
+                        blnPartRefund = false;
                         if (objBIHChargeVO.m_intPutMedicineFlag == 1)
                         {
                             bool blnNotPut = true;
                             string tmppchargeid = string.Empty;
                             // 如果执行申请未发药，修改一条记录,否则增加一条冲退记录
-                            strSql = @"select a.pchargeid_chr,a.status_int,isput_int
+                            strSql = @"select a.pchargeid_chr,a.status_int,isput_int,a.putmeddetailid_chr
                                       from t_bih_opr_putmeddetail a
                                      where a.status_int = 1 
                                        and a.pchargeid_chr = ? and a.hjalririaid_chr=?";
@@ -832,13 +863,14 @@ namespace jalmeDor.Ipd.Base.Svc
                                 ContextUtil.SetAbort();
                                 return lngRes;
                             }
-                            // With no pending dispensing row for the charge, the method returns
-                            // immediately without SetAbort. AutoComplete then keeps the slip and
-                            // the items already processed, and the items after this one are not
+                            // With no pending dispensing row for the charge, the method aborts
+                            // and returns immediately, so the slip and the items already
+                            // processed are rolled back, and the items after this one are not
                             // touched.
                             if (dtbResult.Rows.Count < 1)
                             {
-                                return lngRes;
+                                ContextUtil.SetAbort();
+                                return -1;
                             }
                             DataRow drowResult = dtbResult.Rows[0];
                             int tmpstatus = int.Parse(drowResult["status_int"].ToString());
@@ -890,6 +922,7 @@ namespace jalmeDor.Ipd.Base.Svc
                                     }
                                     else
                                     {
+                                        ContextUtil.SetAbort();
                                         return -1;
                                     }
                                 }
@@ -946,13 +979,15 @@ namespace jalmeDor.Ipd.Base.Svc
                                                 from t_bih_opr_putmeddetail a
                                                where a.pchargeid_chr = ?
                                                  and a.status_int = 0
-                                                 and isput_int = 0 and a.hjalririaid_chr=?";
-                                    // Seven positional markers. 0 is the quantity to subtract, 1
+                                                 and isput_int = 0 and a.hjalririaid_chr=?
+                                                 and a.putmeddetailid_chr = ?";
+                                    // Eight positional markers. 0 is the quantity to subtract, 1
                                     // the charge id of the new row, 2 the creator, 3 the order
-                                    // bill number, 4 the slip number, 5 the source charge id and 6
-                                    // the hjalriria. Example: get_dec 10 with RefAmount 3 gives a
-                                    // pending row of 7 that is tagged with both numbers.
-                                    objHRPSvc.CreateDatabaseParameter(7, out objParams);
+                                    // bill number, 4 the slip number, 5 the source charge id, 6
+                                    // the hjalriria and 7 the pending row just cancelled. Example:
+                                    // get_dec 10 with RefAmount 3 gives a pending row of 7 that is
+                                    // tagged with both numbers.
+                                    objHRPSvc.CreateDatabaseParameter(8, out objParams);
                                     objParams[0].Value = objBIHChargeVO.RefAmount;
                                     objParams[1].Value = tmppchargeid;
                                     objParams[2].Value = EmpID;
@@ -960,6 +995,7 @@ namespace jalmeDor.Ipd.Base.Svc
                                     objParams[4].Value = strReturnmedbillno;
                                     objParams[5].Value = tmppchargeid;
                                     objParams[6].Value = p_strHjalririaID;
+                                    objParams[7].Value = drowResult["putmeddetailid_chr"].ToString();
                                     lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
                                     blnPartRefund = true;
                                     #endregion
@@ -1015,8 +1051,8 @@ namespace jalmeDor.Ipd.Base.Svc
                             }
 
                         }
-                        // blnPartRefund stays raised for the rest of the loop once set, as in the
-                        // shorter overload. Charges here are written with pstatus_int 0, the value
+                        // blnPartRefund is cleared at the start of each item, as in the shorter
+                        // overload. Charges here are written with pstatus_int 0, the value
                         // m_lngRepealRefundMed looks for, and both bill numbers are stored.
                         if (!blnPartRefund)
                         {
@@ -1059,9 +1095,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                             }
                             else
                             {
@@ -1101,9 +1138,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                             }
                         }
                         else
@@ -1146,9 +1184,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                             }
                             else
                             {
@@ -1188,9 +1227,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                             }
                         }
                         // Fifteen positional markers, in text order. 0 is the new charge id, 1 the
@@ -1265,6 +1305,8 @@ namespace jalmeDor.Ipd.Base.Svc
                 
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(ex);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -1333,6 +1375,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsRelationID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                     //将退费申请状态置为已清退费申请
                     strSql = "update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr=? ";
@@ -1342,6 +1389,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsApplyID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
                 p_glsApplyID = null;
@@ -1577,10 +1629,11 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and tb.status_int=1 and tb.hjalririaid_chr=?
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.status_int=1 and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                         }
                         else
                         {
@@ -1620,10 +1673,11 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and tb.status_int=1 and tb.hjalririaid_chr=?
-                                            and (ta.amount_dec + tb.amount_dec) < ?)";
+                                           from dual
+                                          where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.status_int=1 and tb.hjalririaid_chr=?)
+                                            + ta.amount_dec < ?)";
                         }
                         // Sixteen positional markers. pstatus_int is a marker here, so every later
                         // position moves up by one. 0 is the new id, 1 the nvl fallback, 2 the
@@ -1718,6 +1772,8 @@ namespace jalmeDor.Ipd.Base.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(ex, true);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -1775,6 +1831,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsRelationID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                     //将退费申请状态置为已清退费申请
                     strSql = "update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr=?";
@@ -1784,6 +1845,11 @@ namespace jalmeDor.Ipd.Base.Svc
                         objParams[0].Value = p_glsApplyID[i].Trim();
                         objParams[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngRtn, objParams);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
                 p_glsApplyID = null;
@@ -1971,9 +2037,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                         }
                         else
                         {
@@ -2013,9 +2080,10 @@ namespace jalmeDor.Ipd.Base.Svc
                                     where ta.pchargeid_chr = ? and ta.hjalririaid_chr=?
                                       and not exists (
                                              select 1
-                                               from t_opr_bih_patientcharge tb
-                                              where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?
-                                                and (ta.amount_dec + tb.amount_dec) < ?)";
+                                               from dual
+                                              where (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                      where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=?)
+                                                + ta.amount_dec < ?)";
                         }
                         // Fifteen positional markers. 0 is the new id, 1 the nvl fallback, 2 the
                         // quantity, 3 the creator, 4 the operator, 5 m_intPStatus, 6 the
@@ -2058,6 +2126,8 @@ namespace jalmeDor.Ipd.Base.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(ex, true);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
@@ -2261,9 +2331,9 @@ namespace jalmeDor.Ipd.Base.Svc
                                 where ta.pchargeid_chr = ? and ta.hjalririaid_chr=? 
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and (ta.amount_dec + tb.amount_dec) < ? and tb.hjalririaid_chr=? )";
+                                           from dual
+                                          where ? > ta.amount_dec + (select sum(tb.amount_dec) from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr and tb.hjalririaid_chr=? ))";
             string strSqlPutMed = @"insert into t_bih_opr_putmeddetail
                                                 (putmeddetailid_chr, areaid_chr, paientid_chr, registerid_chr,
                                                  orderid_chr, orderexecid_chr, orderexectype_int, recipeno_int,
@@ -2442,6 +2512,8 @@ namespace jalmeDor.Ipd.Base.Svc
                 String str = e.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(e);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
         }
