@@ -565,7 +565,7 @@ namespace jalmeDor.Ipd.Base.Svc
                                         from t_opr_bih_payment
                                        where chargeno_vchr = ?
                                          and hjalririaid_chr = ?
-                                       group by chargeno_vchr ";
+                                       group by chargeno_vchr, hjalririaid_chr ";
 
                         // With a positive PayMode, all original payments collapse into one row
                         // under that pay type, holding the negated net amount. Example: a row paid
@@ -1490,9 +1490,11 @@ values
                 string strMsg = objEx.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             // Every step overwrites lngRes, so the value returned reflects only the last statement
-            // or query run, not the refund as a whole.
+            // or query run, not the refund as a whole. After an error it is -1.
             return lngRes;
         }
         #endregion
