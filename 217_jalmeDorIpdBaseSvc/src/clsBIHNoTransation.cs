@@ -1189,7 +1189,7 @@ namespace jalmeDor.Ipd.Base.Svc
                     // Example: "16:30" gives hour 16, tens 3 and ones 0, so TimeSpan(16, 30, 0). A
                     // bare "8" gives 08:00:00. A bare 24 gives a TimeSpan of one whole day, which
                     // compares later than any time of day.
-                    m_TeExecDate = new TimeSpan(int.Parse(strHour), int.Parse(strHour10) * 10, int.Parse(strHour1));    //取得执行时间:
+                    m_TeExecDate = new TimeSpan(int.Parse(strHour), int.Parse(strHour10) * 10 + int.Parse(strHour1), 0);    //取得执行时间:
 
                     // Stop time earlier in the day than dispensing: only doses strictly between
                     // the stop time and the dispensing time count. Example: schedule "8;9:30;12",
