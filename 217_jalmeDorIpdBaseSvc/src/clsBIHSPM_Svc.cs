@@ -282,8 +282,8 @@ namespace jalmeDor.Ipd.Base.Svc
            public long m_lngGetNurserWorkstationBySP(IPrincipal p_objPrincipal, List<string> p_glsSettingID, out Dictionary<string, int> p_gDicResult, string p_strHjalririaID)
            {
                // Caches workstation settings in shared property "NurserWorkStationSetting" of
-               // group "jalmeDor_Inpatient". The value lives until the process ends, so later
-               // changes in t_sys_setting are not seen before then.
+               // group "jalmeDor_Inpatient". The value lives until the process ends and is
+               // replaced by the settings read on each call.
                long lngRes = -1;
                p_gDicResult = null;
                SharedPropertyGroupManager objSPM = null;
@@ -324,19 +324,17 @@ namespace jalmeDor.Ipd.Base.Svc
                    {
                        objSP = objSPG.CreateProperty("NurserWorkStationSetting", out blnNew);
                        // Property just created by this call: read and store it. Otherwise the
-                       // cached dictionary is used and the database is not read.
+                       // settings are read again for this call's IDs and hjalriria.
                        if (!blnNew)
                        {
                            lngRes = m_lngGetNurserWorkstationSetting(p_objPrincipal, p_glsSettingID, out p_gDicResult, p_strHjalririaID);
                            objSP.Value = p_gDicResult;
                            return lngRes;
                        }
-                       // The cached dictionary is reused whatever setting IDs or hjalriria the
-                       // caller passes, so every caller gets the settings loaded by the first
-                       // request in this process. Whatever the loader returned was stored,
-                       // including null after a failed read. On this path lngRes still holds the
-                       // privilege check result.
-                       p_gDicResult = objSP.Value as Dictionary<string, int>;
+                       // The requested setting IDs and hjalriria differ between callers, so the
+                       // settings are read for this call and stored.
+                       lngRes = m_lngGetNurserWorkstationSetting(p_objPrincipal, p_glsSettingID, out p_gDicResult, p_strHjalririaID);
+                       objSP.Value = p_gDicResult;
                    }
                }
                catch (Exception objEx)
@@ -362,8 +360,9 @@ namespace jalmeDor.Ipd.Base.Svc
                , out clsT_aid_bih_ordercate_VO[] p_objVOArr, string p_strHjalririaID)
            {
                // Returns order categories from shared property "InpatientOrderCateVo", read from
-               // the database only when the group or the property is first created in this
-               // process. intIncluded selects: 0 all categories, 1 only those in OrderCateID, 2
+               // the database when the group or the property is first created in this process,
+               // when it is empty, or when it holds another hjalriria's categories.
+               // intIncluded selects: 0 all categories, 1 only those in OrderCateID, 2
                // all except those in OrderCateID.
                long lngRes = -1;
                Dictionary<string, clsT_aid_bih_ordercate_VO> dic2Get = null;
@@ -404,9 +403,16 @@ namespace jalmeDor.Ipd.Base.Svc
                        objSP.Value = dic2Get;
                    }
 
-                   // The cache holds the categories of the hjalriria passed on the first load;
-                   // p_strHjalririaID of later calls does not change it.
+                   // The cache holds the categories of the hjalriria passed on the last load;
+                   // it is read again when empty or loaded for another hjalriria.
                    dic2Get = objSP.Value as Dictionary<string, clsT_aid_bih_ordercate_VO>;
+                   SharedProperty objSPHosp = objSPG.CreateProperty("InpatientOrderCateHjalriria", out blnNew);
+                   if (dic2Get == null || !object.Equals(objSPHosp.Value, p_strHjalririaID))
+                   {
+                       lngRes = m_lngGetOrderCateVOArr(p_objPrincipal, out dic2Get, p_strHjalririaID);
+                       objSP.Value = dic2Get;
+                       objSPHosp.Value = p_strHjalririaID;
+                   }
                    List<clsT_aid_bih_ordercate_VO> gls = null;
                    // Any intIncluded other than 0, 1 or 2 leaves gls null. ToArray then throws,
                    // the exception is logged, and lngRes is returned with p_objVOArr null.
