@@ -61,6 +61,11 @@ namespace jalmeDor.Ipd.Base.Svc
                 objParam[2].Value = p_strHjalririaID;
                 objParam[3].Value = p_strHjalririaID;
                 lngRes = objHRPService.lngGetDataTableWithParameters(strSQL, ref dtbResult, objParam);
+                if (lngRes <= 0)
+                {
+                    objHRPService.Dispose();
+                    return lngRes;
+                }
                 // Linked admissions are those whose relateregisterid_chr is this register ID.
                 // Their charges are summed into one figure with no category split. Placeholders:
                 // register ID, hjalriria for the register table, hjalriria for the charge table.
@@ -252,6 +257,7 @@ namespace jalmeDor.Ipd.Base.Svc
                 lngRes = m_lngGetCalcStatCharge(p_objPrincipal, registerId, patientId, out arrCalcHisStat, p_strHjalririaID);
                 if (lngRes <= 0)
                 {
+                    ContextUtil.SetAbort();
                     return lngRes;
                 }
 
@@ -262,6 +268,7 @@ namespace jalmeDor.Ipd.Base.Svc
                     lngRes = m_lngInsert(p_objPrincipal,arrItem,p_strHjalririaID);
                     if (lngRes <= 0)
                     {
+                        ContextUtil.SetAbort();
                         return lngRes;
                     }
                 }
