@@ -92,12 +92,13 @@ namespace jalmeDor.Ipd.Base.Svc
             }
             catch (Exception objEx)
             {
-                // The exception is caught and logged, so the method returns normally and
-                // [AutoComplete] votes to commit the transaction; the caller gets lngRes as last
-                // assigned.
+                // The exception is caught and logged, the transaction votes to abort and the
+                // caller gets -1.
                 string a = objEx.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
 
@@ -222,6 +223,7 @@ namespace jalmeDor.Ipd.Base.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(objEx);
+                lngRes = 0;
             }
             finally
             {
