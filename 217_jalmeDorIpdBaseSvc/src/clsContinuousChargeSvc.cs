@@ -36,8 +36,8 @@ namespace jalmeDor.Ipd.Base.Svc
             // without a cap (*LXF0*), timed items with a cap (also *LXF0*), per-use items (*LXF1*)
             // and day-based material fees (*LXF2*). p_strEmpID becomes creator and activator of
             // every new row, and p_strHjalririaID scopes every table read. blnSuss turns false only
-            // when nothing is left to charge. Returns -1 when the privilege check fails, otherwise
-            // the result code of the last database call.
+            // when nothing is left to charge or on an error. Returns -1 when the privilege check
+            // fails or on an error, otherwise the result code of the last database call.
             long lngRes = -1;
             string strSql = "";
             long lngRow = -1;
@@ -405,7 +405,8 @@ namespace jalmeDor.Ipd.Base.Svc
                                         "and b.continuefreqid_chr is null\r\n" +
                                         "and a.startdate_dat < sysdate\r\n" +
                                         "and a.startdate_dat < trunc(sysdate)\r\n" +
-                                        "and a.finishdate_dat > sysdate\r\n" +
+                                        "and to_char(a.finishdate_dat, 'yyyy-mm-dd') >\r\n" +
+                                            "to_char(sysdate, 'yyyy-mm-dd')\r\n" +
 
              "and a.hjalririaid_chr=?  and b.hjalririaid_chr=? \r\n" +
                                           "and  exists\r\n" +
@@ -799,10 +800,13 @@ namespace jalmeDor.Ipd.Base.Svc
             catch (Exception objEx)
             {
                 objEx.Message.ToString();
-                // Errors are logged and not rethrown; the method then returns whatever lngRes last
-                // held.
+                // Errors are logged and not rethrown; the method then votes to abort the
+                // transaction and returns -1 with blnSuss false.
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                blnSuss = false;
+                ContextUtil.SetAbort();
             }
 
             #endregion
