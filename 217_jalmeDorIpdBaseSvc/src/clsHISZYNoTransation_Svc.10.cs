@@ -649,7 +649,7 @@ namespace jalmeDor.Ipd.Base.Svc
                      foreach (DataRow FeeRow in _dtRows)
                      {
                          _dcmPatim = Convert.ToDecimal(FeeRow["totalmoney"]);
-                         _dcmPatip = Convert.ToDecimal(FeeRow["totalmoney"]) * Convert.ToDecimal(FeeRow["precent_dec"]) / 100;
+                         _dcmPatip = FeeRow["precent_dec"] == DBNull.Value ? _dcmPatim : _dcmPatim * Convert.ToDecimal(FeeRow["precent_dec"]) / 100;
                          _dcmTotal += _dcmPatim;
                          
                          _dcmRealCharge += _dcmPatip;
@@ -838,14 +838,17 @@ namespace jalmeDor.Ipd.Base.Svc
                               from t_bse_nurseunit_dept_ref t1, t_bse_deptdesc t2
                              where t1.deptid_chr = t2.deptid_chr(+) 
                                and t1.t_status_int = 1 
-                               and t1.nurseunitid_chr = ?";
+                               and t1.nurseunitid_chr = ?
+                               and t1.hjalririaid_chr = ? and t2.hjalririaid_chr(+) = ?";
             clsHRPTableService objSvc = null;
             IDataParameter[] objPar = null;
             try
             {
                 objSvc = new clsHRPTableService();
-                objSvc.CreateDatabaseParameter(1, ref objPar);
+                objSvc.CreateDatabaseParameter(3, ref objPar);
                 objPar[0].Value = p_strEmpNurseunit;
+                objPar[1].Value = p_strHjalririaID;
+                objPar[2].Value = p_strHjalririaID;
                 DataTable _dtbResult = new DataTable();
                 _lngMthRes = objSvc.lngGetDataTableWithParameters(_strSQL, ref _dtbResult, objPar);
 
