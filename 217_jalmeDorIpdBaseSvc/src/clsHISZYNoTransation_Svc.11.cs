@@ -357,7 +357,7 @@ namespace jalmeDor.Ipd.Base.Svc
                     string strMinute1 = arrMedTime[1].Substring(indexOfChar + 2, 1);
                     // Entries look like "<dept>;<dept>*HH:MM". For "...*16:30" the hour is 16 and
                     // the minutes are 3*10, giving 16:30:00 for every listed ward.
-                    exceptionTime = new TimeSpan(int.Parse(strHour), int.Parse(strMinute0) * 10, int.Parse(strMinute1));
+                    exceptionTime = new TimeSpan(int.Parse(strHour), int.Parse(strMinute0) * 10 + int.Parse(strMinute1), 0);
                     string[] arrTemp = arrMedTime[0].Split(';');
                     for (int j = 0; j < arrTemp.Length; j++)
                     {
