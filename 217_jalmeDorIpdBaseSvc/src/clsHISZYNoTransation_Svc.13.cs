@@ -392,9 +392,9 @@ namespace jalmeDor.Ipd.Base.Svc
                     }
                     sblUsageTypeID.Append("?");
 
-                    // Here d and e are joined without (+), so a row comes back only when the
-                    // charge line has both a status-0 line and a negative-amount line pointing
-                    // back to it. This query filters by usage type and executetype_int = 2 instead
+                    // Here d and e are outer-joined as in the previous query, so flags and
+                    // refundflags are null when no such line points back to the charge line.
+                    // This query filters by usage type and executetype_int = 2 instead
                     // of category and department, and returns pstatus_int but not dosage_dec.
                     strSql = @"select  to_char(b.chargeactive_dat, 'yyyymmdd') as orderdate,
                                    a.recipeno2_int as recipeno,
@@ -453,8 +453,8 @@ namespace jalmeDor.Ipd.Base.Svc
                        and b.registerid_chr = ?
                       
                        and (b.chargeactive_dat between ? and ? )
-                       and b.pchargeid_chr = d.pchargeidorg_chr
-                       and b.pchargeid_chr = e.pchargeidorg_chr
+                       and b.pchargeid_chr = d.pchargeidorg_chr(+)
+                       and b.pchargeid_chr = e.pchargeidorg_chr(+)
                       and a.createareaid_chr in ([DeptId2])
  and a.hjalririaid_chr=? and b.hjalririaid_chr=? and c.hjalririaid_chr(+)=? ";
                     // Same fixed layout as the previous query, but with one list: 5 leading
@@ -971,8 +971,9 @@ namespace jalmeDor.Ipd.Base.Svc
                 objHRPParams[1].Value = p_strHjalririaID;
                 objHRPParams[2].Value = p_strHjalririaID;
                 objHRPParams[3].Value = p_strHjalririaID;
-                p_dtbReulst = new DataTable();
-                objHRPSvc.lngGetDataTableWithParameters(strSql, out p_dtbReulst, objHRPParams);
+                DataTable dtbTmp = null;
+                objHRPSvc.lngGetDataTableWithParameters(strSql, out dtbTmp, objHRPParams);
+                p_dtbReulst.Merge(dtbTmp);
                 objHRPSvc.Dispose();
                 objHRPSvc = null;
 
