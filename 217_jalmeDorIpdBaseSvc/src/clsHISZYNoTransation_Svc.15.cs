@@ -83,6 +83,7 @@ namespace jalmeDor.Ipd.Base.Svc
                 string strErrorMsg = ex.Message;
                 clsLogText objLogTXT = new clsLogText();
                 objLogTXT.LogError(strErrorMsg);
+                lngRes = -1;
             }
             finally
             {
@@ -220,6 +221,7 @@ namespace jalmeDor.Ipd.Base.Svc
                 string strErrorMsg = objEx.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(strErrorMsg);
+                lngRes = -1;
             }
             return lngRes;
         }
@@ -405,6 +407,7 @@ namespace jalmeDor.Ipd.Base.Svc
             {
                 clsLogText objLog = new clsLogText();
                 objLog.LogDetailError(ex, true);
+                lngRes = -1;
             }
             finally
             {
