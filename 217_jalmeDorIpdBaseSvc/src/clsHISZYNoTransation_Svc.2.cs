@@ -188,6 +188,7 @@ namespace jalmeDor.Ipd.Base.Svc {
                 }
             }
             catch (Exception objEx) {
+                lngRes = -1;
                 string strErrMsg = objEx.Message;
 
                 clsLogText objLogger = new clsLogText();
@@ -231,6 +232,7 @@ namespace jalmeDor.Ipd.Base.Svc {
  				objHRPSvc = null;
             }
             catch (Exception objEx)	{
+				lngRes = -1;
 				string strErrMsg = objEx.Message;
 				clsLogText objLogger = new clsLogText();
 				objLogger.LogError(objEx);
