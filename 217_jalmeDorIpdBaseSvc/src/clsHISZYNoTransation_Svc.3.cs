@@ -558,6 +558,10 @@ and a.hjalririaid_chr='" + strHjalririaIDSql + "' and b.hjalririaid_chr='" + str
                     objParams[0].Value = ID;
                 }
                 lngRes = objTable.m_lngDataOpzimizationQuery(sql, ref dt, objParams, p_strHjalririaID, 0, 0, true);
+                if (lngRes <= 0)
+                {
+                    return lngRes;
+                }
 
                 //查询病人收费入账通过医嘱号与收费项目编号获取收费项目的总和字段,再关联到收费表字段.
                 sql = @"select a.pchargeid_chr, sum(a.totalmoney_dec) as chargetotalsum2
@@ -639,6 +643,7 @@ and a.hjalririaid_chr='" + strHjalririaIDSql + "' and b.hjalririaid_chr='" + str
                 string ss = E.Message;
                 clsLogText LOG = new clsLogText();
                 LOG.LogError(E);
+                lngRes = -1;
             }
             return lngRes;
         }
