@@ -101,12 +101,11 @@ namespace jalmeDor.Ipd.Base.Svc
                     if (searchType == 0)
                     {
                         #region
-                        // IndexOf > 0 skips the first item of parameter 0027. Only a pay type in
-                        // the second position or later gets the bed-price query; a match on the
-                        // first item, or no match (-1), takes the plain query. STRpaytype still
-                        // lists every item, so the IN tests inside the query accept the first one
-                        // too.
-                        if (List.IndexOf(paytype) > 0)
+                        // IndexOf >= 0 accepts any item of parameter 0027. A pay type found in
+                        // the list gets the bed-price query; no match (-1) takes the plain query.
+                        // STRpaytype lists every item, so the IN tests inside the query accept
+                        // the same pay types.
+                        if (List.IndexOf(paytype) >= 0)
                         {
                             #region 查询语句
 
@@ -625,12 +624,25 @@ and a.hjalririaid_chr='" + strHjalririaID + @"' and b.hjalririaid_chr='" + strHj
  and a.hjalririaid_chr=? and b.hjalririaid_chr=? and c.hjalririaid_chr=? 
                          group by a.pchargeid_chr";
 
-                // ID fills the three register-id placeholders and the hjalriria id the other three,
-                // in that order.
+                // The admission id fills the three register-id placeholders and the hjalriria id the
+                // other three, in that order. For type 2 it is read from the day account.
+                string strRegID = ID;
+                if (type == 2)
+                {
+                    DataTable dtbDay = new DataTable();
+                    m_objHRPTableService.CreateDatabaseParameter(2, out objPar);
+                    objPar[0].Value = ID;
+                    objPar[1].Value = p_strHjalririaID;
+                    m_objHRPTableService.lngGetDataTableWithParameters("select c.registerid_chr from t_opr_bih_dayaccount c where c.dayaccountid_chr = ? and c.hjalririaid_chr = ?", out dtbDay, objPar);
+                    if (dtbDay != null && dtbDay.Rows.Count > 0)
+                    {
+                        strRegID = dtbDay.Rows[0][0].ToString();
+                    }
+                }
                 m_objHRPTableService.CreateDatabaseParameter(6, out objPar);
-                objPar[0].Value = ID;
-                objPar[1].Value = ID;
-                objPar[2].Value = ID;
+                objPar[0].Value = strRegID;
+                objPar[1].Value = strRegID;
+                objPar[2].Value = strRegID;
                 objPar[3].Value = p_strHjalririaID;
                 objPar[4].Value = p_strHjalririaID;
                 objPar[5].Value = p_strHjalririaID;
