@@ -148,7 +148,7 @@ namespace jalmeDor.Ipd.Base.Svc
                   // PrepayType is filled only when the parameter query succeeds. It is then
                   // excluded from the service-date range, so a prepayment item does not stretch
                   // the dates.
-                  if (p_lngRes > 0)
+                  if (p_lngRes > 0 && TempDT.Rows.Count > 0)
                   {
                       PrepayType = TempDT.Rows[0][0].ToString().Trim();
                   }
