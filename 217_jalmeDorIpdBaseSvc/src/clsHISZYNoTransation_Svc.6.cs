@@ -626,18 +626,18 @@ namespace jalmeDor.Ipd.Base.Svc
                     strSql += " and (a.create_dat between ? and ?)";
                     objHRPSvc.CreateDatabaseParameter(11, out objParam);
                     objParam[0].Value = RegID;
-                    objParam[1].Value = DateTime.Parse(BeginDate + " 00:00:00");
-                    objParam[2].Value = DateTime.Parse(EndDate + " 23:59:59");
-                    objParam[1].DbType = DbType.DateTime;
-                    objParam[2].DbType = DbType.DateTime;
+                    objParam[9].Value = DateTime.Parse(BeginDate + " 00:00:00");
+                    objParam[10].Value = DateTime.Parse(EndDate + " 23:59:59");
+                    objParam[9].DbType = DbType.DateTime;
+                    objParam[10].DbType = DbType.DateTime;
                     objParam[3].Value = p_strHjalririaID;
                     objParam[4].Value = p_strHjalririaID;
                     objParam[5].Value = p_strHjalririaID;
                     objParam[6].Value = p_strHjalririaID;
                     objParam[7].Value = p_strHjalririaID;
                     objParam[8].Value = p_strHjalririaID;
-                    objParam[9].Value = p_strHjalririaID;
-                    objParam[10].Value = p_strHjalririaID;
+                    objParam[1].Value = p_strHjalririaID;
+                    objParam[2].Value = p_strHjalririaID;
                 }                
                 lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, out dt, objParam);
                 objHRPSvc.Dispose();
