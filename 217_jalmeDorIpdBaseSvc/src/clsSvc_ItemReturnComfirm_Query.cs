@@ -130,6 +130,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -238,6 +239,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -383,6 +385,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -451,6 +454,7 @@ objParameters[3].Value = p_strApplyId;objParameters[4].Value = p_strHjalririaID;
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -592,6 +596,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -659,6 +664,7 @@ and a.hjalririaid_chr=? and b.hjalririaid_chr=? and c.hjalririaid_chr(+)=? and d
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -857,6 +863,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
             }
             finally
             {
@@ -908,8 +915,7 @@ order by t.operdate_dat";
                 string strError = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
-                // Only this method forces -1 on an exception. The others return whatever lngRes
-                // held when the exception was thrown.
+                // Like the other query methods here, this one forces -1 on an exception.
                 lngRes = -1;
             }
             finally
