@@ -156,13 +156,15 @@ namespace jalmeDor.Ipd.Base.Svc
                 string strTemp = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                rtn = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
                 objHRPServ = null;
             }
 
-            // After a caught exception, rtn holds whatever the last completed statement returned.
+            // After a caught exception, rtn is -1 and the transaction votes to abort.
             return rtn;
         }
 
@@ -287,6 +289,8 @@ values
                 string strTemp = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                rtn = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -330,6 +334,8 @@ values
                 string strTemp = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                rtn = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
@@ -385,6 +391,8 @@ string p_strHjalririaID)
                 string strTemp = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                rtn = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
