@@ -130,9 +130,10 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
                     if (Dv.Count > 0)
                     { 
                         // The standard bed count is read from the first formal bed of the ward
-                        // only. An empty value there makes int.Parse throw.
+                        // only. An empty value there adds nothing to the total.
                         arrData[2] = Dv[0]["STDBED_COUNT_INT"].ToString();
-                        intStdBedCount = intStdBedCount + int.Parse(arrData[2]);
+                        if (!string.IsNullOrEmpty(arrData[2]))
+                            intStdBedCount = intStdBedCount + int.Parse(arrData[2]);
                     }
                     else
                     {
