@@ -430,7 +430,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
         {
             bool p_blnIsSuccess = false;
 
-            m_strSendAndGetResult();
+            p_blnIsSuccess = m_strSendAndGetResult();
 
             return p_blnIsSuccess;
         }
