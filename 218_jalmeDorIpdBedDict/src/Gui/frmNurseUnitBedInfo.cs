@@ -140,13 +140,14 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
         }
 
         #region ListView
+        private int m_intEditRow = 0;
+
         private void lsvChargeItemInfo_DoubleClick(object sender, System.EventArgs e)
         {
             if (this.lsvChargeItemInfo.SelectedItems.Count > 0)
             {
-                // Targets the row just above the grid's new-row placeholder, which is the last
-                // committed row.
-                int iRow = this.m_dgvAttach.NewRowIndex - 1;
+                // Targets the row whose item code was edited when the popup was shown.
+                int iRow = this.m_intEditRow;
 
                 this.m_dgvAttach.Rows[iRow].Cells["ITEMCODE_VCHR"].Value = this.lsvChargeItemInfo.SelectedItems[0].SubItems[0].Text;
                 this.m_dgvAttach.Rows[iRow].Cells["ITEMNAME_VCHR"].Value = this.lsvChargeItemInfo.SelectedItems[0].SubItems[1].Text;
@@ -264,6 +265,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Gui
                     this.lsvChargeItemInfo.Location = new Point(iStartX + iDotX, iStartY + iDotY);
                     // The first match is preselected so that Enter alone takes it.
                     this.lsvChargeItemInfo.Items[0].Selected = true;
+                    this.m_intEditRow = e.RowIndex;
                     this.lsvChargeItemInfo.Show();
                     this.lsvChargeItemInfo.BringToFront();
                     this.lsvChargeItemInfo.Focus();
