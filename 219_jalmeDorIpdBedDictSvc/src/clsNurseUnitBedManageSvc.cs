@@ -142,10 +142,12 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
                 string strError = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError( ex );
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
-            // Exceptions are logged and swallowed here, so the method returns normally and
-            // [AutoComplete] votes to commit the COM+ transaction with whatever statements already
-            // ran. The caller only sees the last value of lngRes.
+            // Exceptions are logged here and the COM+ transaction is marked for abort, so the
+            // statements that already ran are rolled back and the caller receives -1.
+            // Otherwise the caller only sees the last value of lngRes.
             return lngRes;
         }
 
@@ -288,6 +290,8 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
                 string strError = ex.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError( ex );
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
         }
