@@ -106,7 +106,7 @@ namespace jalmeDor.Ipd.Bed.Gui
                 m_objViewer.txtInDept.SelectedValue = ApplyInfo.m_strDeptId;
                 m_objViewer.txtOpDoctor.SelectedValue = ApplyInfo.m_strDoctorId;
                 m_objViewer.txtTel.Text = ApplyInfo.m_strTel;
-                m_objViewer.cboSex.SelectedText = ApplyInfo.m_strSex;
+                m_objViewer.cboSex.Text = ApplyInfo.m_strSex;
                 // A blank birth date keeps the picker's current value, while text that cannot be
                 // parsed throws FormatException.
                 if (!string.IsNullOrWhiteSpace(ApplyInfo.m_strBirth))
