@@ -1843,7 +1843,6 @@ namespace jalmeDor.Ipd.Charge.Assist
         /// <returns></returns>
         public long m_lngDownloadYBData(DataTable dt)
         {
-            dt = null;
             long Result = 0;
 
             Inf_clsCharge Svc = null;
