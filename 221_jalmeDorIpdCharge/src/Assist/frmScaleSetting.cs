@@ -191,7 +191,8 @@ namespace jalmeDor.Ipd.Charge.Assist
         {
             try
             {
-                decimal.Parse(textTop_zf.Text);
+                if (!string.IsNullOrEmpty(textTop_zf.Text))
+                    decimal.Parse(textTop_zf.Text);
             }
             catch (FormatException)
             {
