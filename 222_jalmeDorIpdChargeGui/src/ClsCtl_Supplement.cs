@@ -2224,7 +2224,10 @@ namespace jalmeDor.Ipd.Charge.Gui
 
                 // The order-item row is deselected and then selected again, so the selection lands
                 // on row 0 after rows were added.
-                m_objViewer.dtgOrderItem.Rows[0].Selected = false;
+                if (m_objViewer.dtgOrderItem.Rows.Count > 0)
+                {
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = false;
+                }
                 decTotal = decTotal + jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(m_objViewer.lblAllTotal.Tag);
                 decAllTotal = decAllTotal + jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(m_objViewer.lblAllTotal.Text);
                 if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.zenvovex)
@@ -2237,7 +2240,10 @@ namespace jalmeDor.Ipd.Charge.Gui
                 }
                 m_objViewer.lblAllTotal.Tag = decTotal.ToString("0.00");
 
-                m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                if (m_objViewer.dtgOrderItem.Rows.Count > 0)
+                {
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                }
 
                 m_objViewer.CurrRowNo = 0;
             }
@@ -2252,8 +2258,8 @@ namespace jalmeDor.Ipd.Charge.Gui
         //按诊疗项目补录
         private bool m_blnAddItemByOrderID(System.Data.DataRow dr, decimal BaseNums)
         {
-            // Same as the overload above but without insurance factors or the difference column.
-            // Here the doctor columns get the selected text and column 22 gets the item id.
+            // Same as the overload above but without insurance factors or a computed difference.
+            // Here column 22 always gets a zero difference.
             string applyareaid = m_objViewer.txtApplyArea.SelectedValue.ToString().Trim();	//开单地点
 
             string OrderID = dr["orderdicid_chr"].ToString();	//补录项目ID
@@ -2442,7 +2448,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     Values[10] = decNums.ToString("0.00");
                     Values[11] = m_objViewer.LoginInfo.m_strEmpName;
                     Values[12] = applyareaid;
-                    Values[13] = m_objViewer.txtChargeDoctor.SelectedText;
+                    Values[13] = m_objViewer.txtChargeDoctor.SelectedValue;
                     Values[14] = ExecDeptID;
                     Values[15] = "0";
                     Values[16] = TypeNo;
@@ -2472,7 +2478,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     Values[20] = m_objViewer.txtChargeDoctor.SelectedText;
                     //--优惠
                     Values[21] = dr1["usescope_int"].ToString();
-                    Values[22] = dr1["itemid_chr"].ToString();
+                    Values[22] = "0.00";
                     j = this.m_objViewer.dtgItem.Rows.Add(Values);
                     m_objViewer.dtgItem.Rows[j].Tag = dr1;
 
@@ -2486,7 +2492,10 @@ namespace jalmeDor.Ipd.Charge.Gui
 
                 }
 
-                m_objViewer.dtgOrderItem.Rows[0].Selected = false;
+                if (m_objViewer.dtgOrderItem.Rows.Count > 0)
+                {
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = false;
+                }
                 decTotal = decTotal + jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(m_objViewer.lblAllTotal.Tag);
                 decAllTotal = decAllTotal + jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(m_objViewer.lblAllTotal.Text);
                 if (jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria == jalmeDor.Base.Global.Data.enmHjalriria.zenvovex)
@@ -2499,7 +2508,10 @@ namespace jalmeDor.Ipd.Charge.Gui
                 }
                 m_objViewer.lblAllTotal.Tag = decTotal.ToString("0.00");
 
-                m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                if (m_objViewer.dtgOrderItem.Rows.Count > 0)
+                {
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                }
 
                 m_objViewer.CurrRowNo = 0;
             }
@@ -2873,16 +2885,17 @@ namespace jalmeDor.Ipd.Charge.Gui
                 {
                     // Without the overdraft setting only the balance is compared. Example: balance
                     // 300 and charges 350 fail the comparison. Users with IsAllowPatch may still
-                    // go on after an OK/Cancel prompt, unless SpecChargeCtrl is nonzero.
+                    // go on after an OK/Cancel prompt, and a nonzero SpecChargeCtrl lets it go on.
                     decOverDraftMnyTem = m_objViewer.ucPatientInfo.BihPatient_VO.BalanceMoney + Convert.ToDecimal(m_objViewer.ucPatientInfo.BihPatient_VO.m_dblOverDraftMNY);
                 }
                 else
                 {
                     decOverDraftMnyTem = m_objViewer.ucPatientInfo.BihPatient_VO.BalanceMoney;
                 }
-                if (decOverDraftMnyTem < jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(this.m_objViewer.lblAllTotal.Tag))
+                if (decOverDraftMnyTem < jalmeDor.Pub.Utility.clsCommon.ConvertObjToDecimal(this.m_objViewer.lblAllTotal.Tag)
+                    && m_objViewer.ucPatientInfo.BihPatient_VO.SpecChargeCtrl == 0)
                 {
-                    if (IsAllowPatch && m_objViewer.ucPatientInfo.BihPatient_VO.SpecChargeCtrl == 0)
+                    if (IsAllowPatch)
                     {
                         if (
                            MessageBox.Show(
@@ -3117,7 +3130,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     objCharge.CHARGEDOCTORID_CHR = m_objViewer.dtgItem.Rows[i].Cells["applydoctorid"].Value.ToString();
                     objCharge.CHARGEDOCTOR_VCHR = m_objViewer.dtgItem.Rows[i].Cells["colChargeDoctorName"].Value.ToString();
                     objCharge.CHARGEDOCTORGROUPID_CHR = m_objViewer.LoginInfo.m_strGroupID;
-                    if (!string.IsNullOrEmpty(m_objViewer.dtgItem.Rows[i].Cells["rlje"].Value.ToString()))
+                    if (m_objViewer.dtgItem.Rows[i].Cells["rlje"].Value != null && !string.IsNullOrEmpty(m_objViewer.dtgItem.Rows[i].Cells["rlje"].Value.ToString()))
                     {
                         objCharge.m_dblTotalDiffMoney = double.Parse(m_objViewer.dtgItem.Rows[i].Cells["rlje"].Value.ToString());
                     }
@@ -3828,7 +3841,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             // Builds a new unit price per item for each group whose list holds more than
             // DiscountItemNus items; smaller groups are skipped. The key of the result is the
             // group key followed by the item id. The totals decAllPrice and decCurrentPrice are
-            // declared once, outside the loop over groups.
+            // declared once, outside the loop over groups, and reset for each group.
             decimal decAllPrice = 0;
             decimal decCurrentPrice = 0;
             List<jalmeDor.Ipd.ValueObject.clsLisDiscount_VO> dtmTem = null;
@@ -3841,6 +3854,8 @@ namespace jalmeDor.Ipd.Charge.Gui
                 {
                     continue;
                 }
+                decAllPrice = 0;
+                decCurrentPrice = 0;
                 foreach (jalmeDor.Ipd.ValueObject.clsLisDiscount_VO objTem in dtmTem)
                 {
                     decAllPrice += objTem.m_dclUnitPrice;
@@ -3868,18 +3883,24 @@ namespace jalmeDor.Ipd.Charge.Gui
         /// m_lngYBItemDiscount.
         /// </summary>
         private DataTable dtbInsChargeItme = null;
+        private string strInsPayTypeID = null;
         /// <summary>
-        /// The table is fetched only on the first call, using the pay type of the patient shown at
-        /// that moment. Every later call returns 1 and a view of the same cached table. Callers
+        /// The table is fetched on the first call and again whenever the shown patient's pay type
+        /// changes. Other calls return 1 and a view of the same cached table. Callers
         /// filter this shared DefaultView and must set RowFilter back to "1=1" when done.
         /// </summary>
         public long m_lngYBItemDiscount(out DataView dvInsChargeItme)
         {
             long lngRes = 1;
             dvInsChargeItme = null;
-            if (this.dtbInsChargeItme == null)
+            string strPayTypeID = this.m_objViewer.ucPatientInfo.BihPatient_VO.PayTypeID;
+            if (this.dtbInsChargeItme == null || this.strInsPayTypeID != strPayTypeID)
             {
-                lngRes = this.objSvc.m_lngGetInsChargeitem(this.m_objViewer.ucPatientInfo.BihPatient_VO.PayTypeID, ref this.dtbInsChargeItme);
+                lngRes = this.objSvc.m_lngGetInsChargeitem(strPayTypeID, ref this.dtbInsChargeItme);
+                if (lngRes > 0)
+                {
+                    this.strInsPayTypeID = strPayTypeID;
+                }
             }
             dvInsChargeItme = this.dtbInsChargeItme.DefaultView;
             return lngRes;
@@ -4035,7 +4056,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                 tmpValues[18] = "";
                 tmpValues[19] = "";
                 tmpValues[20] = "";
-                tmpValues[21] = m_objViewer.dtgItem.Rows[i].Cells["chargeitemid"].Value.ToString();
+                tmpValues[21] = m_objViewer.dtgItem.Rows[i].Cells["chargeitemid"].Value == null ? "" : m_objViewer.dtgItem.Rows[i].Cells["chargeitemid"].Value.ToString();
                 int index = m_objViewer.dtgOrderItem.Rows.Add(tmpValues);
                 m_objViewer.dtgOrderItem.Rows[index].Tag = m_objViewer.dtgItem.Rows[i].Tag;
 
