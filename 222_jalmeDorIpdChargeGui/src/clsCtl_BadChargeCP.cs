@@ -716,6 +716,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             decimal MoneySum = 0;
             decimal balanceMoney = 0;
             decimal adjustAmout = 0;
+            lstPatientChargeVo.Clear();
 
             #region 处理挂账差额
 
@@ -795,9 +796,10 @@ namespace jalmeDor.Ipd.Charge.Gui
                                 dtChargeDetail.Rows[rowCount]["creator_chr"] = m_objViewer.LoginInfo.m_strEmpID;                //记帐人（操作员编号)
                                 dtChargeDetail.Rows[rowCount]["activator_chr"] = m_objViewer.LoginInfo.m_strEmpID;               //执行人
                                 dtChargeDetail.Rows[rowCount]["activatetype_int"] = "1";                                          //执行类别
-                                // The adjustment takes its date from the previous row because the
-                                // current row is not added in this branch.
-                                dtChargeDetail.Rows[rowCount]["active_dat"] = dr[i - 1]["chargeactive_dat"].ToString();          //执行日期
+                                // The adjustment takes its date from the previous row, or from this
+                                // row when it is the first, because the current row is not added in
+                                // this branch.
+                                dtChargeDetail.Rows[rowCount]["active_dat"] = dr[Math.Max(i - 1, 0)]["chargeactive_dat"].ToString();          //执行日期
                                 dtChargeDetail.Rows[rowCount]["curareaid_chr"] = m_objViewer.ucPatientInfo.BihPatient_VO.m_strCurrentDeptID;
                                 dtChargeDetail.Rows[rowCount]["curbedid_chr"] = m_objViewer.ucPatientInfo.BihPatient_VO.BedID;   //床号
                                 dtChargeDetail.Rows[rowCount]["doctorid_chr"] = m_objViewer.ucPatientInfo.BihPatient_VO.DoctorID;
@@ -815,7 +817,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                                 clsBihPatientCharge_VO itemCharge = new clsBihPatientCharge_VO();
                                 itemCharge.PatientID = m_objViewer.ucPatientInfo.BihPatient_VO.PatientID;
                                 itemCharge.RegisterID = m_objViewer.ucPatientInfo.BihPatient_VO.RegisterID;
-                                itemCharge.ActiveDat = dr[i - 1]["chargeactive_dat"].ToString();
+                                itemCharge.ActiveDat = dr[Math.Max(i - 1, 0)]["chargeactive_dat"].ToString();
                                 itemCharge.CalcCateID = aDR["itemipcalctype_chr"].ToString();
                                 itemCharge.InvCateID = aDR["itemipinvtype_chr"].ToString();
                                 itemCharge.ChargeItemID = m_strChargeItemID;
@@ -824,7 +826,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                                 itemCharge.UnitPrice = clsCommon.ConvertObjToDecimal(aDR["itemprice_mny"]);
                                 itemCharge.Amount = adjustAmout;
                                 itemCharge.Creator = m_objViewer.LoginInfo.m_strEmpID;
-                                itemCharge.CreateDat = dr[i - 1]["chargeactive_dat"].ToString();
+                                itemCharge.CreateDat = dr[Math.Max(i - 1, 0)]["chargeactive_dat"].ToString();
                                 itemCharge.ClacArea = m_objViewer.ucPatientInfo.BihPatient_VO.m_strCurrentDeptID;
                                 itemCharge.CreateArea = m_objViewer.ucPatientInfo.BihPatient_VO.m_strCurrentDeptID;
                                 itemCharge.CurAreaID = m_objViewer.ucPatientInfo.BihPatient_VO.m_strCurrentDeptID;
