@@ -638,8 +638,11 @@ namespace jalmeDor.Ipd.Charge.Gui
                     int x = m_objViewer.dtgOrderItem.Rows.Add(colTexts);
                     m_objViewer.dtgOrderItem.Rows[x].Tag = dr;
                 }
-                m_objViewer.dtgOrderItem.Rows[0].Selected = false;
-                m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                if (m_objViewer.dtgOrderItem.Rows.Count > 0)
+                {
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = false;
+                    m_objViewer.dtgOrderItem.Rows[0].Selected = true;
+                }
             }
             else
             {
