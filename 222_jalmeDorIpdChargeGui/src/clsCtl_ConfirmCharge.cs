@@ -341,7 +341,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                 {
                     decTotalCharge += Convert.ToDecimal(drArr[i]["totalmoney_dec"]);
                 }
-                dcmDPrice = decimal.Parse(drArr[i]["totalmoney_dec"].ToString().Trim());
+                dcmDPrice = drArr[i]["totalmoney_dec"] == DBNull.Value ? 0M : decimal.Parse(drArr[i]["totalmoney_dec"].ToString().Trim());
                 m_strRow[intIndex++] = dcmDPrice.ToString("0.00");
                 m_strRow[intIndex++] = drArr[i]["spec_vchr"].ToString().Trim();
                 m_strRow[intIndex++] = drArr[i]["activator_chr"].ToString().Trim();
@@ -574,6 +574,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     decimal dcmTotalCharge = decimal.Parse(m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Tag.ToString());
                     m_objViewer.dgvItem.Rows.Remove(m_objViewer.dgvItem.CurrentRow);
                     m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Cells[1].Value = "合计：" + Convert.ToDecimal(dcmTotalCharge - dcmTotal).ToString("###,##0.00");
+                    m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Tag = dcmTotalCharge - dcmTotal;
                     intCount = m_objViewer.dgvItem.Rows.Count - 1;
                     for (int i = 0; i < intCount; i++)
                     {
@@ -829,6 +830,7 @@ namespace jalmeDor.Ipd.Charge.Gui
             if (lngReturn1 < 0 || dtbJuge == null || dtbJuge.Rows.Count == 0)
             {
                 MessageBox.Show(m_objViewer, "费用状态已被更改（可能已被确认或作废），请刷新再继续。", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
 
             int intReserved = 0;
@@ -892,6 +894,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                         decimal dcmTM = decimal.Parse(m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Tag.ToString());
                         m_objViewer.dgvItem.Rows.Remove(m_objViewer.dgvItem.CurrentRow);
                         m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Cells[1].Value = "合计：" + Convert.ToDecimal(dcmTM - dcmTA).ToString("###,##0.00");
+                        m_objViewer.dgvItem.Rows[m_objViewer.dgvItem.Rows.Count - 1].Tag = dcmTM - dcmTA;
                         intCount = m_objViewer.dgvItem.Rows.Count - 1;
                         for (int i = 0; i < intCount; i++)
                         {
