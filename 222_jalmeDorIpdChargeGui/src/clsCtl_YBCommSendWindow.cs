@@ -236,14 +236,14 @@ namespace jalmeDor.Ipd.Charge.Gui
             {
                 //发票分类数组
                 ArrayList _list = new ArrayList();
+                string _strOldFilter = p_dvView.RowFilter;
                 for (int i = 0; i < p_dtReslt.Rows.Count; i++)
                 {
                     //发票ID
                     string _strID = p_dtReslt.Rows[i]["typeid_chr"].ToString().Trim();
                     //按发票归集费用
                     decimal _sum = 0;
-                    // This filter stays on the caller's DataView after the method returns, set to
-                    // the last category looked at, which narrows that view for any later user.
+                    // The caller's own filter is put back once every category has been summed.
                     p_dvView.RowFilter = "invcateid_chr = '" + _strID + "'";
                     foreach (DataRowView _row in p_dvView)
                     {
@@ -260,6 +260,7 @@ namespace jalmeDor.Ipd.Charge.Gui
                     _oblCat.CatSum = _sum;
                     _list.Add(_oblCat);
                 }
+                p_dvView.RowFilter = _strOldFilter;
                 //显示
                 p_lsvItem.Items.Clear();
                 for (int c = 0; c < _list.Count; c++)
