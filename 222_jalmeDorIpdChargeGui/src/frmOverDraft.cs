@@ -499,7 +499,7 @@ namespace jalmeDor.Ipd.Charge.Gui
         {
             // Rows without a tag on the patient number cell are skipped, because that tag supplies
             // the inpatient id for the cost lookup.
-            if (m_dgvPatientInfo.CurrentRow.Cells["colPatientNo"].Tag != null)
+            if (m_dgvPatientInfo.CurrentRow != null && m_dgvPatientInfo.CurrentRow.Cells["colPatientNo"].Tag != null)
             {
                 string strTotalUse = m_dgvPatientInfo.CurrentRow.Cells["colTotalUse"].Value.ToString().Trim();
                 decimal dcmTotalUse = 0;
