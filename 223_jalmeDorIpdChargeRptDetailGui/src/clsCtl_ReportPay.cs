@@ -100,7 +100,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
                 // to filter.
                 if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0 && InPatientID != null && InPatientID.Trim() != "")
                 {
-                    dtbResult = dtbResult.AsEnumerable().Where(i => i.Field<string>("inpatientid_chr") == InPatientID).CopyToDataTable();
+                    DataRow[] arrRows = dtbResult.AsEnumerable().Where(i => i.Field<string>("inpatientid_chr") == InPatientID).ToArray();
+                    dtbResult = arrRows.Length > 0 ? arrRows.CopyToDataTable() : dtbResult.Clone();
                 }
                 if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
                 {
@@ -163,6 +164,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
                 }
             }
             m_objViewer.objWebInfo.QueryDate = "统计时间：" + beginDate.ToShortDateString() + "~" + endDate.ToShortDateString();
+            if (dtbResult == null)
+            {
+                dtbResult = new DataTable();
+            }
             // The copy is taken after renaming, so the export carries the displayed headers.
             m_dtbResultExport = dtbResult.Copy();//导出用
             m_objViewer.m_setWebPage(dtbResult);
