@@ -97,7 +97,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
             // filter at all.
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0 && InPatientID != null && InPatientID.Trim() != "")
             {
-                dtbResult = dtbResult.AsEnumerable().Where(i => i.Field<string>("inpatientid_chr") == InPatientID).CopyToDataTable();
+                DataRow[] drsMatch = dtbResult.AsEnumerable().Where(i => i.Field<string>("inpatientid_chr") == InPatientID).ToArray();
+                dtbResult = drsMatch.Length > 0 ? drsMatch.CopyToDataTable() : dtbResult.Clone();
             }
             if (lngRes > 0 && dtbResult != null && dtbResult.Rows.Count > 0)
             {
@@ -142,6 +143,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
             }
 
             m_objViewer.objWebInfo.QueryDate = "统计时间：" + beginDate.ToShortDateString() + "~" + endDate.ToShortDateString();
+            if (dtbResult == null)
+            {
+                dtbResult = new DataTable();
+            }
             // The copy is taken after renaming, so the Excel export carries the same Chinese
             // headers as the page.
             m_dtbResultExport = dtbResult.Copy();//导出用
