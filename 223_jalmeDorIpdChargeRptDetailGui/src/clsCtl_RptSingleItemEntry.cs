@@ -61,7 +61,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Gui
                     m_objViewer.dwRep.SetItemString(row, "zyh", dr["zyh"].ToString());
                     m_objViewer.dwRep.SetItemString(row, "brxm", dr["brxm"].ToString());
                     m_objViewer.dwRep.SetItemString(row, "sfxm", dr["sfxm"].ToString());
-                    m_objViewer.dwRep.SetItemDecimal(row, "xmfy", Convert.ToDecimal(dr["xmfy"].ToString()));
+                    if (dr["xmfy"] != DBNull.Value)
+                        m_objViewer.dwRep.SetItemDecimal(row, "xmfy", Convert.ToDecimal(dr["xmfy"].ToString()));
                     m_objViewer.dwRep.SetItemString(row, "zxsj", dr["zxsj"].ToString());
                 }
 
