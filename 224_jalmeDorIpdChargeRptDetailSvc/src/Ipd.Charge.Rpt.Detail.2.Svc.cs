@@ -633,7 +633,7 @@ values
                 if (lngRes > 0)
                 {
                     objvParam = null;
-                    objHRPSvc.CreateDatabaseParameter(26 + lstSumGroupID.Count, out objvParam);
+                    objHRPSvc.CreateDatabaseParameter(27 + lstSumGroupID.Count, out objvParam);
                     objvParam[0].Value = p_strHjalririaID;
                     objvParam[1].Value = p_strHjalririaID;
                     objvParam[2].Value = p_strHjalririaID;
@@ -885,7 +885,8 @@ values
                     strIn = strIn + "?" + ",";
                 }
                 // Drops the trailing comma, so three charge numbers give "?,?,?".
-                strIn = strIn.Substring(0, strIn.Length - 1);
+                if (strIn.Length > 0)
+                    strIn = strIn.Substring(0, strIn.Length - 1);
 
                    strSql = @"update t_opr_charge t
                            set t.confirmtype_int = 1
@@ -901,7 +902,8 @@ values
                 // IN list.
                 objvParam[p_lstChargeNo.Count].Value = p_strHjalririaID;
                 long lngAffectedRow = -1;
-                lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngAffectedRow, objvParam);
+                if (p_lstChargeNo.Count > 0)
+                    lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, out lngAffectedRow, objvParam);
 
                 // The sequence supplies seqid_chr and the database clock supplies confirmdate_dat,
                 // so each row takes nine bound values.

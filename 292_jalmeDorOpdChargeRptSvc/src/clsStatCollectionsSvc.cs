@@ -2039,14 +2039,12 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
             try
             {
                 string strchargeNoList = string.Empty;
-                // p_lstChargeNo must hold at least one number. An empty list makes the Substring
-                // below throw before the update; the exception is logged and the method returns 0
-                // with nothing written.
                 foreach (string szchargeno in p_lstChargeNo)
                 {
                     strchargeNoList = strchargeNoList + "'" + m_strEscapeSql(szchargeno) + "',";
                 }
-                strchargeNoList = strchargeNoList.Substring(0, strchargeNoList.Length - 1);
+                if (strchargeNoList.Length > 0)
+                    strchargeNoList = strchargeNoList.Substring(0, strchargeNoList.Length - 1);
 
                 // Marks the charges as confirmed. m_lngGetThisHjalririaMedFee skips charges with
                 // confirmtype_int 1, so these drop out of its list. The update's result is
@@ -2055,7 +2053,8 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
                            set t.confirmtype_int = 1
                          where t.chargeno_chr in (" + strchargeNoList + ") and hjalririaid_chr = '" + m_strEscapeSql(p_strHjalririaID) + "'";
 
-                lngRes = p_objHRPSvc.DoExcute(strSql);
+                if (p_lstChargeNo.Count > 0)
+                    lngRes = p_objHRPSvc.DoExcute(strSql);
                 //新增记录
                 strSql = @"insert into t_opr_hjalririaempconfirmrec
                               (seqid_chr,
