@@ -364,7 +364,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
    and b.orderid_chr = d.orderid_chr(+)
    and d.orderdicid_chr = e.orderdicid_chr(+)
    and t.operempid_chr = f.empid_chr(+)
-   and t.registerid_chr = ? and e.deleted_int = 0
+   and t.registerid_chr = ? and e.deleted_int(+) = 0
  and t.hjalririaid_chr=? and a.hjalririaid_chr=? and b.hjalririaid_chr=? and c.hjalririaid_chr(+)=?
  and d.hjalririaid_chr(+)=? and e.hjalririaid_chr(+)=? and f.hjalririaid_chr(+)=?
  order by t.applyid_chr";
