@@ -624,6 +624,28 @@ select flag,invoiceno_vchr,zs,hj,xianjin,zhipiao,yinhangka,huikuan,qita,yinhangk
                         objParams[strValue.Length + 4].Value = StrdeptID;
                     }
                 }
+                else
+                {
+                    strReadstat = strReadstat.Replace("[strTemp]", " ");
+                    if (StrdeptID == "0")
+                    {
+                        objHRPPub.CreateDatabaseParameter(2, out objParams);
+                        objParams[0].Value = p_strBeginDate;
+                        objParams[1].Value = p_strEndDate;
+                    }
+                    else
+                    {
+                        objHRPPub.CreateDatabaseParameter(StrdeptID == "1" ? 4 : 5, out objParams);
+                        objParams[0].Value = p_strBeginDate;
+                        objParams[1].Value = p_strEndDate;
+                        objParams[2].Value = DateTime.Parse(p_strBeginDate);
+                        objParams[3].Value = DateTime.Parse(p_strEndDate);
+                        if (StrdeptID != "1")
+                        {
+                            objParams[4].Value = StrdeptID;
+                        }
+                    }
+                }
 
 
 
