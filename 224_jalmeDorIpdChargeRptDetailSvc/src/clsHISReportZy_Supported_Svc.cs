@@ -1028,7 +1028,7 @@ and d.hjalririaid_chr='" + strHjalririaID + @"' and e.hjalririaid_chr='" + strHj
             long lngRes = 0;
       
             //权限控制
-            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Rpt.Detail.Svc.clsHISReportZy_Supported_Svc", "m_lngGetTableDetailsSurgeryCosts");
+            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Rpt.Detail.Svc.clsHISReportZy_Supported_Svc", "m_lngGetJRSurgeryCharge");
             if (lngRes < 0)
             {
                 return -1;
