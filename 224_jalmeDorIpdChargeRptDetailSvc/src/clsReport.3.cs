@@ -288,15 +288,28 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                     // Every bracket token must be replaced; any left in place stays in the SQL
                     // text.
                     strSql = strSql.Replace("[strTemp]", " ");
-                    strSql = strSql.Replace("[strTemp2]", " ");
 
-                    objTableService.CreateDatabaseParameter(4 + 1, out p_objPars);
+                    int intDeptCount = DeptIDArr == null ? 0 : DeptIDArr.Count;
+                    objTableService.CreateDatabaseParameter(intDeptCount + 4, out p_objPars);
 
-                    p_objPars[0].Value = DateTime.Parse(p_strStartDate + " 00:00:00");
-                    p_objPars[1].Value = DateTime.Parse(p_strEndDate + " 23:59:59");
+                    string strTemp2 = " ";
+                    if (intDeptCount > 0)
+                    {
+                        strTemp2 = " and d.outdeptid_chr in (";
+                        for (int i = 0; i < intDeptCount; i++)
+                        {
+                            p_objPars[i].Value = DeptIDArr[i].ToString();
+                            strTemp2 += "?,";
+                        }
+                        strTemp2 = strTemp2.TrimEnd(new char[] { ',' }) + ")";
+                    }
+                    strSql = strSql.Replace("[strTemp2]", strTemp2);
 
-                    p_objPars[2].Value = p_strStartDate + " 00:00:00";
-                    p_objPars[3].Value = p_strEndDate + " 23:59:59";
+                    p_objPars[intDeptCount].Value = DateTime.Parse(p_strStartDate + " 00:00:00");
+                    p_objPars[intDeptCount + 1].Value = DateTime.Parse(p_strEndDate + " 23:59:59");
+
+                    p_objPars[intDeptCount + 2].Value = p_strStartDate + " 00:00:00";
+                    p_objPars[intDeptCount + 3].Value = p_strEndDate + " 23:59:59";
                 }
 
                 // These two placeholders carry no '?', so replacing them after the branches does
