@@ -253,7 +253,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
               1,
               '一级护理',
               2,
-              '一级护理',
+              '二级护理',
               3,
               '三级护理',
               '') as 护理等级,
@@ -609,10 +609,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
  and t.hjalririaid_chr=?  and a.hjalririaid_chr=?  and b.hjalririaid_chr(+)=? 
            and (a.deptid_chr = ? or exists
                 (select 1
-                   from t_bse_nurseunit_dept_ref a
-                  where a.nurseunitid_chr = a.deptid_chr
-                    and a.t_status_int = 1 and a.hjalririaid_chr=? 
-                    and a.deptid_chr = ?))
+                   from t_bse_nurseunit_dept_ref r
+                  where r.nurseunitid_chr = a.deptid_chr
+                    and r.t_status_int = 1 and r.hjalririaid_chr=? 
+                    and r.deptid_chr = ?))
            and a.invdate_dat between to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
                to_date(?, 'yyyy-mm-dd hh24:mi:ss')) t_out
  group by t_out.item";
