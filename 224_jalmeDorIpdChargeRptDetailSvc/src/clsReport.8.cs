@@ -169,6 +169,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 string strEx = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
