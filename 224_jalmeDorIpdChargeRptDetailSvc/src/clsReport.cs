@@ -671,11 +671,11 @@ having sum(a.amount_dec) <> 0
 
                 clsHRPTableService objService = new clsHRPTableService();
                 IDataParameter[] objParams = null;
-                // Placeholders in text order are start, end, then two hjalriria IDs. The dates are
-                // bound exactly as given and converted with 'yyyy-mm-dd hh24:mi:ss'.
+                // Placeholders in text order are start, end, then two hjalriria IDs. The dates get
+                // 00:00:00 and 23:59:59 appended and are converted with 'yyyy-mm-dd hh24:mi:ss'.
                 objService.CreateDatabaseParameter(4, ref objParams);
-                objParams[0].Value = p_strStart;
-                objParams[1].Value = p_strEnd;
+                objParams[0].Value = p_strStart + " 00:00:00";
+                objParams[1].Value = p_strEnd + " 23:59:59";
                 objParams[2].Value = p_strHjalririaID;
                 objParams[3].Value = p_strHjalririaID;
                 returnValue = objService.lngGetDataTableWithParameters(strSQL, ref p_dtbIntroduceCount, objParams);
@@ -739,8 +739,10 @@ having sum(a.amount_dec) <> 0
                 }
                 else
                 {
-                    p_strSQL = p_strSQL + " order by t.code_vchr";
-                    returnValue = objService.lngGetDataTableWithoutParameters(p_strSQL, ref p_dtResult);
+                    p_strSQL = p_strSQL + " and t.hjalririaid_chr=? order by t.code_vchr";
+                    objService.CreateDatabaseParameter(1, ref objParams);
+                    objParams[0].Value = p_strHjalririaID;
+                    returnValue = objService.lngGetDataTableWithParameters(p_strSQL, ref p_dtResult, objParams);
                 }
                 objService.Dispose();
             }
