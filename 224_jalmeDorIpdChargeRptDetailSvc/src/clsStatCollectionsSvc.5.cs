@@ -301,6 +301,7 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
                         string strParam = string.Empty;
                         string strDoctorId = string.Empty;
                         System.Collections.Hashtable ht = new System.Collections.Hashtable();
+                        System.Collections.Hashtable htRecipe = new System.Collections.Hashtable();
                         for (int j = 0; j < dtbResult.Rows.Count; j++)
                         {
                             dr = dtbResult.Rows[j];
@@ -309,6 +310,7 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
                             if (!ht.ContainsKey(strDoctorId))
                             {
                                 ht.Add(strDoctorId, strDoctorId);
+                                htRecipe[strParam] = strParam;
                                 if (drNew != null)
                                 {
                                     dtbSource.Rows.Add(drNew);
@@ -335,8 +337,9 @@ order by operdate_dat,lastname_vchr_1 asc,datetime asc)";
                                     drNew["coltype"] = p_strMoney + " 元以下";
                                 }
                             }
-                            else
+                            else if (!htRecipe.ContainsKey(strParam))
                             {
+                                htRecipe.Add(strParam, strParam);
                                 int.TryParse(dtbResult.Compute("count(outpatrecipeid_chr)", "outpatrecipeid_chr = '" + strParam + "'").ToString(), out i);
                                 drNew["colrecipenum"] = Convert.ToInt32(drNew["colrecipenum"]) + i;
                                 decimal.TryParse(dtbResult.Compute("sum(totalsum_mny)", "outpatrecipeid_chr = '" + strParam + "'").ToString(), out d);
