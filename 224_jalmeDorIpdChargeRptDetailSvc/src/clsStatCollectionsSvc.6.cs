@@ -615,7 +615,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
           b.operdate_dat,
           i.sortcode_int,
           i.typename_vchr
- order by a.recipeorgdate_dat, i.sortcode_int";
+ order by b.operdate_dat, i.sortcode_int";
        
                 #endregion
 
