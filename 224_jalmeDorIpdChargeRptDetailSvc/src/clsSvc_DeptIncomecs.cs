@@ -15,8 +15,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
         /// <summary>
         /// Builds the tables for the department-group income report. Type 1 selects by record or
         /// operation date; Type 2 selects only settled or received rows, by their settle or receive
-        /// date. Any other Type fills only dtGroup. Returns -1 if the privilege check fails.
-        /// Otherwise it returns the code of the last query that ran.
+        /// date. Any other Type fills only dtGroup. Returns -1 if the privilege check fails or a
+        /// query throws. Otherwise it returns the code of the last query that ran.
         /// </summary>
         [AutoComplete]
         public long m_lngRptAllDeptIncome(IPrincipal p_objPrincipal,string BeginDate, string EndDate, int Type, out DataTable dtGroup, out DataTable dtRecNums, out DataTable dtMz, out DataTable dtZy,string p_strHjalririaID)
@@ -184,7 +184,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
             catch (System.Exception ex)
             {
                 // The exception is logged and not rethrown. Tables filled before the failure are
-                // kept, and the caller gets the last stored code, not -1.
+                // kept, and the caller gets -1.
+                lngRes = -1;
                 string errMsg = ex.Message;
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
