@@ -750,7 +750,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
             DataTable dtbAdd = new DataTable();
             List<string> lstTab = new List<string>();
             lstTab.Add("t_opr_bih_patientcharge");
-            lngRes = objService.m_lngQuerySegmentationData(strSQL, lstTable, p_dtmStart, p_dtmEnd, objParams, out dtbAdd, false, p_strHjalririaID);
+            lngRes = objService.m_lngQuerySegmentationData(strSQL, lstTab, p_dtmStart, p_dtmEnd, objParams, out dtbAdd, false, p_strHjalririaID);
             if (lngRes > 0 && dtbAdd.Rows.Count > 0)
             {
                 p_dtbResult.Merge(dtbAdd);
