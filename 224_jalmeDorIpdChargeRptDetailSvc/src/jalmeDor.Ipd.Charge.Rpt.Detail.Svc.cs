@@ -35,11 +35,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                 strTempDept = "and b.deptid_chr = ?";
             }
             // qfmny is prepayment minus charges, and only negative values are kept, so prepaid
-            // 5000.00 against charges 5320.50 gives -320.50. Charges are summed per patient, not
-            // per registration, over every registration in status 0, 1 or 4 admitted in the range.
+            // 5000.00 against charges 5320.50 gives -320.50. Charges are summed per registration,
+            // over every registration in status 0, 1 or 4 admitted in the range.
             // Each charge line is rounded to cents before summing, so 3 × 0.333 counts as 1.00. A
-            // registration with no uncleared prepayment gets a null balance, which the < 0 test
-            // does not keep.
+            // registration with no uncleared prepayment counts as a zero balance.
             string strSql = @"select a.deptname_vchr,
                                    a.inpatientid_chr,
                                    a.inpatientcount_int,
@@ -48,7 +47,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                                    a.inpatient_dat,
                                    c.totalmny,
                                    b.balancetotal,
-                                   (b.balancetotal - c.totalmny) as qfmny
+                                   (nvl(b.balancetotal, 0) - c.totalmny) as qfmny
                               from (select b.inpatient_dat,
                                            b.patientid_chr,
                                            b.registerid_chr,
@@ -70,7 +69,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                                       from t_opr_bih_prepay
                                      where isclear_int = 0 and hjalririaid_chr=?
                                      group by registerid_chr) b,
-                                   (select a.patientid_chr,
+                                   (select a.registerid_chr,
                                            sum(round(a.unitprice_dec * a.amount_dec, 2)) as totalmny
                                       from t_opr_bih_patientcharge a, t_opr_bih_register b
                                      where a.registerid_chr = b.registerid_chr
@@ -82,12 +81,12 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
                                        and b.inpatient_dat between
                                            to_date(?, 'yyyy-mm-dd hh24:mi:ss') and
                                            to_date(?, 'yyyy-mm-dd hh24:mi:ss')
-                                     group by a.patientid_chr) c,
+                                     group by a.registerid_chr) c,
                                    t_bse_patient d
                              where a.registerid_chr = b.registerid_chr(+)
                                and a.patientid_chr = d.patientid_chr
-                               and a.patientid_chr = c.patientid_chr 
-                               and (b.balancetotal - c.totalmny) < 0 and d.hjalririaid_chr=?";
+                               and a.registerid_chr = c.registerid_chr 
+                               and (nvl(b.balancetotal, 0) - c.totalmny) < 0 and d.hjalririaid_chr=?";
             // The only braces in the SQL are {0}, so any literal brace added later must be doubled
             // for string.Format.
             strSql = string.Format(strSql, strTempDept);
