@@ -140,6 +140,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             // Redraw is off while rows are inserted one by one, and is restored after the loop.
             m_objViewer.dw_1.SetRedrawOff();
+            m_objViewer.dw_1.Reset();
             m_objViewer.dw_1.Modify("t_date.text = '" + m_objViewer.m_dtpBeginDat.Value.ToString("yyyy年MM月dd日") + " 至 " + m_objViewer.m_dtpEndDat.Value.ToString("yyyy年MM月dd日") + "'");
             int intArrCount = p_objTransferInfoArr.Length;
             int intRowIndex = 0;
