@@ -113,11 +113,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                                 tt.Rows[j]["clf"] = dt.Rows[i]["totalmoney"].ToString().Trim();
                                                 break;
                                             default:
-                                                // Sums are computed as float and stored as text,
+                                                // Sums are computed as decimal and stored as text,
                                                 // since these columns were added without a type.
                                                 tt.Rows[j]["qt"] =
-                                                    str2fla(tt.Rows[j]["qt"].ToString().Trim()) +
-                                                     str2fla(dt.Rows[i]["totalmoney"].ToString().Trim());
+                                                    str2dec(tt.Rows[j]["qt"].ToString().Trim()) +
+                                                     str2dec(dt.Rows[i]["totalmoney"].ToString().Trim());
 				                                break;	
 	                                        }
 	   
@@ -153,23 +153,23 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     {
                         // Blank cells, where a category did not occur, become 0 here, so the total
                         // and allsum treat them as zero.
-                        tt.Rows[i]["ssf"] = str2fla(tt.Rows[i]["ssf"].ToString().Trim());
-                        tt.Rows[i]["qt"] = str2fla(tt.Rows[i]["qt"].ToString().Trim());
-                        tt.Rows[i]["zyzl"] = str2fla(tt.Rows[i]["zyzl"].ToString().Trim());
-                        tt.Rows[i]["clf"] = str2fla(tt.Rows[i]["clf"].ToString().Trim());
+                        tt.Rows[i]["ssf"] = str2dec(tt.Rows[i]["ssf"].ToString().Trim());
+                        tt.Rows[i]["qt"] = str2dec(tt.Rows[i]["qt"].ToString().Trim());
+                        tt.Rows[i]["zyzl"] = str2dec(tt.Rows[i]["zyzl"].ToString().Trim());
+                        tt.Rows[i]["clf"] = str2dec(tt.Rows[i]["clf"].ToString().Trim());
                         // E.g. ssf 100, zyzl 0, clf 50.5 and qt 20 give allsum 170.5.
                         tt.Rows[i]["allsum"] = 
-                            str2fla(tt.Rows[i]["ssf"].ToString().Trim()) +
-                            str2fla(tt.Rows[i]["zyzl"].ToString().Trim()) +
-                            str2fla(tt.Rows[i]["clf"].ToString().Trim()) +
-                            str2fla(tt.Rows[i]["qt"].ToString().Trim());
-                        // ttr starts with empty cells, which str2fla reads as 0, and adds each
+                            str2dec(tt.Rows[i]["ssf"].ToString().Trim()) +
+                            str2dec(tt.Rows[i]["zyzl"].ToString().Trim()) +
+                            str2dec(tt.Rows[i]["clf"].ToString().Trim()) +
+                            str2dec(tt.Rows[i]["qt"].ToString().Trim());
+                        // ttr starts with empty cells, which str2dec reads as 0, and adds each
                         // department row in turn.
-                        ttr["ssf"] = str2fla(ttr["ssf"].ToString().Trim()) + str2fla(tt.Rows[i]["ssf"].ToString().Trim());
-                        ttr["zyzl"] = str2fla(ttr["zyzl"].ToString().Trim()) + str2fla(tt.Rows[i]["zyzl"].ToString().Trim());
-                        ttr["clf"] = str2fla(ttr["clf"].ToString().Trim()) + str2fla(tt.Rows[i]["clf"].ToString().Trim());
-                        ttr["qt"] = str2fla(ttr["qt"].ToString().Trim()) + str2fla(tt.Rows[i]["qt"].ToString().Trim());
-                        ttr["allsum"] = str2fla(ttr["allsum"].ToString().Trim()) + str2fla(tt.Rows[i]["allsum"].ToString().Trim());
+                        ttr["ssf"] = str2dec(ttr["ssf"].ToString().Trim()) + str2dec(tt.Rows[i]["ssf"].ToString().Trim());
+                        ttr["zyzl"] = str2dec(ttr["zyzl"].ToString().Trim()) + str2dec(tt.Rows[i]["zyzl"].ToString().Trim());
+                        ttr["clf"] = str2dec(ttr["clf"].ToString().Trim()) + str2dec(tt.Rows[i]["clf"].ToString().Trim());
+                        ttr["qt"] = str2dec(ttr["qt"].ToString().Trim()) + str2dec(tt.Rows[i]["qt"].ToString().Trim());
+                        ttr["allsum"] = str2dec(ttr["allsum"].ToString().Trim()) + str2dec(tt.Rows[i]["allsum"].ToString().Trim());
                     }
                     ttr["deptname_vchr"] = "合计";
                     tt.Rows.Add(ttr);
@@ -193,6 +193,16 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             // Empty or unparsable text returns 0. Parsing follows the current culture.
             float tag = 0;
             if (!float.TryParse(str, out tag))
+            {
+                tag = 0;
+            }
+            return tag;
+        }
+
+        private decimal str2dec(string str)
+        {
+            decimal tag = 0;
+            if (!decimal.TryParse(str, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, null, out tag))
             {
                 tag = 0;
             }
