@@ -392,8 +392,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             long Ret = objDcl.m_lngDeptPatientTransferDeptCharge(strStarttime + " 00:00:00", strEndtime + " 23:59:59", 
                 m_objViewer.txtApplyArea.SelectedValue.ToString(), out dtb);
             m_objViewer.m_dtwPrint.Modify("t_date.text='" + strStarttime + "至" + strEndtime + "'");
-            // With no rows the grid is left untouched, so it keeps the previous rows under the new
-            // date text.
+            // With no rows the grid is emptied, so no previous rows remain under the new date
+            // text.
             if (dtb.Rows.Count > 0)
             {
                  m_objViewer.m_dtwPrint.SetRedrawOff();
@@ -402,6 +402,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                  m_objViewer.m_dtwPrint.CalculateGroups();
                 m_objViewer.m_dtwPrint.SetRedrawOn();
 
+                m_objViewer.m_dtwPrint.Refresh();
+            }
+            else
+            {
+                m_objViewer.m_dtwPrint.Retrieve(dtb);
                 m_objViewer.m_dtwPrint.Refresh();
             }
             Ipd.Base.Gui.clsBIHPublic.CloseAvi();
