@@ -30,7 +30,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             dwRep.Modify("t_date.text = '" + BeginDate + " ~ " + EndDate + "'");
             dwRep.Modify("t_opername.text = '" + EmpName + "'");
             // Redraw stays off while rows are inserted one by one, and is switched back on once
-            // all doctors are added.
+            // all doctors are added or when there is nothing to add.
             dwRep.SetRedrawOff();
             dwRep.Reset();
             DataTable dtDocter = null;                              //医生列表
@@ -92,6 +92,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 // grid stays reset.
                 clsLogText objLog = new clsLogText();
                 objLog.LogError("连接中间件clsReport)操作异常，" + objEx.Message);    
+                lngRes = 0;
             }
             finally
             {
@@ -100,8 +101,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             }
 
             // lngRes holds only the result of the last service call that completed, so the grid is
-            // filled only when that call returned a positive value; an exception on the first call
-            // leaves it at 0.
+            // filled only when that call returned a positive value; an exception on any call
+            // sets it to 0.
             if (lngRes > 0)
             {
                 //02 数据理明细
@@ -246,6 +247,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 // rows were inserted in does not matter.
                 dwRep.Sort();
                 ((Control)dwRep).Refresh();
+            }
+            else
+            {
+                dwRep.SetRedrawOn();
             }
         }
 
