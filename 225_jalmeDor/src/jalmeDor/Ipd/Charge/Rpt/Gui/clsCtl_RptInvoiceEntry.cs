@@ -425,10 +425,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 //开单日期 
                                 string col_rq = "";
                                 //项目代码
-                                string col_xmdm = drTemp["itemcode_vchr"].ToString();
+                                string col_xmdm = drTemp["itemcode_vchr"].ToString().Trim();
                                 //单价
                                 string col_dj = drTemp["unitprice_dec"].ToString().Trim();
-                                string col_xmmc = drTemp["chargeitemname_chr"].ToString();
+                                string col_xmmc = drTemp["chargeitemname_chr"].ToString().Trim();
                                 //数量
                                 decimal col_Sl = clsPublic.ConvertObjToDecimal(drTemp["amount_dec"]);
                                 //金额
@@ -567,10 +567,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 //开单日期 
                                 string col_rq = "";
                                 //项目代码
-                                string col_xmdm = drTemp["itemcode_vchr"].ToString();
+                                string col_xmdm = drTemp["itemcode_vchr"].ToString().Trim();
                                 //单价
                                 string col_dj = drTemp["unitprice_dec"].ToString().Trim();
-                                string col_xmmc = drTemp["chargeitemname_chr"].ToString();
+                                string col_xmmc = drTemp["chargeitemname_chr"].ToString().Trim();
                                 //数量
                                 decimal col_Sl = clsPublic.ConvertObjToDecimal(drTemp["amount_dec"]);
                                 //金额
@@ -678,9 +678,12 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 if (count > 0)
                 {
                     drTemp = dtTemp.Rows[0];
-                    // Unlike the print path, startdate and enddate are converted without an empty
-                    // check, so both must hold dates whenever any row exists.
-                    dwRep.Modify("t_date.text='" + System.Convert.ToDateTime(drTemp["startdate"]).ToShortDateString() + " 至" + System.Convert.ToDateTime(drTemp["enddate"]).ToShortDateString() + "'");
+                    // As in the print path, the date range is printed only when startdate is
+                    // non-empty. When it is set, enddate must also convert to a date.
+                    if (drTemp["startdate"].ToString() != "")
+                    {
+                        dwRep.Modify("t_date.text='" + System.Convert.ToDateTime(drTemp["startdate"]).ToShortDateString() + " 至" + System.Convert.ToDateTime(drTemp["enddate"]).ToShortDateString() + "'");
+                    }
                 }
 
                 count = dtTemp.Rows.Count;
@@ -694,10 +697,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         //开单日期 
                         string col_rq = "";
                         //项目代码
-                        string col_xmdm = drTemp["itemcode_vchr"].ToString();
+                        string col_xmdm = drTemp["itemcode_vchr"].ToString().Trim();
                         //单价
                         string col_dj = drTemp["unitprice_dec"].ToString().Trim();
-                        string col_xmmc = drTemp["chargeitemname_chr"].ToString();
+                        string col_xmmc = drTemp["chargeitemname_chr"].ToString().Trim();
                         //数量
                         decimal col_Sl = clsPublic.ConvertObjToDecimal(drTemp["amount_dec"]);
                         //金额
@@ -804,9 +807,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 jalmeDor.Ipd.Print.Invoice.Gui.clsInviocePrintChoose.m_mthPreviewInvoiceBillChoose(p_strChargeNO, p_strInviono, p_dwc, 2, HjalririaName, ref stateMZ, ref stateYB);
                  
 
-                p_dwc.SetRedrawOn();
-                p_dwc.Refresh();
             }
+            p_dwc.SetRedrawOn();
+            p_dwc.Refresh();
         }
         #endregion
     }
