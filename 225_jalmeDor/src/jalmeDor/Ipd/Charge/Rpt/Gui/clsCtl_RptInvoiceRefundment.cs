@@ -113,8 +113,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     strInvoce[6] = PayType.Trim();
                     // The settlement date and operator name are taken from the first matching
                     // payment row.
-                    strInvoce[8] = dataViewPayment[0].Row["invodate"].ToString();
-                    strInvoce[9] = dataViewPayment[0].Row["lastname_vchr"].ToString();
+                    if (dataViewPayment.Count > 0)
+                    {
+                        strInvoce[8] = dataViewPayment[0].Row["invodate"].ToString();
+                        strInvoce[9] = dataViewPayment[0].Row["lastname_vchr"].ToString();
+                    }
                     Int32 AddIndex = dv.Rows.Add(strInvoce);
                     dv.Rows[AddIndex].Tag = drInvoice;
                     // Rows with an even 1-based number (2nd, 4th, and so on) get the alternate
