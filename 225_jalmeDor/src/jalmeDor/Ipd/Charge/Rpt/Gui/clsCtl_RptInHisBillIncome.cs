@@ -239,8 +239,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                             }
                             else
                             {
-                                // On an empty result m_dtbResult is left as it was, so Export
-                                // still writes the previous result.
+                                // On an empty result m_dtbResult is cleared, so Export does not
+                                // write the previous result.
+                                this.m_dtbResult = null;
                                 MessageBox.Show("您所选择的时间段内没有数据！", "系统提示:", MessageBoxButtons.OK,
                              MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }

@@ -175,6 +175,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     }
                     else
                     {
+                        this.m_dtbResult = null;
                         foreach (Control item in m_objViewer.Controls)
                         {
                             if (item.Name == "label1")
