@@ -67,10 +67,20 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             {
                 // Columns are looked up by name before being added, so running the report again
                 // does not duplicate them. They start hidden.
+                int p_intColIndex = 23 + p_dtbPayType.Rows.IndexOf(row);
                 if (!dv.Columns.Contains("PayType_"+row["paytype_int"].ToString().Trim()))
                 {
-                    dv.Columns.Add("PayType_" + row["paytype_int"].ToString().Trim(), row["pay_name"].ToString().Trim());
-                    dv.Columns["PayType_" + row["paytype_int"].ToString().Trim()].Visible = false;
+                    DataGridViewTextBoxColumn p_colNew = new DataGridViewTextBoxColumn();
+                    p_colNew.Name = "PayType_" + row["paytype_int"].ToString().Trim();
+                    p_colNew.HeaderText = row["pay_name"].ToString().Trim();
+                    p_colNew.Visible = false;
+                    dv.Columns.Insert(p_intColIndex, p_colNew);
+                }
+                else if (dv.Columns["PayType_" + row["paytype_int"].ToString().Trim()].Index != p_intColIndex)
+                {
+                    DataGridViewColumn p_colOld = dv.Columns["PayType_" + row["paytype_int"].ToString().Trim()];
+                    dv.Columns.Remove(p_colOld);
+                    dv.Columns.Insert(p_intColIndex, p_colOld);
                 }
             }
             #endregion
@@ -148,16 +158,16 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     {
                         p_decPatchMoney = p_decPatchMoney + Math.Round(p_decCount, 2);
                     }
+                    else if (p_decCount < 0)
+                    {
+                        p_decRefMoney = p_decRefMoney + Math.Round(p_decCount, 2);
+                    }
                     p_decCount = (clsPublic.ConvertObjToDecimal(drInvoice["xyf"])) * p_decIndex;
                     strInvoce[15] = p_decCount == 0 ? "" : p_decCount.ToString("0.00");
                     p_decXyMoney = p_decXyMoney + Math.Round(p_decCount, 2);
                     p_decCount = (clsPublic.ConvertObjToDecimal(drInvoice["zyf"])) * p_decIndex;
                     strInvoce[16] = p_decCount == 0 ? "" : p_decCount.ToString("0.00");
                     p_decZyMoney = p_decZyMoney + Math.Round(p_decCount, 2);
-                    if (p_decCount < 0)
-                    {
-                        p_decRefMoney = p_decRefMoney + Math.Round(p_decCount, 2);
-                    }
 
                     strInvoce[17] = drInvoice["mzdoc"].ToString().Trim();
                     strInvoce[18] = drInvoice["casedoc"].ToString().Trim();
@@ -191,7 +201,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                             }
                             else if (strPayType == "2")
                             {
-                                strInvoce[19] = decPayCount.ToString("0.00");
+                                strInvoce[20] = decPayCount.ToString("0.00");
                             }
                             else if (strPayType == "3")
                             {
@@ -216,7 +226,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                             else if (strPayType == "2")
                             {
                                 PayType += " 支票";
-                                strInvoce[19] = decPayCount.ToString("0.00");
+                                strInvoce[20] = decPayCount.ToString("0.00");
                             }
                             else if (strPayType == "3")
                             {
