@@ -181,6 +181,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                //取出病人登记Id
                for (int i = 0; i < dtbResult.Rows.Count; i++)
                {
+                   if (i > 0 && i % 1000 == 0)
+                   {
+                       strRegiestIds = strRegiestIds.TrimEnd(',') + ") or t1.registerid_chr in(";
+                   }
                    DataRow dr = dtbResult.Rows[i];
 
                    if (i == dtbResult.Rows.Count - 1)
@@ -210,7 +214,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                        " + str_DeptWhere + @"
                        and t1.chargeactive_dat is not null
                        and t1.chargeactive_dat <= to_date('" + strCurrentTime + @"', 'yyyy-mm-dd hh24:mi:ss')
-                       and t1.registerid_chr in(" + strRegiestIds + @")
+                       and (t1.registerid_chr in(" + strRegiestIds + @"))
                      group by 
                               t1.curareaid_chr,
                               t3.deptname_vchr,
@@ -221,6 +225,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                m_objViewer.m_dtwPrint.Retrieve();
                m_objViewer.m_dtwPrint.CalculateGroups();
                m_objViewer.m_dtwPrint.Refresh();
+               m_objViewer.m_dtwPrint.SetRedrawOn();
+               m_objViewer.m_dtwPrint.Refresh();
+           }
+           else
+           {
                m_objViewer.m_dtwPrint.SetRedrawOn();
                m_objViewer.m_dtwPrint.Refresh();
            }
@@ -320,6 +329,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 //取出病人登记Id
                 for (int i = 0; i < dtbResult.Rows.Count; i++)
                 {
+                    if (i > 0 && i % 1000 == 0)
+                    {
+                        strRegiestIds = strRegiestIds.TrimEnd(',') + ") or t2.registerid_chr in (";
+                    }
                     DataRow dr = dtbResult.Rows[i];
 
                     if (i == dtbResult.Rows.Count - 1)
@@ -350,13 +363,18 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                        and t1.pstatus_int in (1, 2, 3, 4)
                        and t1.chargeactive_dat is not null
                        and t1.chargeactive_dat <= to_date('" + strCurrentTime + @"', 'yyyy-mm-dd hh24:mi:ss')
-                       and t2.registerid_chr in (" + strRegiestIds + @")
+                       and (t2.registerid_chr in (" + strRegiestIds + @"))
                      group by t2.registerid_chr, t3.lastname_vchr, t5.typename_vchr";
                 jalmeDor.Ipd.Base.Gui.clsBIHPublic.WriteSQLLog(strQueryName, strSQL);
                 m_objViewer.m_dtwPrint.SetSqlSelect(strSQL);
                 m_objViewer.m_dtwPrint.Retrieve();
                 m_objViewer.m_dtwPrint.CalculateGroups();
                 m_objViewer.m_dtwPrint.Refresh();
+                m_objViewer.m_dtwPrint.SetRedrawOn();
+                m_objViewer.m_dtwPrint.Refresh();
+            }
+            else
+            {
                 m_objViewer.m_dtwPrint.SetRedrawOn();
                 m_objViewer.m_dtwPrint.Refresh();
             }
