@@ -44,7 +44,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             hospname = jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIA_NAME_CHR;
             //门诊就诊号的长度（流水号）
             intNumLenght = 8;
-            int.TryParse(jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intNumLenght);
+            int intTmpLenght;
+            if (int.TryParse(jalmeDor.Base.Global.Info.clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intTmpLenght))
+                intNumLenght = intTmpLenght;
             //获取工资使用的支付方式
             arrPaytypeGZYB = clsPublic.m_ArrGettoken(clsPublic.m_strGetSysparm("0038"), ";");
             // Each list holds the ";"-separated tokens of its system parameter. Pay rows of type
@@ -506,8 +508,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             // of 50. An empty view returns "". Numbers are trimmed and de-duplicated first, then
             // ordered by the value object's own sort. Two numbers are consecutive when the part
             // after their first two characters parses to values one apart. E.g. AB000123,
-            // AB000124, AB000125 and AB000200 give "AB000123-AB000125、AB000200". A suffix that
-            // does not parse as an int throws.
+            // AB000124, AB000125 and AB000200 give "AB000123-AB000125、AB000200". When that part
+            // is not a number, their trailing digits are compared instead.
             if (dv.Count == 0)//无数据
             {
                 return "";
@@ -557,7 +559,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // own.
                         if (j == arrInv.Count - 1)
                         {
-                            if (int.Parse(voTmp1.InvoNo.Substring(2)) + 1 == int.Parse(voTmp2.InvoNo.Substring(2)))
+                            if (m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
                             {
                                 if (tmpNo > 0)
                                 {
@@ -585,7 +587,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         }
                         else
                         {
-                            if (int.Parse(voTmp1.InvoNo.Substring(2)) + 1 == int.Parse(voTmp2.InvoNo.Substring(2)))
+                            if (m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
                             {
                                 tmpNo++;
                                 continue;
@@ -623,6 +625,21 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
                 return prnValue;
             }
+        }
+
+        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
+        {
+            long lngPrev;
+            long lngNext;
+            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
+            {
+                return lngPrev + 1 == lngNext;
+            }
+            int intPrev = p_strPrev.Length;
+            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
+            int intNext = p_strNext.Length;
+            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
+            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
 
         #region 处方单号，根据发票最小号，第一个不能相连的最大号，最大处方单号，
