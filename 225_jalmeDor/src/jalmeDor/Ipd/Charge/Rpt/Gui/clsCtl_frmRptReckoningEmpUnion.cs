@@ -81,7 +81,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             intNumLenght = 8;
             // intNumLenght is read from system setting 1085 for the current hjalriria. It is the
             // number of trailing characters compared in m_strGetPrnPreNo.
-            int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intNumLenght);
+            int intSetLen;
+            if (int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intSetLen))
+                intNumLenght = intSetLen;
             // Each list holds the paytypeid_chr values of one "&2" bucket, split on ";". The order
             // of the checks in the payment loop decides which list wins for a shared id.
             arrPaytypeGZYB = clsPublic.m_ArrGettoken(clsPublic.m_strGetSysparm("0038"), ";");
@@ -1606,9 +1608,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     {
 
                         // Consecutiveness here compares everything after the first two characters
-                        // as an integer. Example: "XY000123" and "XY000124" compare as 123 and
-                        // 124, so they join one range.
-                        if (int.Parse(invoVO.InvoNo.Substring(2)) + 1 == int.Parse(invoVO2.InvoNo.Substring(2)))
+                        // as a number, or the trailing digits when that is not a number. Example:
+                        // "XY000123" and "XY000124" compare as 123 and 124, so they join one range.
+                        if (m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
                         {
                             if (uSame > 0)
                             {
@@ -1636,7 +1638,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     {
 
                         //整理数据 
-                        if (int.Parse(invoVO.InvoNo.Substring(2)) + 1 == int.Parse(invoVO2.InvoNo.Substring(2)))
+                        if (m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
                         {
                             uSame++;
                         }
@@ -1672,6 +1674,21 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             clsPublic.m_mthConvertNewLineStrLbl(str, 50, ref strTmp);
 
             return strTmp;
+        }
+
+        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
+        {
+            long lngPrev;
+            long lngNext;
+            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
+            {
+                return lngPrev + 1 == lngNext;
+            }
+            int intPrev = p_strPrev.Length;
+            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
+            int intNext = p_strNext.Length;
+            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
+            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
 
         public long m_lngGetDayReckoningTime(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)
