@@ -80,7 +80,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             intNumLenght = 8;
             // intNumLenght is the count of trailing characters compared in m_strGetPrnPreNo. It is
             // read from setting 1085 for the current hjalriria.
-            Int32.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intNumLenght);
+            int intSetLen;
+            if (Int32.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intSetLen))
+                intNumLenght = intSetLen;
             // Each list holds the paytypeid_chr strings of one system parameter, split on ";". The
             // matching below uses ArrayList.Contains on strings, so ids must match exactly, with
             // case and spaces as stored.
@@ -683,10 +685,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // A class 3 prepayment counts for this settlement only if it falls after
                         // the previous settlement time and at or before this one. Example: injk at
                         // 08:00 and strRecTime at 17:00 take a row dated 12:00, but not one dated
-                        // 08:00 or 17:01. Rows of any other class are always listed.
+                        // 08:00 or 17:01. An empty time leaves that side open. Rows of any other
+                        // class are always listed.
                         if (drCat["class_int"].ToString() == "3")
                         {
-                            if ((Convert.ToDateTime(injk) < Convert.ToDateTime(injectdate)) && (Convert.ToDateTime(strRecTime) >= Convert.ToDateTime(injectdate)))
+                            if ((injk == "" || Convert.ToDateTime(injk) < Convert.ToDateTime(injectdate)) && (strRecTime == "" || Convert.ToDateTime(strRecTime) >= Convert.ToDateTime(injectdate)))
                             {
                                 lstOut_syed.Add(prepayinv);
                             }
@@ -1248,10 +1251,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     if (i == arr_ls.Count - 1)
                     {
                         // Here the consecutive check skips the first two characters of each invono
-                        // and parses the rest as an int. Every invono must therefore have digits
-                        // after its first two characters that fit in an int, or int.Parse throws
-                        // out of this method. Example: "FP1001" is read as 1001.
-                        if (int.Parse(obj1.InvoNo.Substring(2)) + 1 == int.Parse(obj2.InvoNo.Substring(2)))
+                        // and reads the rest as a number, or the trailing digits when the rest is
+                        // not a number. Example: "FP1001" is read as 1001.
+                        if (m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
                         {
                             if (n > 0)
                             {
@@ -1277,7 +1279,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     }
                     else
                     {
-                        if (int.Parse(obj1.InvoNo.Substring(2)) + 1 == int.Parse(obj2.InvoNo.Substring(2)))
+                        if (m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
                         {
                             n = n + 1;
                         }
@@ -1308,6 +1310,21 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             }
             clsPublic.m_mthConvertNewLineStrLbl((str), 50, ref NoStr);
             return NoStr;
+        }
+
+        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
+        {
+            long lngPrev;
+            long lngNext;
+            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
+            {
+                return lngPrev + 1 == lngNext;
+            }
+            int intPrev = p_strPrev.Length;
+            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
+            int intNext = p_strNext.Length;
+            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
+            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
         /// <summary>
         /// 获取当天结算时间规定
