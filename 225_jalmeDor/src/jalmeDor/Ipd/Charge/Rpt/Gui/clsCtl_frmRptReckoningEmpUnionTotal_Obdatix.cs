@@ -64,7 +64,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             intNumLenght = 8;//取后8位数字
             // Setting "1085" gives how many trailing digits of a prepayment number are compared
             // when joining numbers into ranges.
-            int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR),out  intNumLenght);
+            int intSetLenght;
+            if (int.TryParse(clsGlobalParameterSettingTool.s_strGetSysSettingValue("1085", clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR), out intSetLenght))
+            {
+                intNumLenght = intSetLenght;
+            }
 
             //工行医保支付方式
             arrPaytypeGZYB = clsPublic.m_ArrGettoken(clsPublic.m_strGetSysparm("0038"), ";");
@@ -929,11 +933,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
                     if (k == arrayList.Count - 1)
                     {
-                        // The first two characters are treated as a prefix and the rest is parsed
-                        // as an integer. There is no catch here, so a tail that is not a number
-                        // throws to the caller. Example: AB1001 and AB1002 join into
-                        // "AB1001-AB1002".
-                        if (int.Parse(objVo.InvoNo.Substring(2)) + 1 == int.Parse(objVoNext.InvoNo.Substring(2)))
+                        // The first two characters are treated as a prefix and the rest is read as
+                        // a number; when the rest is not a number, the trailing digits are
+                        // compared. Example: AB1001 and AB1002 join into "AB1001-AB1002".
+                        if (m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
                         {
                             if (i > 0)
                             {
@@ -959,7 +962,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     }
                     else
                     {
-                        if (int.Parse(objVo.InvoNo.Substring(2)) + 1 == int.Parse(objVoNext.InvoNo.Substring(2)))
+                        if (m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
                         {
                             i++;
                             continue;
@@ -1000,6 +1003,21 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
             return strRet;
 
+        }
+
+        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
+        {
+            long lngPrev;
+            long lngNext;
+            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
+            {
+                return lngPrev + 1 == lngNext;
+            }
+            int intPrev = p_strPrev.Length;
+            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
+            int intNext = p_strNext.Length;
+            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
+            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
         #endregion
         #endregion
