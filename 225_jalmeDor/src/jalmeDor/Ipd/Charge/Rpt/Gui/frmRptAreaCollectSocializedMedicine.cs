@@ -304,7 +304,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 l_drValue["patientylzh"] = l_dr["govcard_chr"];
                 DateTime l_intZYDay = Convert.ToDateTime(l_dr["inpatient_dat"]);
                 DateTime l_intCYDay = Convert.ToDateTime(l_dr["outhjalriria_dat"]);
-                TimeSpan l_diff = l_intCYDay - l_intZYDay;
+                TimeSpan l_diff = l_intCYDay.Date - l_intZYDay.Date;
                 l_drValue["patientzysj"] = l_intZYDay.ToString("yyyy-MM-dd");
                 l_drValue["patientcysj"] = l_intCYDay.ToString("yyyy-MM-dd");
                 // Stay days count both the admission and discharge day, using the whole days of
