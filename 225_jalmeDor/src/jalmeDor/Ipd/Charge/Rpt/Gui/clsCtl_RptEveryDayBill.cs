@@ -206,7 +206,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                             }
                             // Limits the default view to the current patient, so the distinct
                             // group list below holds only that patient's groups.
-                            dtbResult.DefaultView.RowFilter = "registerid_chr = " + dRow["registerid_chr"].ToString();
+                            dtbResult.DefaultView.RowFilter = "registerid_chr = '" + dRow["registerid_chr"].ToString() + "'";
                             //修改组
                             string[] strTempt = new string[] { "groupid_chr", "groupname_chr" };
                             // Holds the distinct groupid_chr and groupname_chr pairs among the
@@ -222,8 +222,8 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 // undiscounted item and a 200.00 item flagged 1 at precent_dec 80
                                 // gives 100.00 + 160.00 = 260.00. Rows with any other flag value
                                 // count in neither sum.
-                                decValue = clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "(discountflag = 0 or discountflag is null) and registerid_chr = " + dRow["registerid_chr"] + " and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
-                                decValue += clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(discountmon)", "discountflag = 1 and registerid_chr = " + dRow["registerid_chr"] + " and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
+                                decValue = clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "(discountflag = 0 or discountflag is null) and registerid_chr = '" + dRow["registerid_chr"] + "' and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
+                                decValue += clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(discountmon)", "discountflag = 1 and registerid_chr = '" + dRow["registerid_chr"] + "' and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
 
                                 // Column names are built from the group id: group 0005 writes
                                 // t_c0005 (caption) and c0005 (amount). The layout must define
@@ -703,7 +703,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 lngRes = m_objDomain.m_lngRptEveryDayBill(dRow["registerid_chr"].ToString(), BillDate, out objValue); ;
                                 this.hasTmp.Add(dRow["registerid_chr"], objValue);
                             }
-                            dtbResult.DefaultView.RowFilter = "registerid_chr = " + dRow["registerid_chr"].ToString();
+                            dtbResult.DefaultView.RowFilter = "registerid_chr = '" + dRow["registerid_chr"].ToString() + "'";
                             //修改组
                             string[] strTempt = new string[] { "groupid_chr", "groupname_chr" };
                             System.Data.DataTable dtResultGroup = dtbResult.DefaultView.ToTable(true, strTempt);
@@ -713,7 +713,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                                 decimal decValue = 0;
                                 // Here a group subtotal is the plain sum of totalmoney, with no
                                 // discount applied.
-                                decValue = clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "registerid_chr = " + dRow["registerid_chr"] + " and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
+                                decValue = clsPublic.ConvertObjToDecimal(dtbResult.Compute("Sum(totalmoney)", "registerid_chr = '" + dRow["registerid_chr"] + "' and groupid_chr = " + dtResultGroup.Rows[x]["groupid_chr"]));
 
                                 dwRep.SetItemString(insertIndex, "t_c" + (dtResultGroup.Rows[x]["groupid_chr"]), dtResultGroup.Rows[x]["groupname_chr"].ToString());
                                 dwRep.SetItemString(insertIndex, "c" + (dtResultGroup.Rows[x]["groupid_chr"]), decValue.ToString("0.00"));

@@ -319,13 +319,13 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     drInfo["patientgzdw"] = dr["gzdw"];
                     dtInHjalriria = Convert.ToDateTime(dr["inpatient_dat"]);
                     dtOutHjalriria = Convert.ToDateTime(dr["outhjalriria_dat"]);
-                    tsHjalriria = dtOutHjalriria - dtInHjalriria;
+                    tsHjalriria = dtOutHjalriria.Date - dtInHjalriria.Date;
                     drInfo["patientzysj"] = dtInHjalriria.ToString("yyyy-MM-dd");
                     drInfo["patientcysj"] = dtOutHjalriria.ToString("yyyy-MM-dd");
                     drInfo["diagnose"] = dr["diagnose"];
-                    // TimeSpan.Days drops the time of day, and the +1 counts both the admission
+                    // Only the calendar dates are compared, and the +1 counts both the admission
                     // and the discharge day. Example: in on the 1st at 22:00 and out on the 3rd at
-                    // 08:00 is 1 day 10 h, so 2 days. A same-day discharge gives 1.
+                    // 08:00 gives 3 days. A same-day discharge gives 1.
                     drInfo["patientzyts"] = tsHjalriria.Days + 1;
                     // Fiscal mode recomputes categories from discounted detail rows and then
                     // reconciles them against acctsum. The other mode sums raw amounts and copies
@@ -400,15 +400,16 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         hst.Add("cwf", decCWF);
                         // The bed codes arrive as the quoted list built in m_cmdQuery_Click, e.g.
                         // "'a','b','c'". Index 0 feeds jhcwf, and indexes 1 and 2 feed clcwf.
-                        // Fewer than three codes throws IndexOutOfRangeException.
+                        // Codes that are missing contribute nothing.
                         string[] arrTxCwf = m_strTxcwf.Split(new char[] { ',' });
+                        string strClcwfCodes = arrTxCwf.Length > 2 ? arrTxCwf[1] + " or itemcode_vchr =" + arrTxCwf[2] : (arrTxCwf.Length > 1 ? arrTxCwf[1] : "''");
                         //计划生育床位费                        
-                        strFilter = "registerid_chr = " + strRegisterId + " and itemcode_vchr = " + arrTxCwf[0];
+                        strFilter = "registerid_chr = '" + strRegisterId + "' and itemcode_vchr = " + arrTxCwf[0];
                         drDateDetialArr = p_dtBedInfo.Select(strFilter);
                         decimal decJhcwf = m_dclJzjefljs(drDateDetialArr);
                         drInfo["jhcwf"] = decJhcwf;
                         hst.Add("jhcwf", decJhcwf);
-                        strFilter = "registerid_chr = " + strRegisterId + " and (itemcode_vchr = " + arrTxCwf[1] + " or itemcode_vchr =" + arrTxCwf[2] + ")";
+                        strFilter = "registerid_chr = '" + strRegisterId + "' and (itemcode_vchr = " + strClcwfCodes + ")";
                         drDateDetialArr = p_dtBedInfo.Select(strFilter);
                         decimal decClcwf = m_dclJzjefljs(drDateDetialArr);
                         drInfo["clcwf"] = decClcwf;
@@ -544,10 +545,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         decimal.TryParse(p_dtDateDetial.Compute("Sum(totalmoney_dec)", strFilter).ToString(), out decTotalJe);
                         drInfo["cwf"] = decTotalJe;
                         //计划生育床位费                        
-                        strFilter = "registerid_chr = " + strRegisterId + " and itemcode_vchr = '110900003'";
+                        strFilter = "registerid_chr = '" + strRegisterId + "' and itemcode_vchr = '110900003'";
                         decimal.TryParse(p_dtBedInfo.Compute("Sum(totalmoney_dec)", strFilter).ToString(), out decTotalJe);
                         drInfo["jhcwf"] = decTotalJe;
-                        strFilter = "registerid_chr = " + strRegisterId + " and (itemcode_vchr = '110900002-1' or itemcode_vchr ='110900002-2')";
+                        strFilter = "registerid_chr = '" + strRegisterId + "' and (itemcode_vchr = '110900002-1' or itemcode_vchr ='110900002-2')";
                         decimal.TryParse(p_dtBedInfo.Compute("Sum(totalmoney_dec)", strFilter).ToString(), out decTotalJe);
                         drInfo["clcwf"] = decTotalJe;
                         //护理费
