@@ -235,10 +235,10 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 dr["patientylzh"] = drRegiter["govcard_chr"];
                 dtmInHosDate = Convert.ToDateTime(drRegiter["inpatient_dat"]);
                 dtmOutHosDate = Convert.ToDateTime(drRegiter["outhjalriria_dat"]);
-                tsInOutDiff = dtmOutHosDate - dtmInHosDate;
+                tsInOutDiff = dtmOutHosDate.Date - dtmInHosDate.Date;
                 dr["patientzysj"] = dtmInHosDate.ToString("yyyy-MM-dd");
                 dr["patientcysj"] = dtmOutHosDate.ToString("yyyy-MM-dd");
-                // Stay length counts both end days. TimeSpan.Days drops the time of day, so
+                // Stay length counts both end days. Only the calendar dates are compared, so
                 // admission and discharge on the same day gives 0 + 1 = 1, and day 3 to day 5
                 // gives 3.
                 dr["patientzyts"] = tsInOutDiff.Days + 1;

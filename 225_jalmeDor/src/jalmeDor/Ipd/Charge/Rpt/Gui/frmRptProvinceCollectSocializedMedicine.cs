@@ -166,13 +166,13 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui {
 
                 dat_startdate = Convert.ToDateTime(dr["inpatient_dat"]);
                 dat_enddate = Convert.ToDateTime(dr["outhjalriria_dat"]);
-                tsDate = dat_enddate - dat_startdate;
+                tsDate = dat_enddate.Date - dat_startdate.Date;
 
                 drRow["patientzysj"] = dat_startdate.ToString("yyyy-MM-dd");
                 drRow["patientcysj"] = dat_enddate.ToString("yyyy-MM-dd");
                 // Both admission and discharge days count: in on the 3rd, out on the 5th gives 2 +
-                // 1 = 3. Days drops a partial day, so times of day stored in these fields change
-                // the count.
+                // 1 = 3. Only the calendar dates are compared, so times of day stored in these
+                // fields do not change the count.
                 drRow["patientzyts"] = tsDate.Days + 1;
 
                 strFilter = this.m_strBuildFilter(strRegisterID, m_strZYArr);
