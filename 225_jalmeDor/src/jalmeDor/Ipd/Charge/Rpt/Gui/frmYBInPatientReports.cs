@@ -123,7 +123,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
         private void m_bgwQuery_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            this.m_mthQuery();
+            this.Invoke(new MethodInvoker(this.m_mthQuery));
         }
 
         private void m_bgwQuery_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -144,7 +144,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             {
                 if (this.m_dwControl != null && this.m_dwControl.RowCount > 0)
                 {
-                    this.m_sfdSave.ShowDialog();
+                    if (this.m_sfdSave.ShowDialog() != DialogResult.OK)
+                    {
+                        this.m_cmdExport.Enabled = true;
+                        return;
+                    }
                     this.m_sfdSave.AddExtension = true;
                     if (string.IsNullOrEmpty(this.m_sfdSave.FileName))
                     {

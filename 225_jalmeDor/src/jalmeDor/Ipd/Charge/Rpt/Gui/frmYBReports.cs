@@ -249,11 +249,12 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         }
 
         /// <summary>
-        /// Runs on a worker thread, so the controller query must not touch form controls directly.
+        /// Runs on a worker thread. The controller query reads the form's controls, so it is run on
+        /// the UI thread.
         /// </summary>
         private void m_bgwQuery_DoWork(object sender, DoWorkEventArgs e)
         {
-            m_objController.m_mthQuery();
+            this.Invoke(new MethodInvoker(m_objController.m_mthQuery));
         }
 
         /// <summary>
@@ -263,6 +264,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         private void m_bgwQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             m_frmProgressBar.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             if (!string.IsNullOrEmpty(m_objController.m_strQueryMessage))
             {
