@@ -166,8 +166,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 return;
             }
 
-            // RunWorkerAsync returns at once and m_mthQuery runs on a thread-pool thread, so this
-            // button is only disabled for as long as m_mthShow below takes to return.
+            // RunWorkerAsync returns at once and m_mthQuery, which reads the form's controls, is
+            // run on the UI thread, so this button is only disabled for as long as m_mthShow below
+            // takes to return.
             this.m_cmdQuery.Enabled = false;
             this.m_bgwQuery.RunWorkerAsync();
 
@@ -262,7 +263,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
         private void m_bgwQuery_DoWork(object sender, DoWorkEventArgs e)
         {
-            m_objController.m_mthQuery();
+            this.Invoke(new MethodInvoker(m_objController.m_mthQuery));
         }
 
         private void m_bgwQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -271,6 +272,11 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             // so controls can be touched here. The message is read from the controller only after
             // the query has finished.
             this.m_frmProgressBar.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (!string.IsNullOrEmpty(m_objController.m_strQueryMessage))
             {
                 MessageBox.Show(m_objController.m_strQueryMessage, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
