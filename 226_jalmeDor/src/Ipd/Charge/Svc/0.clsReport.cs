@@ -47,8 +47,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception objEx)
             {
-                // Exceptions are only logged. The method returns the last lngRes assigned before
-                // the throw.
+                // Exceptions are logged, and the method returns -1.
+                lngRes = -1;
                 string m_strMessage = objEx.Message;
                 Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
@@ -101,6 +101,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 string m_strMessage = objEx.Message;
                 Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
@@ -170,8 +171,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     objEveryDayBill.Name = dtrAr[0]["lastname_vchr"].ToString();
                     objEveryDayBill.AreaName = dtrAr[0]["deptname_vchr"].ToString();
                     objEveryDayBill.BedNO = dtrAr[0]["code_chr"].ToString();				
-                    // A null count throws here. The catch then returns the lngRes of the query
-                    // that just succeeded, and the bill is left partly filled.
+                    // A null count throws here, and the catch then returns -1.
                     objEveryDayBill.m_intInPatientCount =Int32.Parse(dtrAr[0]["inpatientcount_int"].ToString()) ;				
                     if(dtrAr[0]["paytypename_vchr"] != System.DBNull.Value) 
                     {
@@ -308,6 +308,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception objEx)
             {
+                lngRes = -1;
                 string strMsg = objEx.Message;
                 Pub.Utility.clsLogText objLog = new jalmeDor.Pub.Utility.clsLogText();
                 objLog.LogError(objEx);
