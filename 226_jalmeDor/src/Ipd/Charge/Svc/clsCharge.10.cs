@@ -199,9 +199,14 @@ namespace jalmeDor.Ipd.Charge.Svc
                 // The charges are voided before the dispensing check on purpose: if a charge turns
                 // out to be already dispensed, the SetAbort below votes to abort the COM+ context,
                 // so this void is not committed along with it when the component runs in a
-                // transaction. The update's own result is overwritten by the next query and not
-                // checked.
+                // transaction. A failed update aborts the void before the next query.
                 lngRes = objHRPServ.m_lngSaveArrayWithParameters(strSql, objValueArr, objDataTypeArr);
+                if (lngRes < 0)
+                {
+                    System.EnterpriseServices.ContextUtil.SetAbort();
+                    p_strErrorMessage = "不能作废项目【" + p_strOrderName + "】的费用。" + "\r\n" + "原因：更改费用状态失败，请重试。";
+                    return lngRes;
+                }
                 #endregion
 
                 #region 判断是否已摆药
@@ -705,6 +710,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
 
             return lngRes;
@@ -836,7 +843,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                            and a.hjalririaid_chr = ?
                                            and b.hjalririaid_chr = ?
                                            and c.hjalririaid_chr = ?
-                                      group by a.inpatientid_chr, a.inpatientcount_int, c.itemcode_vchr";
+                                      group by a.inpatientid_chr, a.inpatientcount_int, c.itemcode_vchr, a.hjalririaid_chr";
                     objHRPServ.CreateDatabaseParameter(5, out objIDArr);
                     objIDArr[0].Value = HospCode;
                     objIDArr[1].Value = RegID;
@@ -850,6 +857,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
+                lngRes = -1;
+                System.EnterpriseServices.ContextUtil.SetAbort();
             }
             return lngRes;
         }
