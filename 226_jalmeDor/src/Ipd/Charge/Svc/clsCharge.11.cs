@@ -71,6 +71,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (System.Exception ex)
             {
+                lngRes = -1;
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
@@ -141,8 +142,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (System.Exception ex)
             {
-                // Exceptions are logged and not rethrown; lngRes keeps its last value, so the
-                // caller may see a success code.
+                // Exceptions are logged and not rethrown; the caller sees -1.
+                lngRes = -1;
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
@@ -192,6 +193,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (System.Exception ex)
             {
+                lngRes = -1;
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
@@ -241,6 +243,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (System.Exception ex)
             {
+                lngRes = -1;
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
@@ -289,6 +292,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (System.Exception ex)
             {
+                lngRes = -1;
                 string strErr = ex.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(ex);
