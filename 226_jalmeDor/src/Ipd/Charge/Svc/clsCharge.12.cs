@@ -92,6 +92,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                 objParas[13].Value = Charge_VO.ArrearageType;
                 objParas[14].Value = p_strHjalririaID;
                 lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref intResultCode, objParas);
+                if (lngRes < 0)
+                {
+                    throw new Exception("Insert into t_opr_bih_charge failed.");
+                }
 
                 //生成该结算科室分类合计
                 for (int i = 0; i < ChargeCatArr.Count; i++)
@@ -279,10 +283,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 // FactTotalMoney 150, give 33.33 apiece. Their sum is 99.99, so
                                 // DiffVal is 0.01, and adding it to one row makes this register's
                                 // rows total exactly FactPreMoney. If no rows were copied, SUM
-                                // still returns one row, holding NULL. Its ToString() is empty,
-                                // and Convert.ToDecimal then throws FormatException. The catch at
-                                // the end logs it, and every later step is skipped.
-                                decimal DiffVal = FactPreMoney - Convert.ToDecimal(DiffTable.Rows[0][0].ToString());
+                                // still returns one row, holding NULL, which is taken as zero.
+                                decimal DiffVal = FactPreMoney - (DiffTable.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(DiffTable.Rows[0][0].ToString()));
                                 // rownum = 1 updates only one matching row, and Oracle does not
                                 // define which one. If no row has the given area (DiffValDeptID)
                                 // and category, the remainder is dropped and nothing changes.
@@ -382,7 +384,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                         // alone. The same FactPreMoney target is therefore applied
                                         // to each baby's register ID separately, not to the
                                         // combined total.
-                                        decimal DiffVal = FactPreMoney - Convert.ToDecimal(DiffTable.Rows[0][0].ToString());
+                                        decimal DiffVal = FactPreMoney - (DiffTable.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(DiffTable.Rows[0][0].ToString()));
                                         strSql = @"update t_opr_bih_chargeitementry 
                                    set totalmoney_dec = ? + totalmoney_dec
                                  where chargeno_chr = ? 
@@ -903,13 +905,14 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown, so the caller sees only the returned
-                // value.
+                // The exception is logged, the transaction is aborted and -1 is returned.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
-            // This is the result of the last statement that completed, not a summary of all the
-            // steps.
+            // Without an exception, this is the result of the last statement, not a summary of all
+            // the steps.
             return lngRes;
 
         }
