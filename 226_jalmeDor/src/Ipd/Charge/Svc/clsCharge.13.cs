@@ -19,8 +19,8 @@ namespace jalmeDor.Ipd.Charge.Svc
         /// <summary>
         /// Settles one discharge bill in a single call. The charge, the invoice and insurance rows
         /// take their data from Charge_VO[0]; only the status, bed and transfer steps run for every
-        /// entry. Returns -1 without privilege, otherwise the result code of the last statement
-        /// run.
+        /// entry. Returns -1 without privilege or on an error, otherwise the result code of the
+        /// last statement run.
         /// </summary>
         [AutoComplete(true)]
         public long m_lngBadCharge(IPrincipal p_objPrincipal, clsBihCharge_VO[] Charge_VO, ArrayList ChargeCatArr, clsBihInvoice_VO Invoice_VO, ArrayList InvoCatArr, ArrayList PaymentArr,
@@ -76,6 +76,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                 objDataParameter[13].Value = Charge_VO[0].ArrearageType;//欠费类型：0全部付清，1欠住院费，2欠药剂费，3药剂和住院费
                 objDataParameter[14].Value = p_strHjalririaID;
                 lngRes = myDataClass.lngExecuteParameterSQL(strSql, out lngAffectRows, objDataParameter);
+                if (lngRes < 0)
+                {
+                    throw new Exception("Insert into t_opr_bih_charge failed.");
+                }
 
                 ///分类费用汇总
        
@@ -206,8 +210,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                             // FactPreMoney, and this residue is pushed onto one row. Example:
                             // three rows of 10.00 with 20 / 30 each become 6.67, summing 20.01, so
                             // diffValAmount is -0.01. If no entries were written, the sum is
-                            // DBNull, its string is empty, and Convert.ToDecimal throws.
-                            decimal diffValAmount = FactPreMoney - Convert.ToDecimal(dtResult1.Rows[0][0].ToString());
+                            // DBNull, which is taken as zero.
+                            decimal diffValAmount = FactPreMoney - (dtResult1.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(dtResult1.Rows[0][0].ToString()));
                             // rownum = 1 puts the residue on at most one row. If no entry has
                             // clacarea_chr = DiffValDeptID and calccateid_chr = DiffValCatID, no
                             // row changes.
@@ -328,7 +332,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     objDataParameter[12].Value = dtNow;
                     objDataParameter[13].Value = Charge_VO[0].objYBCharge.GRZFJE1;
                     // JSRQ is parsed with the current culture. A null or unparsable value throws,
-                    // so this insert is skipped through the catch.
+                    // so the whole settlement fails through the catch.
                     objDataParameter[14].Value = System.DateTime.Parse(Charge_VO[0].objYBCharge.JSRQ);
                     objDataParameter[15].Value = p_strHjalririaID;
 
@@ -355,17 +359,18 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strTmp = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
-            // After an exception, this still holds the code of the last statement completed before
-            // it. The exception is logged, not rethrown.
+            // After an exception, this is -1 and the transaction is aborted.
             return lngRes;
         }
 
         /// <summary>
         /// Overwrites sbsum_mny for each category of one outpatient sum record. CatIDArr and
         /// CatSumArr are parallel, so entry i of each belongs together. CatSumArr must have at
-        /// least as many entries as CatIDArr, or the index throws and is logged.
+        /// least as many entries as CatIDArr, or the index throws and -1 is returned.
         /// </summary>
         [AutoComplete(true)]
         public long m_lngMzUpdateChargeCat(IPrincipal p_objPrincipal, string SeqID, ArrayList CatIDArr, ArrayList CatSumArr,string PStatus,string p_strHjalririaID)
@@ -408,6 +413,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strTmp = e.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(e);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             // This returns the last update's code. With an empty CatIDArr, it is the
             // privilege-check result.
