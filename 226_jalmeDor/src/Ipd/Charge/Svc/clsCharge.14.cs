@@ -166,7 +166,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                        and a.hjalririaid_chr = ?
                                        and b.hjalririaid_chr = ?
                                        and c.hjalririaid_chr = ? 
-                                  group by a.inpatientid_chr, a.inpatientcount_int, c.insuranceid_chr";
+                                  group by a.inpatientid_chr, a.inpatientcount_int, c.insuranceid_chr, a.hjalririaid_chr";
 
                 objService.CreateDatabaseParameter(6, out objParams);
 
@@ -186,9 +186,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string msg = e.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(e);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
-            // lngRes holds the result of the last statement that ran. Exceptions are logged and
-            // not rethrown.
+            // lngRes holds the result of the last statement that ran. Exceptions are logged,
+            // roll back the work and give -1.
             return lngRes;
         }
         #endregion
@@ -322,9 +324,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string msg = exp.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             // The value returned is the result of the last statement that ran. Exceptions are
-            // logged and not rethrown.
+            // logged, roll back the work and give -1.
             return lngRes;
 
         }
@@ -429,6 +433,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string msg = exp.Message;
                 clsLogText objLog = new clsLogText();
                 objLog.LogError(exp);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
 
@@ -687,6 +693,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string msg = e.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(e);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             return lngRes;
         }
