@@ -224,8 +224,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                             // balance divided by price, so a balance of 45 at price 30 gives 1.5;
                             // acctmoney is 0 and splitflag is 1. A balance with no account
                             // entries, or a zero price, throws here. The catch logs it and the bed
-                            // rows below are not inserted, while the delete and account rows
-                            // already executed are not undone by this method.
+                            // rows below are not inserted, and the transaction is aborted so the
+                            // delete and account rows already executed are rolled back.
                             objDicVo = p_lstAcctDicArr[0] as jalmeDor.Ipd.ValueObject.clsBihPreOrderDic;
 
                             // The parameter array is rebuilt for the same insert statement, with
@@ -304,10 +304,12 @@ namespace jalmeDor.Ipd.Charge.Svc
 
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown. The method returns whatever lngRes
-                // already held, and AutoComplete sees a normal return.
+                // The exception is logged and not rethrown. The method returns -1 and votes to
+                // abort the transaction.
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
 
             }
             return lngRes;
@@ -506,6 +508,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -689,6 +693,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -768,6 +774,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 {
                     jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                     objLogText.LogError(ex);
+                    lngRes = -1;
+                    ContextUtil.SetAbort();
                 }
 
             }
@@ -879,6 +887,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 // SetAbort dooms the whole COM+ transaction, including work a caller did in the
                 // same transaction. The register update and any log row written before the
                 // exception are rolled back with it.
+                lngRes = -1;
                 ContextUtil.SetAbort();
             }
             return lngRes;
@@ -972,6 +981,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 jalmeDor.Pub.Utility.clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
