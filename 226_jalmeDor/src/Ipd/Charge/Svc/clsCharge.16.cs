@@ -93,7 +93,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 					lngRes = objHRPSvc.lngExecuteParameterSQL(strSql,out lngRowCount,objHRPParams);
 					objHRPSvc.Dispose();
 					objHRPSvc = null;
-					if(lngRes<0){ContextUtil.SetAbort();}
+					if(lngRes<0){ContextUtil.SetAbort();return lngRes;}
 				}
 				
 				
@@ -148,9 +148,11 @@ namespace jalmeDor.Ipd.Charge.Svc
 			catch(Exception objEx)
 			{
 				(new clsLogText()).LogError(objEx);
+				ContextUtil.SetAbort();
+				lngRes = -1;
 			}
-			// Exceptions are logged and not rethrown. The caller gets whatever lngRes held when
-			// the exception was thrown.
+			// Exceptions are logged and not rethrown. The transaction is aborted and the caller
+			// gets -1.
 			return lngRes;
 		}
 
@@ -201,6 +203,8 @@ namespace jalmeDor.Ipd.Charge.Svc
 				string strMsg = objEx.Message;
 				clsLogText objLogText = new clsLogText();
 				objLogText.LogError(objEx);
+				ContextUtil.SetAbort();
+				lngRes = -1;
 			}
 			return lngRes;
 
@@ -284,6 +288,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 				string strMsg = objEx.Message;
 				clsLogText objLogText = new clsLogText();
 				objLogText.LogError(objEx);
+				lngRes = -1;
 			}
 
 			return lngRes;
