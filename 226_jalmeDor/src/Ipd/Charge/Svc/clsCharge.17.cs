@@ -233,9 +233,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                                "   and t.hjalririaid_chr = ?";
                     // The parameter array is rebuilt before each statement, so values from the
                     // previous statement do not carry over.
-                    objHRPServ.CreateDatabaseParameter(1, out parms);
+                    objHRPServ.CreateDatabaseParameter(2, out parms);
                     parms[0].DbType = DbType.String;
                     parms[0].Value = strPchargeArr[i];
+                    parms[1].Value = p_strHjalririaID;
 
                     lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, out dt, parms);
 
@@ -250,9 +251,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                                "   and t.pstatus_int = 1\r\n" +
                                "   and t.hjalririaid_chr = ?";
 
-                    objHRPServ.CreateDatabaseParameter(1, out parms);
+                    objHRPServ.CreateDatabaseParameter(2, out parms);
                     parms[0].DbType = DbType.String;
                     parms[0].Value = strExecID;
+                    parms[1].Value = p_strHjalririaID;
                     // This replaces dt. From here dt holds the pstatus 1 rows of the batch, and
                     // discharge medicine can give one batch several of them.
                     lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, out dt, parms);
@@ -265,9 +267,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                                "   and t.hjalririaid_chr = ?";
 
                     //根据orderexecid_chr取停药后还在的收费项目主键
-                    objHRPServ.CreateDatabaseParameter(1, out parms);
+                    objHRPServ.CreateDatabaseParameter(2, out parms);
                     parms[0].DbType = DbType.String;
                     parms[0].Value = strExecID;
+                    parms[1].Value = p_strHjalririaID;
                     lngRes = objHRPServ.lngGetDataTableWithParameters(strSql, out dtSaveAfterStop, parms);
 
                     for (int j = 0; j < dt.Rows.Count; j++)
@@ -278,10 +281,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                                    "   and pchargeid_chr = ?\r\n" +
                                    "   and status_int = 2\r\n" +
                                    "   and hjalririaid_chr = ?";
-                        objHRPServ.CreateDatabaseParameter(2, out parms);
+                        objHRPServ.CreateDatabaseParameter(3, out parms);
                         parms[0].DbType = DbType.String;
                         parms[0].Value = p_strReturnmedbillno2;
                         parms[1].Value = dt.Rows[j][0].ToString();
+                        parms[2].Value = p_strHjalririaID;
                         lngRes = objHRPServ.lngExecuteParameterSQL(strSql, out lngRowsAffected, parms);
                     }
 
@@ -525,18 +529,21 @@ namespace jalmeDor.Ipd.Charge.Svc
         {
             long lngRes = 0;
             long lngRowsAffected = 0;
-            // Rows are keyed by pay type, department and hjalriria. The insert below relies on the
-            // update finding no row with those keys.
+            // Rows are keyed by pay type, department and hjalriria. The insert below adds only the
+            // entries whose keys have no row yet.
             string strSql1 = "update t_bse_deptoverdraftset t\r\n" +
                                "   set t.overdraftmoney_mny = ?, t.limitrate_mny = ?\r\n" +
                                " where t.paytypeid_chr = ?\r\n" +
                                "   and t.deptid_chr = ?\r\n" +
                                "   and t.hjalririaid_chr = ?";
 
-            string strSql2 = "insert into t_bse_deptoverdraftset\r\n" +
+            string strSql2 = "merge into t_bse_deptoverdraftset t\r\n" +
+                                "using (select ? as overdraftmoney_mny, ? as limitrate_mny, ? as paytypeid_chr, ? as deptid_chr, ? as hjalririaid_chr from dual) s\r\n" +
+                                "on (t.paytypeid_chr = s.paytypeid_chr and t.deptid_chr = s.deptid_chr and t.hjalririaid_chr = s.hjalririaid_chr)\r\n" +
+                                "when not matched then insert\r\n" +
                                 "  (overdraftmoney_mny, limitrate_mny,paytypeid_chr,deptid_chr,hjalririaid_chr)\r\n" +
                                 "values\r\n" +
-                                "  (?, ?, ?, ?, ?)";
+                                "  (s.overdraftmoney_mny, s.limitrate_mny, s.paytypeid_chr, s.deptid_chr, s.hjalririaid_chr)";
             clsHRPTableService objHRPServ = null;
 
             lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsCharge", "m_lngSaveDeptOverDraftLimit");
@@ -578,10 +585,9 @@ namespace jalmeDor.Ipd.Charge.Svc
                 //先更新，如果新增行则更新行数为0
                 lngRes = objHRPServ.m_lngSaveArrayWithParametersWithAffected(strSql1, m_objParamArr, out lngRowsAffected, types);
 
-                // The count is the total for the whole batch. The insert runs only when none of
-                // the entries matched an existing row, and it then inserts every entry in the
-                // list.
-                if (lngRowsAffected <= 0)  //如果没有把现有信息给更新，则，走新增流程
+                // The count is the total for the whole batch. The insert runs when fewer entries
+                // matched than were sent, and it adds only the entries with no existing row.
+                if (lngRowsAffected < count)  //如果没有把现有信息给更新，则，走新增流程
                 {
                     lngRes = objHRPServ.m_lngSaveArrayWithParametersWithAffected(strSql2, m_objParamArr, out lngRowsAffected, types);
                 }
