@@ -1504,7 +1504,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                        and a.hjalririaid_chr = ?
                                        and b.hjalririaid_chr(+) = ?) tbemp     
                             where t1.status_int = 1 
-                              and t4.pstatus_int = 2     
+                              and t1.pstatus_int = 2     
                               and t1.registerid_chr = tbtrans.registerid_chr 
                               and t2.bedid_chr = tbtrans.bedid_chr 
                               and t1.casedoctor_chr = tbemp.empid_chr(+) 
@@ -1791,7 +1791,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                                                        and b.hjalririaid_chr(+) = ?) tbemp    
                                                             where t4.registerid_chr = t1.registerid_chr         
                                                               and t1.status_int = 1 
-                                                              and t1.pstatus_int = 1  
+                                                              and t1.pstatus_int = 2  
                                                               and t4.bedid_chr = t2.bedid_chr 
                                                               and t1.casedoctor_chr = tbemp.empid_chr(+)  
                                                               and (to_char(t4.start_dat, 'yyyy-mm-dd') <= ? and ? <= to_char((case nvl(t4.end_dat, sysdate) when sysdate then sysdate else t4.end_dat end), 'yyyy-mm-dd')) 
@@ -2326,11 +2326,11 @@ namespace jalmeDor.Ipd.Charge.Svc
 
 
                 //6.10 去除错误数据
-                strSql = @"delete from t_opr_bih_dayaccount t1 where t1.areaid_chr is null and t1.square_dat=? and t1.registerid_chr = ? and t1.hjalririaid_chr = ?";
+                strSql = @"delete from t_opr_bih_dayaccount t1 where t1.square_dat=? and t1.registerid_chr = ? and t1.hjalririaid_chr = ?";
 
-                // Removes only that day's day-account rows whose areaid_chr is null. Rows inserted
-                // below always carry the area 'inhosp', so this delete never removes them. Earlier
-                // 'inhosp' rows for the same day are not removed here either.
+                // Removes that day's day-account rows of the registration, whatever their area,
+                // whose charges were detached above. Rows inserted below come after this delete,
+                // so it never removes them.
                 lngRes = objHRPSvc.m_lngSaveArrayWithParameters(strSql, objSql, objDB);
 
                 //6.9.2 generate day account - orderno
