@@ -203,10 +203,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                 // 此类情况大多数因为SQL执行参数传递错误，或者网络连接、数据库连接问题
 
                 string strMsg = objEx.Message;
-                // Exceptions are logged and not rethrown. The method then returns the privilege
-                // check value, which is not negative, so the caller carries on.
+                // Exceptions are logged and not rethrown. The method then returns -1, so the
+                // caller stops.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = -1;
             }
 
             return lngRes;
@@ -272,6 +273,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                lngRes = -1;
             } 
             return lngRes;
 
@@ -464,16 +466,13 @@ namespace jalmeDor.Ipd.Charge.Svc
                 {
                     // Values bind by position and must follow the ? markers: begin, end, then the
                     // hjalriria id once for each hjalriria filter.
-                    objHRPSvc.CreateDatabaseParameter(9, out objSqlParams);
+                    objHRPSvc.CreateDatabaseParameter(intType == 0 ? 9 : 6, out objSqlParams);
                     objSqlParams[0].Value = p_strBeginNO;
                     objSqlParams[1].Value = p_strEndNO;
-                    objSqlParams[2].Value = p_strHjalririaID;
-                    objSqlParams[3].Value = p_strHjalririaID;
-                    objSqlParams[4].Value = p_strHjalririaID;
-                    objSqlParams[5].Value = p_strHjalririaID;
-                    objSqlParams[6].Value = p_strHjalririaID;
-                    objSqlParams[7].Value = p_strHjalririaID;
-                    objSqlParams[8].Value = p_strHjalririaID;
+                    for (int i = 2; i < objSqlParams.Length; i++)
+                    {
+                        objSqlParams[i].Value = p_strHjalririaID;
+                    }
                 }
                 else
                 {
@@ -807,6 +806,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strMsg = objEx.Message;
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogError(objEx);
+                System.EnterpriseServices.ContextUtil.SetAbort();
+                lngRes = -1;
             }
             if (isInsert)
             {
