@@ -1211,7 +1211,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     DataView m_dvTemp = new DataView(dtSource);
                     // Rows with pstatus_int 0, and rows that already carry a dayaccountid_chr, are
                     // left out.
-                    m_dvTemp.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null";
+                    m_dvTemp.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null and registerid_chr = '" + RegisterID.Replace("'", "''") + "'";
                     foreach (DataRowView drvTemp in m_dvTemp)
                     {
                         // Each row is rounded before it is added. Example: unit price 1.25 ×
@@ -1247,7 +1247,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                             _decTSb = new decimal(0);
                             _decTAcct = new decimal(0);
                             m_dvTemp = new DataView(dtSource);
-                            m_dvTemp.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null";
+                            m_dvTemp.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null and registerid_chr = '" + m_objDayAccounts_VO.RegisterID.Replace("'", "''") + "'";
                             foreach (DataRowView drvTemp in m_dvTemp)
                             {
                                 var decTemp = decimal.Parse(drvTemp["unitprice_dec"].ToString()) * decimal.Parse(drvTemp["amount_dec"].ToString());
@@ -2680,11 +2680,12 @@ values
             }
             catch (Exception Err)
             {
-                // Because the exception is handled here, every path out of the method is a normal
-                // return, which is what [AutoComplete] acts on. The caller learns of the failure
-                // only from the -1. ChargeNo may already hold the new number when -1 comes back
-                // from this point.
+                // The exception is handled here: SetAbort votes the transaction down, so the
+                // statements already run are rolled back, and the caller learns of the failure
+                // from the -1. ChargeNo may already hold the new number when -1 comes back from
+                // this point.
                 lngRes = -1;
+                ContextUtil.SetAbort();
 
                 string strErr = Err.Message;
 
