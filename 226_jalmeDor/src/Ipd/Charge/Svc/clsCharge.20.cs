@@ -76,10 +76,9 @@ namespace jalmeDor.Ipd.Charge.Svc
                     if (lngRes <= 0 || lngSeqs == null || lngSeqs.Length <= 0 || lngSeqs.Length != intRow)
                     {
                         // Returning normally would let AutoComplete vote to commit. SetAbort votes
-                        // the COM+ transaction to roll back. The value returned is lngRes as the
-                        // sequence call left it.
+                        // the COM+ transaction to roll back, and -1 is returned as a failure.
                         ContextUtil.SetAbort();
-                        return lngRes;
+                        return -1;
                     }
                     strSQL = @"insert into t_opr_bih_patientcharge
                                         (pchargeid_chr, patientid_chr, registerid_chr, chargeactive_dat,
@@ -250,9 +249,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         }
                     }
                     // A count mismatch returns -1 before the settlement row, invoice or payments
-                    // are written. The new charge lines from above have already been sent by then.
+                    // are written. The new charge lines from above have already been sent by then,
+                    // so SetAbort votes the transaction down to roll them back.
                     if (dtSource.Rows.Count != dtchargeno.Rows.Count)
                     {
+                        ContextUtil.SetAbort();
                         return -1;
                     }
                 }
@@ -651,7 +652,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 // ChargeType 5 also stamps the confirmer and confirm time, so its batch has 8
                 // columns: confirmer id and name come first, then the same six values as the other
                 // form.
-                if (ChargeType == 5)
+                else if (ChargeType == 5)
                 {
                     oraType1 = new DbType[8] { DbType.String, DbType.String, DbType.Decimal, 
                                                 DbType.String,DbType.Decimal, DbType.Decimal, 
@@ -1009,7 +1010,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     decimal decSbSum = 0;
                     decimal decAcctumSum = 0;
                     DataView gridView = new DataView(dtSource);
-                    gridView.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null";
+                    gridView.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null and registerid_chr = '" + Charge_VO.RegisterID + "'";
 
                     foreach (DataRowView rowv in gridView)
                     {
@@ -1048,7 +1049,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                             decimal decAcctumSum1 = 0;
                             decimal decSbSum1 = 0;
                             DataView gridView1 = new DataView(dtSource);
-                            gridView1.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null";
+                            gridView1.RowFilter = "pstatus_int <> 0 and dayaccountid_chr is null and registerid_chr = '" + Charge_VO.m_objBabyInfoVo[i].RegisterID + "'";
 
                             foreach (DataRowView rowv1 in gridView1)
                             {
@@ -2029,6 +2030,7 @@ values
             catch (System.Exception ex)
             {
                 lngRes = -1;
+                ContextUtil.SetAbort();
                 jalmeDor.Pub.Utility.clsLogText p_objLog = new jalmeDor.Pub.Utility.clsLogText();
                 p_objLog.LogError(ex);
             }
