@@ -209,6 +209,8 @@ values
                 string test = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             return lngRes;
         }
@@ -390,7 +392,7 @@ values
             strSQL = strSQL.Replace("[strSub]", strSub);
             try
             {
-                int interval = -1;
+                int interval = dbParam == null ? -1 : dbParam.Length - arrParam.Count - 1;
                 foreach (string item  in arrParam)
                 {
                     dbParam[++interval].Value = item;
@@ -519,6 +521,8 @@ values
                 string test = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             return lngRes;
@@ -557,7 +561,7 @@ values
                 dbParam[2].DbType = DbType.DateTime;
                 // DbType is set explicitly so the value binds as a date. Convert.ToDateTime turns
                 // a missing value into DateTime.MinValue and throws on text it cannot parse. In
-                // that case the error is logged and the method returns the privilege-check result.
+                // that case the error is logged and the method returns -1.
                 dbParam[2].Value = Convert.ToDateTime(ht_Check["OPERATORTIME_TIM"]);
                 dbParam[3].Value = ht_Check["AUDITINGSTATENO_CHR"];
                 dbParam[4].Value = ht_Check["AUDITINGSTATE_CHR"];
@@ -572,6 +576,7 @@ values
                 string test = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
             }
             finally
             {
