@@ -15,8 +15,8 @@ namespace jalmeDor.Ipd.Charge.Svc
         /// <summary>
         /// Settles one patient at discharge: closes the registration, confirms the leave
         /// certificate, frees the bed and writes a transfer record and a transfer detail record.
-        /// AutoComplete lets COM+ complete the transaction when the method returns and abort it
-        /// only when an exception leaves it.
+        /// AutoComplete lets COM+ complete the transaction when the method returns, unless a
+        /// failed statement has voted it down with SetAbort.
         /// </summary>
         [AutoComplete()]
         public long m_lngReckoning(IPrincipal p_objPrincipal, clsBihCharge_VO Charge_VO, out string ChargeNo, string p_strHjalririaID)
@@ -158,11 +158,12 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception objEx)
             {
-                // The exception is logged and not rethrown, so the method returns normally.
-                // AutoComplete then completes the transaction with the statements already run, and
-                // the caller gets the result of the last statement before the failure.
+                // The exception is logged, -1 is returned and SetAbort votes the transaction down,
+                // so the statements already run are rolled back.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             // Each statement overwrites lngRes, so this is the result of the last statement run,
@@ -200,9 +201,9 @@ namespace jalmeDor.Ipd.Charge.Svc
                 IDataParameter[] objParam = null;
                 int i;
                 // Each element uses its own operator, but all share p_strHjalririaID. A failure in
-                // one element stops the loop, and elements before it keep their changes. An empty
+                // one element stops the loop and aborts the transaction for all elements. An empty
                 // array runs nothing and returns the privilege check result. A null array throws
-                // inside the try and is only logged.
+                // inside the try, is logged and returns -1.
                 for (i = 0; i < Charge_VO.Length; i++)
                 {
                     //修改挂号表稳定性（出院）
@@ -307,6 +308,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             return lngRes;
