@@ -139,7 +139,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 
                 // Category totals are copied under the new charge number with both amounts
                 // negated.
-                strSql = "insert into t_opr_bih_chargecat(chargeno_chr, deptid_chr, itemcatid_chr, totalsum_mny, acctsum_mny) \r\n" +
+                strSql = "insert into t_opr_bih_chargecat(chargeno_chr, deptid_chr, itemcatid_chr, totalsum_mny, acctsum_mny, hjalririaid_chr) \r\n" +
                          "                                                 select ?, \r\n" +
                          "                                                        deptid_chr,\r\n" +
                          "                                                        itemcatid_chr,\r\n" +
@@ -213,7 +213,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                              "                                                 from t_opr_bih_payment \r\n" +
                              "                                                where chargeno_vchr = ?\r\n" +
                              "                                                  and hjalririaid_chr = ?\r\n" +
-                             "                                             group by chargeno_vchr";
+                             "                                             group by chargeno_vchr, hjalririaid_chr";
                             objHRPServ1.CreateDatabaseParameter(4, ref objParms);
                             objParms[0].Value = strNewCharegeNo;
                             objParms[1].Value = PayMode;
@@ -993,10 +993,12 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);                
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }           
     
             // The value returned is the result of the last statement or call that ran, not a
-            // combination of all steps.
+            // combination of all steps, or -1 when a step throws.
             return lngRes;
         }              
         
