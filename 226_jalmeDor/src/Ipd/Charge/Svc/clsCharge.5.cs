@@ -81,6 +81,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objDbparameterArr[0].Value = p_glsRelationID[i].Trim();
                         objDbparameterArr[1].Value = p_strHjalririaID;
                         lngRtn = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngRes, objDbparameterArr);
+                        if (lngRtn < 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRtn;
+                        }
                     }
                     //将关联申请ID置为3（停止）
                     //已全部注销时才更新申请单状态
@@ -103,6 +108,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                             lngRtn = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngRes, objDbparameterArr);
                             if (lngRtn < 0)
                             {
+                                ContextUtil.SetAbort();
                                 return lngRtn;
                             }
                         }
@@ -369,11 +375,13 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 where ta.pchargeid_chr = ?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and tb.status_int=1
-                                            and (ta.amount_dec + tb.amount_dec) < ?
-                                            and tb.hjalririaid_chr = ?)
+                                           from dual
+                                          where ? > ta.amount_dec + (
+                                                 select sum(tb.amount_dec)
+                                                   from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.status_int=1
+                                                    and tb.hjalririaid_chr = ?))
                                   and ta.hjalririaid_chr = ?";
                         }
                         else
@@ -416,11 +424,13 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 where ta.pchargeid_chr = ?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and tb.status_int=1
-                                            and (ta.amount_dec + tb.amount_dec) < ?
-                                            and tb.hjalririaid_chr = ?)
+                                           from dual
+                                          where ? > ta.amount_dec + (
+                                                 select sum(tb.amount_dec)
+                                                   from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.status_int=1
+                                                    and tb.hjalririaid_chr = ?))
                                   and ta.hjalririaid_chr = ?";
                         }
                         // The mapping is: [0] new charge ID, [1] fallback for a null orderid_chr,
@@ -465,13 +475,18 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objDbparameterArr[14].DbType = DbType.String;
                         objDbparameterArr[14].Value = p_strHjalririaID;
                         objDbparameterArr[15].DbType = DbType.String;
-                        // The not-exists guard skips the insert when any single active reversal of
-                        // this charge leaves less than the requested amount. For example, original
-                        // 10 with a reversal of -8 leaves 2, so a request for 3 inserts nothing.
-                        // Each earlier reversal is tested on its own, not summed.
+                        // The not-exists guard skips the insert when the active reversals of this
+                        // charge together leave less than the requested amount. For example,
+                        // original 10 with a reversal of -8 leaves 2, so a request for 3 inserts
+                        // nothing.
                         objDbparameterArr[15].Value = p_strHjalririaID;
 
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngRtn, objDbparameterArr);
+                        if (lngRes < 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                         // Only a statement that ran but inserted no row is treated as a refusal,
                         // meaning the not-exists guard blocked it. In that case the whole call is
                         // aborted and the original charge ID is reported as not refundable. lngRtn
@@ -493,10 +508,11 @@ namespace jalmeDor.Ipd.Charge.Svc
             }
             catch (Exception err)
             {
-                // The exception is logged and not rethrown. The caller receives whatever lngRes
-                // last held.
+                // The exception is logged and not rethrown. The caller receives -1.
                 clsLogText objLogger = new clsLogText();
                 objLogger.LogDetailError(err, true);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
