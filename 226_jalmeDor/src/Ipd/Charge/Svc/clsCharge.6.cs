@@ -95,6 +95,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objParameter[0].Value = p_glsRelationID[i].Trim();
                         objParameter[1].Value = p_strHjalririaID;
                         lngRes = clsHRP.lngExecuteParameterSQL(strSQL, ref lngAffectedRow, objParameter);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
 
                     //将退费申请单变成已退费状态
@@ -106,6 +111,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objParameter[0].Value = p_glsApplyID[i].Trim();
                         objParameter[1].Value = p_strHjalririaID;
                         lngRes = clsHRP.lngExecuteParameterSQL(strSQL, ref lngAffectedRow, objParameter);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
 
@@ -303,6 +313,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                                     objParameter[5].Value = p_strHjalririaID;
                                     lngRes = clsHRP.lngExecuteParameterSQL(strSQL, ref lngAffectedRow, objParameter);
                                 }
+                                if (lngRes <= 0)
+                                {
+                                    ContextUtil.SetAbort();
+                                    return lngRes;
+                                }
                             }
                         }
 
@@ -313,11 +328,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                             // This insert reverses the original charge. It copies the charge row
                             // with a negative amount and a negative total, stamps activatetype 2
                             // and the refund time, and stores the original ID in pchargeidorg_chr.
-                            // The not exists guard drops the row when any earlier row that points
-                            // at this charge leaves less than RefAmount. For example, an original
+                            // The not exists guard drops the row when the earlier rows that point
+                            // at this charge together leave less than RefAmount. For example, an original
                             // of 5 with an earlier refund of -3 leaves 2, so a refund of 3 inserts
-                            // nothing. The check is made against each earlier row on its own, not
-                            // against their sum.
+                            // nothing. The check is made against the sum of the earlier rows.
                             strSQL = @"insert into t_opr_bih_patientcharge
                                     (pchargeid_chr, patientid_chr, registerid_chr, active_dat,
                                      orderid_chr, orderexectype_int, orderexecid_chr, clacarea_chr,
@@ -354,10 +368,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 where ta.pchargeid_chr = ?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and (ta.amount_dec + tb.amount_dec) < ?
-                                            and tb.hjalririaid_chr = ?)
+                                           from dual
+                                          where ? > ta.amount_dec + (
+                                                 select sum(tb.amount_dec)
+                                                   from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.hjalririaid_chr = ?))
                                   and ta.hjalririaid_chr = ?";
                             #endregion
                         }
@@ -404,10 +420,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 where ta.pchargeid_chr = ?
                                   and not exists (
                                          select 1
-                                           from t_opr_bih_patientcharge tb
-                                          where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                            and (ta.amount_dec + tb.amount_dec) < ?
-                                            and tb.hjalririaid_chr = ?)
+                                           from dual
+                                          where ? > ta.amount_dec + (
+                                                 select sum(tb.amount_dec)
+                                                   from t_opr_bih_patientcharge tb
+                                                  where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                    and tb.hjalririaid_chr = ?))
                                   and ta.hjalririaid_chr = ?";
                             #endregion
                         }
@@ -441,7 +459,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                         // blocked the refund. The whole transaction is aborted, including the
                         // status updates made earlier. The failing charge ID is then reported
                         // through p_glsErrorPchargeID.
-                        if (lngRes > 0 && lngAffectedRow < 1)
+                        if (lngRes <= 0 || lngAffectedRow < 1)
                         {
                             //出错则回滚
                             ContextUtil.SetAbort();
@@ -485,6 +503,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     if (lngComfirmRes < 0)
                     {
                         ContextUtil.SetAbort();
+                        return lngComfirmRes;
                     }
                 }
                 #endregion
@@ -495,9 +514,11 @@ namespace jalmeDor.Ipd.Charge.Svc
             catch (Exception err)
             {
                 // Exceptions are logged here and not rethrown, so the caller sees only lngRes.
-                // That holds whatever value the last completed call left in it.
+                // The transaction is aborted and lngRes is set to -1.
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogDetailError(err, true);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
