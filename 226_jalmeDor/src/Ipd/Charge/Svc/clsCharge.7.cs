@@ -80,6 +80,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                             objParams[0].Value = p_glsRelationID[i].Trim();
                             objParams[1].Value = p_strHjalririaID;
 							lngRes = s_objHRPServic.lngExecuteParameterSQL(m_strSQL, ref intRow, objParams);
+                            if (lngRes <= 0)
+                            {
+                                ContextUtil.SetAbort();
+                                return lngRes;
+                            }
                         }
 
                         m_strSQL = @"update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr = ?";
@@ -89,6 +94,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                             objParams[0].Value = p_glsApplyID[i].Trim();
                             objParams[1].Value = p_strHjalririaID;
 							lngRes = s_objHRPServic.lngExecuteParameterSQL(m_strSQL, ref intRow, objParams);
+                            if (lngRes <= 0)
+                            {
+                                ContextUtil.SetAbort();
+                                return lngRes;
+                            }
                         }
                     }
                 }
@@ -213,6 +223,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     // dt_System does not change inside the loop, so every item gets the same
                     // value. It only fills orderid_chr when the source charge has none.
                     string temp_opTime = dt_System.ToString("yyyyMMddHHmmssffff");
+                    flag = false;
                     clsBihRefCharge_VO temp_vo = ChargeIDArr[i] as clsBihRefCharge_VO;
                     // Items whose order execution has a return bill number use it as
                     // returnmedbillno. Otherwise the database time as yyyyMMddHHmmss is used.
@@ -233,7 +244,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                             #region
                             bool flagDrugWith = true;
                             string backerid_vchr = string.Empty;
-                            m_strSQL = @"select a.pchargeid_chr,a.status_int,isput_int
+                            string putmeddetailid_chr = string.Empty;
+                            m_strSQL = @"select a.pchargeid_chr,a.status_int,isput_int,a.putmeddetailid_chr
                                       from t_bih_opr_putmeddetail a
                                      where a.pchargeid_chr = ? 
                                        and a.status_int = 1
@@ -247,11 +259,13 @@ namespace jalmeDor.Ipd.Charge.Svc
                             // null.
                             if (lngRes < 0 || m_datObject.Rows.Count < 1)
                             {
-                                return lngRes;
+                                ContextUtil.SetAbort();
+                                return -1;
                             }
                             else
                             {
                                 DataRow temp_dr = m_datObject.Rows[0];
+                                putmeddetailid_chr = temp_dr["putmeddetailid_chr"].ToString();
                                 // An already-dispensed row (isput_int 1) skips the status change
                                 // and falls through to the reversal insert below.
                                 if (int.Parse(temp_dr["isput_int"].ToString()) == 0)
@@ -302,6 +316,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                         }
                                         else
                                         {
+                                            ContextUtil.SetAbort();
                                             return -1;
                                         }
                                     }
@@ -364,15 +379,17 @@ namespace jalmeDor.Ipd.Charge.Svc
                                                where a.pchargeid_chr = ?
                                                  and a.hjalririaid_chr = ?
                                                  and a.status_int = 0
-                                                 and isput_int = 0";
+                                                 and isput_int = 0
+                                                 and a.putmeddetailid_chr = ?";
 
-                                    s_objHRPServic.CreateDatabaseParameter(6, ref objParams);
+                                    s_objHRPServic.CreateDatabaseParameter(7, ref objParams);
                                     objParams[0].Value = temp_vo.RefAmount;
                                     objParams[1].Value = backerid_vchr;
                                     objParams[2].Value = EmpID;
                                     objParams[3].Value = dwithdrawalid;
                                     objParams[4].Value = backerid_vchr;
                                     objParams[5].Value = p_strHjalririaID;
+                                    objParams[6].Value = putmeddetailid_chr;
 									lngRes = s_objHRPServic.lngExecuteParameterSQL(m_strSQL, ref intRow, objParams);
                                     flag = true;
                                     #endregion 
@@ -429,8 +446,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                             }
                             #endregion
                         }
-                        // flag is set once and never cleared, so after one partial dispensing
-                        // refund every later item in the batch also takes the else branch below.
+                        // flag is set only by a partial dispensing refund of the current item,
+                        // and such an item takes the else branch below.
                         // That branch writes null attachorderid_vchr and putmedicineflag_int -1.
                         if (!flag)
                         {
@@ -477,10 +494,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                                     #endregion
                             }
@@ -523,10 +542,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                                     #endregion 
 
@@ -573,10 +594,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                                     #endregion 
                             }
@@ -619,10 +642,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                                     #endregion 
 
@@ -658,7 +683,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                         // Zero rows inserted means the earlier-refund check or a missing source
                         // charge blocked this item; it is reported back to the caller instead of
                         // stopping the batch.
-                        if (lngRes > 0 && intRow < 1)
+                        if (lngRes <= 0 || intRow < 1)
                         {
                             p_glsErrorPchargeID.Add(temp_vo.PChargeID);
                         }
@@ -679,6 +704,8 @@ namespace jalmeDor.Ipd.Charge.Svc
             {
                 clsLogText objLogText = new jalmeDor.Pub.Utility.clsLogText();
                 objLogText.LogError(error);
+                ContextUtil.SetAbort();
+                lngRes = -1;
             }
             finally
             {
