@@ -75,6 +75,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objParam[0].Value = p_glsRelationID[i].Trim();
                         objParam[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngResult, objParam);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                     strSql = "update ar_common_apply set chargestatus_int = 3 where applyid = ? and hjalririaid_chr = ?";
                     for (j = 0; j < p_glsApplyID.Count; j++)
@@ -83,6 +88,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                         objParam[0].Value = p_glsApplyID[j].Trim();
                         objParam[1].Value = p_strHjalririaID;
                         lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngResult, objParam);
+                        if (lngRes <= 0)
+                        {
+                            ContextUtil.SetAbort();
+                            return lngRes;
+                        }
                     }
                 }
                 p_glsApplyID = null;
@@ -152,6 +162,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     // only fills orderid_chr when the original charge has none.
                     string strRefDataFlag = dtServerTime.ToString("yyyyMMddHHmmssffff");
                     clsBihRefCharge_VO objBihRefData = ChargeIDArr[i] as clsBihRefCharge_VO;
+                    blnIsHaveRefByMed = false;
 
                     // The return bill number found for the row's order execution id is used when
                     // one exists. Otherwise a 14-digit server time string is used. The value set
@@ -176,7 +187,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                     {
                         bool blnIsHaveRefMed = true;
                         string strPchargeID = string.Empty;
-                        strSql = @"select a.pchargeid_chr,a.status_int,isput_int
+                        string strPutMedDetailID = string.Empty;
+                        strSql = @"select a.pchargeid_chr,a.status_int,isput_int,a.putmeddetailid_chr
                                       from t_bih_opr_putmeddetail a
                                      where a.pchargeid_chr = ? 
                                        and a.status_int = 1 
@@ -187,13 +199,15 @@ namespace jalmeDor.Ipd.Charge.Svc
                         // The query returns only status_int 1 rows for this charge, and the first
                         // row is taken as the dispensing state of the medicine.
                         lngRes = objHRPSvc.lngGetDataTableWithParameters(strSql, ref dtbCurrentTime, objParam);
-                        if (lngRes < 0 && dtbCurrentTime.Rows.Count < 1)
+                        if (lngRes < 0 || dtbCurrentTime.Rows.Count < 1)
                         {
                             //冲销重算计费，给单行药品状态判断数据时0~n行冲销数据
-                            return lngRes;
+                            ContextUtil.SetAbort();
+                            return lngRes < 0 ? lngRes : -1;
                         }
 
                         DataRow drMedCharge = dtbCurrentTime.Rows[0];
+                        strPutMedDetailID = drMedCharge["putmeddetailid_chr"].ToString();
                         // When isput_int is nonzero, blnIsHaveRefMed becomes false and the
                         // dispensed-item copy below is used. When it is 0, the not-yet-dispensed
                         // branch is tried.
@@ -247,6 +261,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                 else
                                 {
                                     //期间数据库事物在进行操作
+                                    ContextUtil.SetAbort();
                                     return -1;
                                 }
                             }
@@ -303,20 +318,21 @@ namespace jalmeDor.Ipd.Charge.Svc
                                                where a.pchargeid_chr = ?
                                                  and a.status_int = 0
                                                  and isput_int = 0
-                                                 and a.hjalririaid_chr = ?";
+                                                 and a.hjalririaid_chr = ?
+                                                 and a.putmeddetailid_chr = ?";
                                 // The bind order follows the placeholders: the quantity to
                                 // subtract, the new row's charge id, the creator, the charge id
-                                // for the source row, and the hjalriria id.
-                                objHRPSvc.CreateDatabaseParameter(5, ref objParam);
+                                // for the source row, the hjalriria id and the row just closed.
+                                objHRPSvc.CreateDatabaseParameter(6, ref objParam);
                                 objParam[0].Value = objBihRefData.RefAmount;
                                 objParam[1].Value = strPchargeID;
                                 objParam[2].Value = EmpID;
                                 objParam[3].Value = strPchargeID;
                                 objParam[4].Value = p_strHjalririaID;
+                                objParam[5].Value = strPutMedDetailID;
                                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngResult, objParam);
-                                // blnIsHaveRefByMed is declared outside the loop and is never
-                                // reset, so after it becomes true, every later row in this call
-                                // also uses the two inserts in the else branch below.
+                                // blnIsHaveRefByMed is reset for each entry, so only this
+                                // entry uses the two inserts in the else branch below.
                                 blnIsHaveRefByMed = true;
                             }
                         }
@@ -370,8 +386,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                     }
                     // The four inserts differ only in two ways. When setting 1137 is "1",
                     // orderexectype_int is copied from the original row; otherwise 9 is written.
-                    // Once a partial dispensing copy has been made, attachorderid_vchr is null and
-                    // putmedicineflag_int is -1.
+                    // For an entry whose partial dispensing copy has been made, attachorderid_vchr
+                    // is null and putmedicineflag_int is -1.
                     if (!blnIsHaveRefByMed)
                     {
                         //特殊处理是否CIS医生进行申请
@@ -419,10 +435,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                         else
@@ -463,10 +481,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                     }
@@ -512,10 +532,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                         else 
@@ -556,10 +578,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                     }
@@ -588,10 +612,10 @@ namespace jalmeDor.Ipd.Charge.Svc
                     objParam[12].Value = p_strHjalririaID;
                     objParam[13].Value = p_strHjalririaID;
                     lngRes = objHRPSvc.lngExecuteParameterSQL(strSql, ref lngResult, objParam);
-                    // If the execute succeeds but inserts no row, the guard blocked the reversal
-                    // or no original charge matched. In that case the caller's charge id is
-                    // reported as an error. Otherwise the new padded id is reported as created.
-                    if (lngRes > 0 && lngResult < 1)
+                    // If the execute fails or inserts no row (the guard blocked the reversal or
+                    // no original charge matched), the caller's charge id is reported as an
+                    // error. Otherwise the new padded id is reported as created.
+                    if (lngRes <= 0 || lngResult < 1)
                     {
                         //解决如果以前有冲销则不进行计费情况
                         p_glsErrorPchargeID.Add(objBihRefData.PChargeID);
@@ -623,20 +647,22 @@ namespace jalmeDor.Ipd.Charge.Svc
                     svc_up = null;
 
                     // A negative result aborts the whole transaction, including the charge rows
-                    // written above. The method still returns the lngRes from the last charge
-                    // insert.
+                    // written above, and is returned.
                     if (lngResult < 0)
                     {
                         ContextUtil.SetAbort();
+                        return lngResult;
                     }
                 }
             }
             catch (Exception ex)
             {
-                // Exceptions are logged here and not rethrown, so the caller receives whatever
-                // lngRes held when the failure happened.
+                // Exceptions are logged here and not rethrown; the transaction is aborted and
+                // the caller receives -1.
                 clsLogText objLogError = new clsLogText();
                 objLogError.LogError(ex);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
             finally
             {
