@@ -87,7 +87,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                             objParams[0].Value = p_glsRelationID[i].Trim();
                             objParams[1].Value = p_strHjalririaID;
                             lngRes = objHRPSvc.lngExecuteParameterSQL( strSql, out lngRowAffected, objParams );
-                            
+                            if ( lngRes <= 0 )
+                            {
+                                ContextUtil.SetAbort();
+                                return lngRes;
+                            }
                         }
 
                         //更新团体退费ID
@@ -99,7 +103,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                             objParams[0].Value = p_glsApplyID[i].Trim();
                             objParams[1].Value = p_strHjalririaID;
                             lngRes = objHRPSvc.lngExecuteParameterSQL( strSql, out lngRowAffected, objParams );
-                            
+                            if ( lngRes <= 0 )
+                            {
+                                ContextUtil.SetAbort();
+                                return lngRes;
+                            }
                         }
                     }
                     p_glsApplyID = null;
@@ -197,6 +205,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                 for ( int i = 0; i < intArrCount; i++ )
                 {
                     string PChargeID = dtmServerTime.ToString( "yyyyMMddHHmmssffff" );
+                    blnRefundMentPut = false;
 
                     //退费类型:0 - 医嘱划价 1 - 手工退费 2 - 药品出库 9 - 划价关闭
                     clsBihRefCharge_VO objChargeVo = ChargeIDArr[i] as clsBihRefCharge_VO;
@@ -215,9 +224,10 @@ namespace jalmeDor.Ipd.Charge.Svc
 
                         bool blnUpMedDetail = true;
                         string strUpgid = string.Empty;
+                        string strPutMedDetailID = string.Empty;
                         //退药判断是否已经退药
                         strSql =
-                            @"select a.pchargeid_chr,a.status_int,isput_int
+                            @"select a.pchargeid_chr,a.status_int,isput_int,a.putmeddetailid_chr
                                       from t_bih_opr_putmeddetail a
                                      where a.pchargeid_chr = ? 
                                        and a.hjalririaid_chr = ?";
@@ -228,10 +238,20 @@ namespace jalmeDor.Ipd.Charge.Svc
                         if ( lngRes < 0 || dtmp.Rows.Count < 1 )
                         {
                             //发生错误
-                            return lngRes;
+                            ContextUtil.SetAbort();
+                            return -1;
                         }
 
                         DataRow dr = dtmp.Rows[0];
+                        // The active undispensed row is the one the update below closes and the
+                        // copy below reduces.
+                        foreach ( DataRow drPut in dtmp.Rows )
+                        {
+                            if ( drPut["status_int"].ToString() == "1" && drPut["isput_int"].ToString() == "0" )
+                            {
+                                strPutMedDetailID = drPut["putmeddetailid_chr"].ToString();
+                            }
+                        }
                         // int.Parse needs a number in isput_int and status_int; a null column
                         // gives an empty string, the parse throws, and control goes to the catch.
                         // When isput_int is not 0, the detail row is left untouched.
@@ -293,6 +313,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                                     else
                                     {
                                         // 病人账单计费, 逻辑错误, 发送错误
+                                        ContextUtil.SetAbort();
                                         return -1;
                                     }
                                 }
@@ -355,13 +376,14 @@ namespace jalmeDor.Ipd.Charge.Svc
                                           a.medstoreid_chr, a.medicnetype_int, a.putmedtype_int, a.bedid_chr,
                                           a.examreturnmed_int, a.examreturnmed_dat, 1,hjalririaid_chr
                                      from t_bih_opr_putmeddetail a
-                                    where a.pchargeid_chr = ? and a.hjalririaid_chr = ? and a.status_int = 0 and isput_int=0";
-                                objHRPSvc.CreateDatabaseParameter( 5, out objParams );
+                                    where a.pchargeid_chr = ? and a.hjalririaid_chr = ? and a.status_int = 0 and isput_int=0 and a.putmeddetailid_chr = ?";
+                                objHRPSvc.CreateDatabaseParameter( 6, out objParams );
                                 objParams[0].Value = objChargeVo.RefAmount;
                                 objParams[1].Value = strUpgid;
                                 objParams[2].Value = EmpID;
                                 objParams[3].Value = strUpgid;
                                 objParams[4].Value = p_strHjalririaID;
+                                objParams[5].Value = strPutMedDetailID;
                                 lngRes = objHRPSvc.lngExecuteParameterSQL( strSql, out lngRowAffected, objParams );
                                 
                                 // This flag selects which pair of insert statements is used below.
@@ -415,10 +437,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                         else
@@ -460,10 +484,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                     }
@@ -508,10 +534,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                         else
@@ -553,10 +581,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                             where ta.pchargeid_chr = ?
                               and not exists (
                                      select 1
-                                       from t_opr_bih_patientcharge tb
-                                      where ta.pchargeid_chr = tb.pchargeidorg_chr
-                                        and (ta.amount_dec + tb.amount_dec) < ?
-                                        and tb.hjalririaid_chr = ?)
+                                       from dual
+                                      where ? > ta.amount_dec + (
+                                             select sum(tb.amount_dec)
+                                               from t_opr_bih_patientcharge tb
+                                              where ta.pchargeid_chr = tb.pchargeidorg_chr
+                                                and tb.hjalririaid_chr = ?))
                               and ta.hjalririaid_chr = ?";
                         }
                     }
@@ -595,6 +625,11 @@ namespace jalmeDor.Ipd.Charge.Svc
                     objParams[12].Value = p_strHjalririaID;
                     objParams[13].Value = p_strHjalririaID;
                     lngRes = objHRPSvc.lngExecuteParameterSQL( strSql, out lngRowAffected, objParams );
+                    if ( lngRes <= 0 )
+                    {
+                        ContextUtil.SetAbort();
+                        return -1;
+                    }
                     // Zero affected rows with a successful execute means the insert's guard
                     // matched nothing: either the original charge is not found for this hjalriria,
                     // or an earlier offset already covers it. Such charge IDs go back to the
@@ -612,6 +647,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strTemp = Err.Message;
                 clsLogText objLogTextKS = new clsLogText();
                 objLogTextKS.LogError( Err );
+                ContextUtil.SetAbort();
+                lngRes = -1;
 
             }
             return lngRes;
