@@ -9526,6 +9526,7 @@ create table if not exists t_opr_bih_dayaccount (dayaccountid_chr varchar(18) no
   clearchgofme_dec numeric(12,2), chgofhepay_dec numeric(12,2), clearchgofhe_dec numeric(12,2), clearmpoptid_chr varchar(10), chearmp_dat timestamp,
   clearhpoptid_chr varchar(10), clearhp_dat timestamp, areaid_chr varchar(20), note_vchr varchar(200), currareaid_chr varchar(20), operid_chr varchar(10),
   type_int numeric, primary key (dayaccountid_chr, hjalririaid_chr));
+create sequence if not exists seq_dayaccountid;
 create table if not exists t_aid_zalranextype (typeid_chr varchar(10) not null, hjalririaid_chr varchar(10) not null, typename_vchr varchar(50),
   usercode_chr varchar(20), tsclbl numeric(5,2), primary key (typeid_chr, hjalririaid_chr));
 create table if not exists t_opr_bih_chargeitementry (sid_int numeric not null primary key, chargeno_chr varchar(18), operdate_dat timestamp, pchargeid_chr varchar(18),

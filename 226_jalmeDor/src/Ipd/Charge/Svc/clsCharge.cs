@@ -124,6 +124,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                     prmPar[13].Value = DayAccounts_VO.Type;
                     prmPar[14].Value = p_strHjalririaID;
                     lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngRowsAffected, prmPar);
+                    if (lngRes <= 0)
+                    {
+                        objHRPServ.Dispose();
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                 }
                 else
                 {
@@ -195,6 +201,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 
                             DayAccounts_VO.TotalSum = DayAccounts_VO.TotalSum + clsCommon.Round(Convert.ToDecimal(row["totalmony"]), 2);
                             DayAccounts_VO.SbSum = DayAccounts_VO.SbSum + clsCommon.Round(Convert.ToDecimal(row["totalmony"]) * Convert.ToDecimal(row["precent_dec"]) / 100, 2);
+                            DayAccounts_VO.AcctSum = DayAccounts_VO.AcctSum + clsCommon.Round(Convert.ToDecimal(row["totalmony"]), 2) - clsCommon.Round(Convert.ToDecimal(row["totalmony"]) * Convert.ToDecimal(row["precent_dec"]) / 100, 2);
                             if (strStatus_Int == "2")
                             {
                                 DayAccounts_VO.ClearSbSum = DayAccounts_VO.ClearSbSum + clsCommon.Round(Convert.ToDecimal(row["totalmony"]) * Convert.ToDecimal(row["precent_dec"]) / 100, 2);
@@ -263,6 +270,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                     prmPar[14].DbType = DbType.DateTime;
                     prmPar[15].Value = p_strHjalririaID;
                     lngRes = objHRPServ.lngExecuteParameterSQL(strSql, ref lngRowsAffected, prmPar);
+                    if (lngRes <= 0)
+                    {
+                        objHRPServ.Dispose();
+                        ContextUtil.SetAbort();
+                        return lngRes;
+                    }
                     //如果生成的是计算机日结单据，同时修改其状态，防止重复结算
                     if (ChargeType == 1)
                     {
@@ -326,9 +339,12 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strErr = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
-            // The result is that of the last statement run, or -1 when the privilege check fails.
+            // The result is that of the last statement run, or -1 when the privilege check fails
+            // or a statement throws.
             return lngRes;
         }
 
@@ -371,6 +387,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strErr = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             return lngRes;
@@ -525,6 +543,8 @@ namespace jalmeDor.Ipd.Charge.Svc
                 string strErr = objEx.Message;
                 clsLogText objLogText = new clsLogText();
                 objLogText.LogError(objEx);
+                lngRes = -1;
+                ContextUtil.SetAbort();
             }
 
             return lngRes;
