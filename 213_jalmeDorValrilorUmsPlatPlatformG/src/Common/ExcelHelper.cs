@@ -52,7 +52,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                 }
             }
             var dsSource = new DataSet();
-            dsSource.Tables.Add(dtSource);
+            dsSource.Tables.Add(dtSource.Copy());
             using (MemoryStream ms = ExportDT2007(dsSource))
             {
                 using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
@@ -168,7 +168,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common
                                 newCell.SetCellValue("");
                                 break;
                             default:
-                                newCell.SetCellValue("");
+                                newCell.SetCellValue(drValue);
                                 break;
                         }
                     }
