@@ -1879,5 +1879,156 @@ values (?, '0000001', 'value', '病区共用打印机', null, ?)", strModule, @"
                 s_mthLoginAsAdmin();
             }
         }
+
+        [Fact]
+        public void ThePatientsBillShowsTotalAndBalanceWhenAChargeItemHasNoInsurancePercent()
+        {
+            // 病人费用透支设置 › 清单 (217 m_lngGetCost): a charge whose item has no insurance percent counts in full, so total and balance are still shown.
+            s_mthLoginAsAdmin();
+            string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int,
+    deptid_chr, areaid_chr, paytypeid_chr) values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392', '0001')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int,
+    discountflag, newdiscount_dec, chargeactive_dat, inhosflag_int) values (?, '0000001', ?, ?, 100, 2, 200, 1, 1, 0, null, localtimestamp(0), 1), (? || 'x', '0000001', ?, null, 100, 1, 100, 1, 1, 1, 50, localtimestamp(0), 1)",
+                strReg, strReg, strReg, strReg, strReg);
+            try
+            {
+                DataTable dtbCost;
+                Assert.True(new jalmeDor.Ipd.Charge.Assist.clsDcl_OverDraft().m_lngGetCost(strReg, 1000m, out dtbCost) > 0);
+                DataRow drCost = Assert.Single(dtbCost.Rows.Cast<DataRow>());
+                Assert.Equal(300m, Convert.ToDecimal(drCost["dcmTotal"]));
+                Assert.Equal(750m, Convert.ToDecimal(drCost["dcmUse"]));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+            }
+        }
+
+        [Fact]
+        public void ABedWhoseChargeItemsFailToSaveIsReportedAsNotSaved()
+        {
+            // 病区床位管理 › 保存 (219 m_lngAddNewBed): an error while the new bed's charge items are written is answered as a failure, not as a saved bed.
+            s_mthLoginAsAdmin();
+            Type typDcl = typeof(jalmeDor.Ipd.Bed.Dict.Gui.frmNurseUnitBedManage).Assembly.GetType("jalmeDor.Ipd.Bed.Dict.Gui.clsDclNurseUnitBedManage");
+            string strCode = "A" + DateTime.Now.Ticks.ToString().Substring(12);
+            clsT_Bse_Bed_VO objBed = new clsT_Bse_Bed_VO { m_strCODE_CHR = strCode, m_intSTATUS_INT = 1, m_intSEX_INT = 3, m_intCATEGORY_INT = 1, m_intBED_NO = 98,
+                m_strDefaultDeptID = c_strDept, m_strNurseunitID = "0000392" };
+            clsBseBedAttachVO objItem = new clsBseBedAttachVO { ItemId = "0000601", ChargeFlag = 0, IfStop = 0, CreateBy = "0000001", ModifyBy = "0000001" };
+            try
+            {
+                // the second charge row of the grid was left without an item, so the save builds no item for it
+                long lngRes = (long)typDcl.GetMethod("m_lngAddNewBed").Invoke(Activator.CreateInstance(typDcl, true), new object[] { objBed, new clsBseBedAttachVO[] { objItem, null } });
+                Assert.True(lngRes <= 0);
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed_attach where bedid_chr in (select bedid_chr from t_bse_bed where code_chr = ? and nurseunitid_vchr = '0000392')", strCode);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where code_chr = ? and nurseunitid_vchr = '0000392'", strCode);
+            }
+        }
+
+        [Fact]
+        public void AnItemReturnDetailListsAReturnedChargeThatHasNoOrder()
+        {
+            // 住院项目退费申请明细 (224 m_lngGetItemReturnDetailByApplyId): a returned charge without order or dictionary entry is still listed.
+            s_mthLoginAsAdmin();
+            string strReg = "T64R" + DateTime.Now.Ticks.ToString().Substring(10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemname_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int)
+values (?, '0000001', ?, '换药', 5, 2, 10, 1, 1)", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_itemreturnapply (applyid_chr, hjalririaid_chr, registerid_chr, needcomfirmtimes_int, havecomfirmtimes_int, type_int, operdate_dat)
+values (?, '0000001', ?, 1, 0, 1, localtimestamp(0))", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_itemreturndetail (applyid_chr, pchargeid_chr, hjalririaid_chr, returnamount_dec) values (?, ?, '0000001', 1)", strReg, strReg);
+            try
+            {
+                DataTable dtbDetail, dtbConfirm;
+                Assert.True(new jalmeDor.Ipd.Charge.Rpt.Detail.Gui.clsDcl_Report_StatCollections().m_lngGetDclItemReturnDetailByApplyId(strReg, out dtbDetail, out dtbConfirm) > 0);
+                DataRow drDetail = Assert.Single(dtbDetail.Rows.Cast<DataRow>());
+                Assert.Equal("换药 5", drDetail["chargeitemname_chr"] + " " + Convert.ToDecimal(drDetail["returntotalmny"]).ToString("0.##"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturndetail where applyid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_itemreturnapply where applyid_chr = ?", strReg);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr = ?", strReg);
+            }
+        }
+
+        /// <summary>A public medical stay admitted 2001-03-02 20:00 and settled 2001-03-04 08:00 (西药 120); returns its register id.</summary>
+        private static string s_strInsertEveningPublicMedicalStay()
+        {
+            string strReg = "T39E" + DateTime.Now.Ticks.ToString().Substring(10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, employer_vchr, govcard_chr, district_vchr, status_int)
+values (?, '0000001', '孙八', '市第三中学', ?, '越秀区', 1)", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, timestamp '2001-03-02 20:00:00', 1, 3, ?, '0391')", strReg, strReg, strReg, c_strDept);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, operdate_dat, status_int)
+values (?, '0000001', ?, '0391', 120, 12, 108, timestamp '2001-03-04 08:00:00', 1)", strReg, strReg);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, invcateid_chr, calccateid_chr, totalmoney_dec, status_int)
+values (? || 'a', '0000001', ?, '4005', '0001', 120, 1)", strReg, strReg);
+            return strReg;
+        }
+
+        private static void s_mthDeletePublicMedicalStay(string p_strReg)
+        {
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", p_strReg);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", p_strReg);
+            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", p_strReg);
+            clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", p_strReg);
+        }
+
+        [Fact]
+        public void TheCityPublicMedicalReportBuildsTheRowOfAStayWhoseRegisterIdIsNotANumberAndCountsItsCalendarDays()
+        {
+            // 市公费医疗报表 (225 frmRptCitySocializedMedicine.m_mthBuildDataTable): the bed-fee filters compared the register id unquoted and threw; the stay counts days 2, 3 and 4.
+            s_mthLoginAsAdmin();
+            string strReg = s_strInsertEveningPublicMedicalStay();
+            try
+            {
+                string[] strPayTypeArr = jalmeDor.Ipd.Charge.Rpt.Gui.clsPublic.m_strGetSysparm("3045").Split(';');
+                Assembly objAsm = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly;
+                Type typDcl = objAsm.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptCitySocializedMedicine");
+                object[] objArgs = { strPayTypeArr, "2001-03-01 00:00:00", "2001-03-31 23:59:59", null, null, null, false, "", "" };
+                Assert.True((long)typDcl.GetMethod("m_lngQueryCitySocialized").Invoke(Activator.CreateInstance(typDcl, true), objArgs) > 0);
+                using (jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCitySocializedMedicine frm = new jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCitySocializedMedicine())
+                {
+                    object[] objBuild = { objArgs[3], objArgs[4], objArgs[5], null, "" };
+                    typeof(jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCitySocializedMedicine).GetMethod("m_mthBuildDataTable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, objBuild);
+                    DataRow drRow = ((DataTable)objBuild[3]).Select("patientylzh = '" + strReg + "'").Single();
+                    Assert.Equal("3 120 108", Convert.ToInt32(drRow["patientzyts"]) + " " + Convert.ToInt32(drRow["yfxy"]) + " " + Convert.ToInt32(drRow["jzje"]));
+                }
+            }
+            finally
+            {
+                s_mthDeletePublicMedicalStay(strReg);
+            }
+        }
+
+        [Fact]
+        public void TheCityPublicMedicalSummaryCountsAnEveningAdmissionAndAMorningSettlementByCalendarDays()
+        {
+            // 市公费医疗汇总报表 (225 frmRptCollectSocializedMedicine.m_mthBuildDataTable): in 03-02 20:00, out 03-04 08:00 is 3 days, not the 2 of whole 24-hour spans.
+            s_mthLoginAsAdmin();
+            string strReg = s_strInsertEveningPublicMedicalStay();
+            try
+            {
+                string[] strPayTypeArr = jalmeDor.Ipd.Charge.Rpt.Gui.clsPublic.m_strGetSysparm("3045").Split(';');
+                Type typDcl = typeof(jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_ReportZY).Assembly.GetType("jalmeDor.Ipd.Charge.Rpt.Gui.clsDcl_RptCollectSocializedMedicine");
+                object[] objArgs = { strPayTypeArr, "2001-03-01 00:00:00", "2001-03-31 23:59:59", null, null };
+                Assert.True((long)typDcl.GetMethod("m_lngQueryCityCollectSocialized").Invoke(Activator.CreateInstance(typDcl, true), objArgs) > 0);
+                using (jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCollectSocializedMedicine frm = new jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCollectSocializedMedicine())
+                {
+                    object[] objBuild = { objArgs[3], objArgs[4], null };
+                    typeof(jalmeDor.Ipd.Charge.Rpt.Gui.frmRptCollectSocializedMedicine).GetMethod("m_mthBuildDataTable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, objBuild);
+                    DataRow drRow = ((DataTable)objBuild[2]).Select("patientylzh = '" + strReg + "'").Single();
+                    Assert.Equal("2001-03-02 2001-03-04 3", drRow["patientzysj"] + " " + drRow["patientcysj"] + " " + Convert.ToInt32(drRow["patientzyts"]));
+                }
+            }
+            finally
+            {
+                s_mthDeletePublicMedicalStay(strReg);
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -950,6 +951,94 @@ values (?, '0000001', ?, 120, 120, 0, '0000001', timestamp '2003-03-05 11:00:00'
                     clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where registerid_chr = ?", strKey);
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
                 clsParameterSqlTool.s_lngExecute("delete from t_bse_bed where bedid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void TheArrearsListSetsEachStaysDepositAgainstThatStaysChargesAndListsAStayWithoutDeposit()
+        {
+            // 欠费明细表 (224 clsReport.m_lngRptOwePatientDetailCP): charges summed per stay, a stay without deposit owes all its charges.
+            s_mthLoginAsAdmin();
+            string strKey = "D" + DateTime.Now.Ticks.ToString().Substring(10);
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr) values (?, '0000001', 'PatD')", strKey);
+            string strReg = @"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, deptid_chr, paytypeid_chr, inpatient_dat, status_int, pstatus_int)
+values (?, '0000001', ?, ?, '0000391', '0001', ?, 1, 1)";
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "1", strKey, strKey + "1", new DateTime(2001, 12, 3, 9, 0, 0));
+            clsParameterSqlTool.s_lngExecute(strReg, strKey + "2", strKey, strKey + "2", new DateTime(2001, 12, 10, 9, 0, 0));
+            string strCharge = @"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int, inhosflag_int,
+chargeactive_dat) values (?, '0000001', ?, ?, 1, ?, 1, 1, 1, timestamp '2001-12-11 10:00:00')";
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "1", strKey + "1", 100, 100);
+            clsParameterSqlTool.s_lngExecute(strCharge, strKey + "2", strKey + "2", 50, 50);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_prepay (prepayid_chr, hjalririaid_chr, registerid_chr, money_dec, isclear_int) values (?, '0000001', ?, 120, 0)", strKey, strKey + "2");
+            try
+            {
+                DataTable dtbResult;
+                Assert.True(jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Ipd.Charge.Rpt.Detail.Svc.Inf_clsReport>().m_lngRptOwePatientDetailCP(null, "0",
+                    "2001-12-01 00:00:00", "2001-12-31 23:59:59", out dtbResult, "0000001") > 0);
+                DataRow drOwe = Assert.Single(dtbResult.Rows.Cast<DataRow>().Where(dr => dr["inpatientid_chr"].ToString().StartsWith(strKey)));
+                Assert.Equal(strKey + "1 -100", drOwe["inpatientid_chr"] + " " + Convert.ToDecimal(drOwe["qfmny"]).ToString("0.##"));
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_prepay where prepayid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr like ?", strKey + "_");
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where patientid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ARefundOfASettledChargeIsReportedDoneOnlyWhenItsReversalIsWritten()
+        {
+            // 226 clsCharge.m_lngRefundment (clsCharge.4.cs): a step that throws must not leave the refund reported as done.
+            s_mthLoginAsAdmin();
+            string strKey = "H4" + DateTime.Now.Ticks.ToString().Substring(10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int, deptid_chr, areaid_chr, paytypeid_chr)
+values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, '0000391', '0000392', '0001')", strKey, strKey, strKey);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_charge (chargeno_chr, hjalririaid_chr, registerid_chr, paytypeid_chr, totalsum_mny, sbsum_mny, acctsum_mny, discar_mny, operemp_chr, operdate_dat,
+recflag_int, class_int, type_int, status_int) values (?, '0000001', ?, '0001', 12.5, 0, 12.5, 0, '0000001', localtimestamp(0), 0, 1, 1, 1)", strKey, strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_chargecat (chargeno_chr, hjalririaid_chr, deptid_chr, itemcatid_chr, totalsum_mny, acctsum_mny) values (?, '0000001', '0000391', '0002', 12.5, 12.5)", strKey);
+            clsParameterSqlTool.s_lngExecute("insert into t_opr_bih_invoice2 (invoiceno_vchr, status_int, hjalririaid_chr) values (?, 1, '0000001')", strKey);
+            try
+            {
+                long lngRes = new jalmeDor.Ipd.Charge.Assist.clsDcl_Charge().m_lngRefundment(strKey, strKey, "0000001", 4, 0, 1);
+                DataTable dtb;
+                clsParameterSqlTool.s_lngQuery("select count(*) from t_opr_bih_charge where registerid_chr = ? and type_int = 2", out dtb, strKey);
+                Assert.True(lngRes <= 0 || Convert.ToInt32(dtb.Rows[0][0]) == 1, "reported " + lngRes + " without a reversal charge");
+            }
+            finally
+            {
+                foreach (string strTable in new[] { "t_opr_bih_chargecat", "t_opr_bih_chargedefinv", "t_opr_bih_chargeitementry" })
+                    clsParameterSqlTool.s_lngExecute("delete from " + strTable + " where chargeno_chr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_payment where chargeno_vchr in (select chargeno_chr from t_opr_bih_charge where registerid_chr = ?)", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_invoice2 where invoiceno_vchr = ?", strKey);
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strKey);
+            }
+        }
+
+        [Fact]
+        public void ACancelledConfirmedChargeIsReportedRefundedOnlyWhenItsRefundLineIsWritten()
+        {
+            // 费用确认's refund (222 clsDcl_ConfirmCharge over 226 clsCharge.m_lngPatchRefundmentByConfirmCharge, clsCharge.9.cs): a step that
+            // throws must not leave the refund reported as done.
+            s_mthLoginAsAdmin();
+            string strKey = "H9" + DateTime.Now.Ticks.ToString().Substring(10);
+            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, patientid_chr, chargeitemid_chr, chargeitemname_chr, clacarea_chr, calccateid_chr,
+invcateid_chr, unitprice_dec, amount_dec, totalmoney_dec, acctmoney_dec, status_int, pstatus_int, putmedicineflag_int) values (?, '0000001', ?, ?, '0000101', 'H9', '0000302', '0002', '0002', 5, 2, 10, 0, 1, 1, 0)",
+                strKey, strKey, strKey);
+            try
+            {
+                ArrayList arlCharge = new ArrayList { new jalmeDor.Ipd.ValueObject.clsBihRefCharge_VO { PChargeID = strKey, RefAmount = 1, m_strOrderExecID = strKey, m_intPutMedicineFlag = 0 } };
+                List<string> lstError;
+                long lngRes = new jalmeDor.Ipd.Charge.Gui.clsDcl_ConfirmCharge().m_lngPatchRefundmentByConfirmCharge(arlCharge, "0000001", "管理员", null, null, 1, out lstError);
+                DataTable dtb;
+                clsParameterSqlTool.s_lngQuery("select count(*) from t_opr_bih_patientcharge where pchargeidorg_chr = ?", out dtb, strKey);
+                Assert.True(lngRes <= 0 || Convert.ToInt32(dtb.Rows[0][0]) == 1, "reported " + lngRes + " without a refund line");
+            }
+            finally
+            {
+                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where pchargeid_chr = ? or pchargeidorg_chr = ?", strKey, strKey);
             }
         }
     }

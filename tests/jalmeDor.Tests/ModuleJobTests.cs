@@ -11,6 +11,9 @@ using jalmeDor.Pacs.Print.Gui;
 using jalmeDor.Pe.Rpt.Gui;
 using jalmeDor.Valrilor.ElectronicInvoice;
 using jalmeDor.Valrilor.ElectronicInvoice.ValueObject;
+using jalmeDor.Valrilor.UmsPlatPlatform.Gui;
+using jalmeDor.Valrilor.UmsPlatPlatform.Gui.Common;
+using jalmeDor.Valrilor.UmsPlatPlatform.Vo;
 using Xunit;
 
 namespace jalmeDor.Tests
@@ -276,7 +279,6 @@ namespace jalmeDor.Tests
             objDcl.m_lngGetUsedCodeCount(new List<string> { strCode }, out dtUsed);
             Assert.Empty(dtUsed.Rows.Cast<DataRow>());
         }
-    
 
         [Fact]
         public void IvdUsagesOfLongAndTemporaryOrdersComeFromTheirParameters()
@@ -343,7 +345,6 @@ namespace jalmeDor.Tests
             }
             File.Delete(strFile);
         }
-    
 
         [Fact]
         public void SpecialNursingRecordsTakeTheCustomColumnNameTheirListSets()
@@ -364,7 +365,6 @@ namespace jalmeDor.Tests
             Assert.Equal("体温", objRead.m_strCUSTOM1_NAME);
             Assert.Equal("36.5", objRead.m_strCUSTOM1_VCHR);
         }
-    
 
         [Fact]
         public void RegistrationListsTheDoctorsPlannedForTheDayWithTheirNames()
@@ -384,7 +384,6 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.Equal("系统管理员", objPlan.m_objOPDoctor.strLastName);
             Assert.Equal(30, objPlan.m_intMaxDiagTimes);
         }
-    
 
         [Fact]
         public void UltrasoundReportIsListedAsNewUntilAuditedThenAsAudited()
@@ -408,7 +407,6 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.False(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.SAVE));
             Assert.True(blnListed(jalmeDor.Ris.ValueObject.RISREPORT.AUDIT));
         }
-    
 
         [Fact]
         public void ClinicalPathwayIsSavedWithItsStagesAndReadBackInStageOrder()
@@ -437,7 +435,6 @@ values (?, ?, to_date(?, 'yyyy-mm-dd'), ?, ?, ?, ?)", strRow[0], "0000001", strR
             Assert.Equal(strName, objRead.m_strNAME_CHR);
             Assert.Equal(new[] { "入院第1天", "手术日" }, dtNode.Rows.Cast<DataRow>().Select(r => r["nodedec_vchr"].ToString()).ToArray());
         }
-    
 
         [Fact]
         public void PendingMedicineLineIsDispensedOnceUnderItsRequest()
@@ -467,7 +464,6 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             Assert.Equal(strReqID, objLine()["putmedreqid_chr"].ToString());
             Assert.Equal(-1, objDcl.m_lngDoPutMedicineByDetailid("0000001", "1", "0", "", "1", "0", "", ref objGroup, ref hstPay, 0));
         }
-    
 
         [Fact]
         public void NewOrdersAreNumberedInTurnAndFilteredAsLongOrTemporaryOnTheBoard()
@@ -494,7 +490,6 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
             Assert.Equal("一级护理", objBoard(1).Single().m_strName);
             Assert.Equal("血常规", objBoard(2).Single().m_strName);
         }
-    
 
         [Fact]
         public void MedicineOrderPassesTheStockCheckOnlyWhileItsPharmacyHoldsEnough()
@@ -572,6 +567,42 @@ values (?, ?, ?, ?, ?, 0, 0)", strDetail, "0000001", strStore, "TW1", DateTime.N
                     Assert.True(File.Exists(Path.Combine(strBin, objModule.m_strDllName)), objModule.m_strDllName + " is not in bin");
                 }
             }
+        }
+
+        [Fact]
+        public void PlatformReportGroupsKeepTheRatioSubtotalAndTheLastGroupsRow()
+        {
+            // 213's report query groups its rows (DataConvertHelper.AddGroup): the ratio subtotal is the sum, and a last row in a new group keeps its other columns.
+            DataTable dtData = new DataTable();
+            dtData.Columns.Add("dept");
+            dtData.Columns.Add("item");
+            dtData.Columns.Add("sum_count");
+            dtData.Columns.Add("ratio_amount");
+            dtData.Rows.Add("A", "x1", "1", "1.5");
+            dtData.Rows.Add("A", "x2", "2", "2.0");
+            dtData.Rows.Add("B", "y1", "4", "3.25");
+            DataTable dtResult = DataConvertHelper.AddGroup(dtData, "dept", "sum_count#ratio_amount");
+            Assert.Equal(new[] { "A", "", "A小计：", "B", "B小计：", "总计：" }, new List<DataRow>(dtResult.Select()).ConvertAll(r => r["dept"].ToString()).ToArray());
+            Assert.Equal("3", dtResult.Rows[2]["sum_count"].ToString());
+            Assert.Equal("3.5", dtResult.Rows[2]["ratio_amount"].ToString());
+            Assert.Equal("y1", dtResult.Rows[3]["item"].ToString());
+        }
+
+        [Fact]
+        public void TextTypedIntoAnInputTemplateFieldIsKeptInThatFieldsConfig()
+        {
+            // 213's input template grid (UCProDataGridAdvEx): text typed into a field goes into that field's config, also when no cell is current.
+            UCProDataGridAdvEx dgvTemplate = new UCProDataGridAdvEx();
+            List<ProDataGridCellAdvConfig> lstConfig = new List<ProDataGridCellAdvConfig>
+            {
+                new ProDataGridCellAdvConfig { Key = "T", Name = "体温", CellType = DataElmentEnum.Text },
+                new ProDataGridCellAdvConfig { Key = "P", Name = "脉搏", CellType = DataElmentEnum.Text }
+            };
+            dgvTemplate.BindGridConfig(lstConfig, 2);
+            dgvTemplate.Rows[0].Cells[3].Value = "80";
+            List<ProDataGridCellAdvConfig> lstValues = dgvTemplate.GetDataGridValus();
+            Assert.Equal("", lstValues[0].Value);
+            Assert.Equal("80", lstValues[1].Value);
         }
     }
 }
