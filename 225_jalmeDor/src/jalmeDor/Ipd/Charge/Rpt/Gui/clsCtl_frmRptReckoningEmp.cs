@@ -559,7 +559,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // own.
                         if (j == arrInv.Count - 1)
                         {
-                            if (m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
+                            if (clsPublic.m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
                             {
                                 if (tmpNo > 0)
                                 {
@@ -587,7 +587,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         }
                         else
                         {
-                            if (m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
+                            if (clsPublic.m_blnIsNextInvoNo(voTmp1.InvoNo, voTmp2.InvoNo))
                             {
                                 tmpNo++;
                                 continue;
@@ -625,21 +625,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
                 return prnValue;
             }
-        }
-
-        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
-        {
-            long lngPrev;
-            long lngNext;
-            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
-            {
-                return lngPrev + 1 == lngNext;
-            }
-            int intPrev = p_strPrev.Length;
-            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
-            int intNext = p_strNext.Length;
-            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
-            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
 
         #region 处方单号，根据发票最小号，第一个不能相连的最大号，最大处方单号，

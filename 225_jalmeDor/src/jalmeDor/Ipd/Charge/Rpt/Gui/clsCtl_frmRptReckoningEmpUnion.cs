@@ -1610,7 +1610,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // Consecutiveness here compares everything after the first two characters
                         // as a number, or the trailing digits when that is not a number. Example:
                         // "XY000123" and "XY000124" compare as 123 and 124, so they join one range.
-                        if (m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
                         {
                             if (uSame > 0)
                             {
@@ -1638,7 +1638,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     {
 
                         //整理数据 
-                        if (m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(invoVO.InvoNo, invoVO2.InvoNo))
                         {
                             uSame++;
                         }
@@ -1674,21 +1674,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             clsPublic.m_mthConvertNewLineStrLbl(str, 50, ref strTmp);
 
             return strTmp;
-        }
-
-        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
-        {
-            long lngPrev;
-            long lngNext;
-            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
-            {
-                return lngPrev + 1 == lngNext;
-            }
-            int intPrev = p_strPrev.Length;
-            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
-            int intNext = p_strNext.Length;
-            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
-            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
 
         public long m_lngGetDayReckoningTime(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)

@@ -1253,7 +1253,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // Here the consecutive check skips the first two characters of each invono
                         // and reads the rest as a number, or the trailing digits when the rest is
                         // not a number. Example: "FP1001" is read as 1001.
-                        if (m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
                         {
                             if (n > 0)
                             {
@@ -1279,7 +1279,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     }
                     else
                     {
-                        if (m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(obj1.InvoNo, obj2.InvoNo))
                         {
                             n = n + 1;
                         }
@@ -1310,21 +1310,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             }
             clsPublic.m_mthConvertNewLineStrLbl((str), 50, ref NoStr);
             return NoStr;
-        }
-
-        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
-        {
-            long lngPrev;
-            long lngNext;
-            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
-            {
-                return lngPrev + 1 == lngNext;
-            }
-            int intPrev = p_strPrev.Length;
-            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
-            int intNext = p_strNext.Length;
-            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
-            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
         /// <summary>
         /// 获取当天结算时间规定

@@ -936,7 +936,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         // The first two characters are treated as a prefix and the rest is read as
                         // a number; when the rest is not a number, the trailing digits are
                         // compared. Example: AB1001 and AB1002 join into "AB1001-AB1002".
-                        if (m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
                         {
                             if (i > 0)
                             {
@@ -962,7 +962,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                     }
                     else
                     {
-                        if (m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
+                        if (clsPublic.m_blnIsNextInvoNo(objVo.InvoNo, objVoNext.InvoNo))
                         {
                             i++;
                             continue;
@@ -1003,21 +1003,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
             return strRet;
 
-        }
-
-        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
-        {
-            long lngPrev;
-            long lngNext;
-            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
-            {
-                return lngPrev + 1 == lngNext;
-            }
-            int intPrev = p_strPrev.Length;
-            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
-            int intNext = p_strNext.Length;
-            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
-            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
         #endregion
         #endregion

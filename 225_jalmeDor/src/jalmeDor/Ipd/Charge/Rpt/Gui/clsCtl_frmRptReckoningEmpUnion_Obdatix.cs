@@ -861,7 +861,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                             // trailing digits when that part is not a number, whatever
                             // intNumLenght is. Example:
                             // FP000123, FP000124, FP000130 give "FP000123-FP000124、FP000130".
-                            if (m_blnIsNextInvoNo(tmp1.InvoNo, tmp2.InvoNo))
+                            if (clsPublic.m_blnIsNextInvoNo(tmp1.InvoNo, tmp2.InvoNo))
                             {
                                 if (m > 0)
                                 {
@@ -887,7 +887,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                         }
                         else
                         {
-                            if (m_blnIsNextInvoNo(tmp1.InvoNo, tmp2.InvoNo))
+                            if (clsPublic.m_blnIsNextInvoNo(tmp1.InvoNo, tmp2.InvoNo))
                             {
                                 m += 1;
                             }
@@ -922,21 +922,6 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 clsPublic.m_mthConvertNewLineStrLbl(strVal, 50, ref str);
                 return str;
             }
-        }
-
-        private bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
-        {
-            long lngPrev;
-            long lngNext;
-            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
-            {
-                return lngPrev + 1 == lngNext;
-            }
-            int intPrev = p_strPrev.Length;
-            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
-            int intNext = p_strNext.Length;
-            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
-            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
         }
 
         #endregion

@@ -44,5 +44,25 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             return clsGlobalParameterSettingTool.s_strGetSysParameterValue(p_strParmCode, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
+
+        /// <summary>
+        /// Whether p_strNext is the invoice number right after p_strPrev: the parts after their
+        /// first two characters are one apart, or, when those parts are not numbers, their
+        /// trailing digits are.
+        /// </summary>
+        public static bool m_blnIsNextInvoNo(string p_strPrev, string p_strNext)
+        {
+            long lngPrev;
+            long lngNext;
+            if (p_strPrev.Length >= 2 && p_strNext.Length >= 2 && long.TryParse(p_strPrev.Substring(2), out lngPrev) && long.TryParse(p_strNext.Substring(2), out lngNext))
+            {
+                return lngPrev + 1 == lngNext;
+            }
+            int intPrev = p_strPrev.Length;
+            while (intPrev > 0 && char.IsDigit(p_strPrev[intPrev - 1])) intPrev--;
+            int intNext = p_strNext.Length;
+            while (intNext > 0 && char.IsDigit(p_strNext[intNext - 1])) intNext--;
+            return long.TryParse(p_strPrev.Substring(intPrev), out lngPrev) && long.TryParse(p_strNext.Substring(intNext), out lngNext) && lngPrev + 1 == lngNext;
+        }
     }
 }
