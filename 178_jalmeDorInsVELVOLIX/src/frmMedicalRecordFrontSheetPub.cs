@@ -153,13 +153,21 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = false;
                         this.btnUpload.Enabled = false;
                         this.btnCancelUpload.Enabled = false;
-                        if (dgvData.DataSource is DataTable)
-                            ((DataTable)dgvData.DataSource).Rows.Clear();
-                        else
-                            dgvData.Rows.Clear();
+                        m_mthClearRows();
                         lblAll.Visible = false;
                     });
             }
+        }
+
+        /// <summary>
+        /// Empties the grid; a grid bound to a table is emptied through its table.
+        /// </summary>
+        private void m_mthClearRows()
+        {
+            if (dgvData.DataSource is DataTable)
+                ((DataTable)dgvData.DataSource).Rows.Clear();
+            else
+                dgvData.Rows.Clear();
         }
 
         public void m_mthShow(string strCaseType, string strCaseId)
@@ -179,10 +187,7 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = true;
                         this.btnUpload.Enabled = true;
                         this.btnCancelUpload.Enabled = false;
-                        if (dgvData.DataSource is DataTable)
-                            ((DataTable)dgvData.DataSource).Rows.Clear();
-                        else
-                            dgvData.Rows.Clear();
+                        m_mthClearRows();
                         lblAll.Visible = true;
                     });
             }
@@ -197,10 +202,7 @@ namespace jalmeDor.Ins.VELVOLIX
                         dgvData.Columns["选择"].Visible = true;
                         this.btnUpload.Enabled = false;
                         this.btnCancelUpload.Enabled = true;
-                        if (dgvData.DataSource is DataTable)
-                            ((DataTable)dgvData.DataSource).Rows.Clear();
-                        else
-                            dgvData.Rows.Clear();
+                        m_mthClearRows();
                         lblAll.Visible = true;
                     });
             }
