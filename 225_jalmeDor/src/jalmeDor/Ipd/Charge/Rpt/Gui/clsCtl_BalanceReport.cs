@@ -161,14 +161,15 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 if (num20 != 0M)
                 {
                     dwRep.Modify("t_fp_zp.text = '" + num20.ToString("###,##0.00") + "'");
+                    dwRep.Modify("t_zp_sum.text = '" + num20.ToString("###,##0.00") + "'");
                 }
                 else
                 {
                     dwRep.Modify("t_fp_zp.text = '0'");
+                    dwRep.Modify("t_zp_sum.text = '0'");
                 }
                 // These t_f_ labels are always set to "0" in this report.
                 dwRep.Modify("t_f_zp.text = '0'");
-                dwRep.Modify("t_zp_sum.text = '" + ((num20 != 0M) ? num20.ToString("###,##0.00") : "0") + "'");
                 if (num24 != 0M)
                 {
                     dwRep.Modify("t_fp_pos.text = '" + num24.ToString("###,##0.00") + "'");

@@ -183,24 +183,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 }
         }
 
-        /// <summary>
-        /// 字符转float
-        /// </summary>
-        /// <param name="str"></param>
-        /// <returns></returns>
-        public float str2fla(string str)
-        {
-            // Empty or unparsable text returns 0. Parsing follows the current culture.
-            float tag = 0;
-            if (!float.TryParse(str, out tag))
-            {
-                tag = 0;
-            }
-            return tag;
-        }
-
         private decimal str2dec(string str)
         {
+            // Empty or unparsable text returns 0. Parsing follows the current culture.
             decimal tag = 0;
             if (!decimal.TryParse(str, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, null, out tag))
             {

@@ -225,14 +225,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                m_objViewer.m_dtwPrint.Retrieve();
                m_objViewer.m_dtwPrint.CalculateGroups();
                m_objViewer.m_dtwPrint.Refresh();
-               m_objViewer.m_dtwPrint.SetRedrawOn();
-               m_objViewer.m_dtwPrint.Refresh();
            }
-           else
-           {
-               m_objViewer.m_dtwPrint.SetRedrawOn();
-               m_objViewer.m_dtwPrint.Refresh();
-           }
+           m_objViewer.m_dtwPrint.SetRedrawOn();
+           m_objViewer.m_dtwPrint.Refresh();
         }
         internal void m_mthInpatientChargeDetail()
         {
@@ -370,14 +365,9 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
                 m_objViewer.m_dtwPrint.Retrieve();
                 m_objViewer.m_dtwPrint.CalculateGroups();
                 m_objViewer.m_dtwPrint.Refresh();
-                m_objViewer.m_dtwPrint.SetRedrawOn();
-                m_objViewer.m_dtwPrint.Refresh();
             }
-            else
-            {
-                m_objViewer.m_dtwPrint.SetRedrawOn();
-                m_objViewer.m_dtwPrint.Refresh();
-            }
+            m_objViewer.m_dtwPrint.SetRedrawOn();
+            m_objViewer.m_dtwPrint.Refresh();
         }
         internal void m_mthOutpatientDeptCharge()
         {
