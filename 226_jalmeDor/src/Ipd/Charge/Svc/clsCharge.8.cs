@@ -203,7 +203,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                         {
                             //冲销重算计费，给单行药品状态判断数据时0~n行冲销数据
                             ContextUtil.SetAbort();
-                            return lngRes < 0 ? lngRes : -1;
+                            return -1;
                         }
 
                         DataRow drMedCharge = dtbCurrentTime.Rows[0];

@@ -635,7 +635,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                     // or an earlier offset already covers it. Such charge IDs go back to the
                     // caller in p_glsErrorPchargeID. No exception is raised, and the loop goes on
                     // with the next item.
-                    if ( lngRes > 0 && lngRowAffected < 1 )
+                    if ( lngRowAffected < 1 )
                     {
                         //退款所费用和退款数额大于原来的值
                         p_glsErrorPchargeID.Add( objChargeVo.PChargeID );
