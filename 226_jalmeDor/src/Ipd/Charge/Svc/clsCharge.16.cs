@@ -288,6 +288,7 @@ namespace jalmeDor.Ipd.Charge.Svc
 				string strMsg = objEx.Message;
 				clsLogText objLogText = new clsLogText();
 				objLogText.LogError(objEx);
+				ContextUtil.SetAbort();
 				lngRes = -1;
 			}
 

@@ -78,8 +78,9 @@ namespace jalmeDor.Ipd.Charge.Svc
                             lngRes = AddNewPutMedDetail(p_objPrincipal, emOrder[j], p_strHjalririaID);
                             if (lngRes < 0)
                             {
-                                // The first negative result is returned at once; the remaining
-                                // items and registrations are not processed.
+                                // The first negative result cancels the transaction and is returned
+                                // at once; the remaining items and registrations are not processed.
+                                ContextUtil.SetAbort();
                                 return lngRes;
                             }
                         }
@@ -87,6 +88,7 @@ namespace jalmeDor.Ipd.Charge.Svc
                         lngRes = this.UpdatePatientCharge(p_objPrincipal, emOrder[j].m_strPCHARGEID_CHR, operatorId, p_strHjalririaID);
                         if (lngRes < 0)
                         {
+                            ContextUtil.SetAbort();
                             return lngRes;
                         }
                     }
