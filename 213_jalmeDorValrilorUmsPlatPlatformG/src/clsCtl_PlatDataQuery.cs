@@ -384,7 +384,7 @@ namespace jalmeDor.Valrilor.UmsPlatPlatform.Gui
                         }
                     }
                     m_objViewer.dgvData.DataSource = dt;
-                    m_objViewer.tlsMsg.Text = dt == null ? "0条" : dt.Rows.Count.ToString() + "条";
+                    m_objViewer.tlsMsg.Text = dt.Rows.Count.ToString() + "条";
                 }, null);
             });
             // errorList is read after WaittingForWork returns. It holds the date errors only if

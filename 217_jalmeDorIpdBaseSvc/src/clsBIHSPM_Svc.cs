@@ -386,25 +386,10 @@ namespace jalmeDor.Ipd.Base.Svc
                    PropertyReleaseMode objReleaseMode = PropertyReleaseMode.Process;
                    objSPG = objSPM.CreatePropertyGroup("jalmeDor_Inpatient", ref objLockMode, ref objReleaseMode, out blnNew);
 
-                   if (!blnNew)
-                   {
-                       objSP = objSPG.CreateProperty("InpatientOrderCateVo", out blnNew);
-                       lngRes = m_lngGetOrderCateVOArr(p_objPrincipal, out dic2Get, p_strHjalririaID);
-                       objSP.Value = dic2Get;
-                   }
-
-                   // If the group was created above, the property exists by now and blnNew is
-                   // true, so the load is not repeated. If the group already existed but the
-                   // property did not, the load happens here.
                    objSP = objSPG.CreateProperty("InpatientOrderCateVo", out blnNew);
-                   if (!blnNew)
-                   {
-                       lngRes = m_lngGetOrderCateVOArr(p_objPrincipal, out dic2Get, p_strHjalririaID);
-                       objSP.Value = dic2Get;
-                   }
-
                    // The cache holds the categories of the hjalriria passed on the last load;
-                   // it is read again when empty or loaded for another hjalriria.
+                   // it is read when empty (a new group or property, or a failed load) or loaded
+                   // for another hjalriria.
                    dic2Get = objSP.Value as Dictionary<string, clsT_aid_bih_ordercate_VO>;
                    SharedProperty objSPHosp = objSPG.CreateProperty("InpatientOrderCateHjalriria", out blnNew);
                    if (dic2Get == null || !object.Equals(objSPHosp.Value, p_strHjalririaID))
