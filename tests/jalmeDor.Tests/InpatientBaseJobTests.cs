@@ -1886,8 +1886,7 @@ values (?, '0000001', 'value', '病区共用打印机', null, ?)", strModule, @"
             // 病人费用透支设置 › 清单 (217 m_lngGetCost): a charge whose item has no insurance percent counts in full, so total and balance are still shown.
             s_mthLoginAsAdmin();
             string strReg = "T39" + DateTime.Now.Ticks.ToString().Substring(9);
-            clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_register (registerid_chr, hjalririaid_chr, patientid_chr, inpatientid_chr, inpatient_dat, status_int, pstatus_int,
-    deptid_chr, areaid_chr, paytypeid_chr) values (?, '0000001', ?, ?, localtimestamp(0), 1, 1, ?, '0000392', '0001')", strReg, strReg, strReg, c_strDept);
+            s_mthInsertStay(strReg, DateTime.Now, null);
             clsParameterSqlTool.s_lngExecute(@"insert into t_opr_bih_patientcharge (pchargeid_chr, hjalririaid_chr, registerid_chr, chargeitemid_chr, unitprice_dec, amount_dec, totalmoney_dec, status_int, pstatus_int,
     discountflag, newdiscount_dec, chargeactive_dat, inhosflag_int) values (?, '0000001', ?, ?, 100, 2, 200, 1, 1, 0, null, localtimestamp(0), 1), (? || 'x', '0000001', ?, null, 100, 1, 100, 1, 1, 1, 50, localtimestamp(0), 1)",
                 strReg, strReg, strReg, strReg, strReg);
@@ -1901,8 +1900,7 @@ values (?, '0000001', 'value', '病区共用打印机', null, ?)", strModule, @"
             }
             finally
             {
-                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", strReg);
-                clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", strReg);
+                s_mthDeleteStays(strReg);
             }
         }
 
@@ -1972,10 +1970,8 @@ values (? || 'a', '0000001', ?, '4005', '0001', 120, 1)", strReg, strReg);
 
         private static void s_mthDeletePublicMedicalStay(string p_strReg)
         {
-            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_patientcharge where registerid_chr = ?", p_strReg);
             clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_charge where registerid_chr = ?", p_strReg);
-            clsParameterSqlTool.s_lngExecute("delete from t_opr_bih_register where registerid_chr = ?", p_strReg);
-            clsParameterSqlTool.s_lngExecute("delete from t_bse_patient where patientid_chr = ?", p_strReg);
+            s_mthDeleteStays(p_strReg);
         }
 
         [Fact]
