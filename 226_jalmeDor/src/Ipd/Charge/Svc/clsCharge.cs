@@ -184,8 +184,9 @@ namespace jalmeDor.Ipd.Charge.Svc
 
                     // The sums are added onto whatever the caller already put into DayAccounts_VO.
                     // Each line is rounded to 2 places first. For example, totalmony 100.456 at 80
-                    // percent adds 100.46 to TotalSum and 80.36 to SbSum. If the line is settled
-                    // (pstatus_int 2), it also adds 80.36 to ClearSbSum and 20.10 to ClearAcctSum.
+                    // percent adds 100.46 to TotalSum, 80.36 to SbSum and 20.10 to AcctSum. If the
+                    // line is settled (pstatus_int 2), it also adds 80.36 to ClearSbSum and 20.10 to
+                    // ClearAcctSum.
                     if (dtbResult.Rows.Count > 0)
                     {
                         foreach (DataRow row in dtbResult.Rows)
