@@ -1,5 +1,5 @@
 // frmYBMedStoreDataUpdate 的设计器部分 (原文件缺失): 按 frmYBMedStoreDataUpdate.cs 声明的控件与列、
-// 控制器 clsCtl_YBMedStoreDataUpdate 与 frmYBMedStoreDataUpdate.2.cs 的用法写出. 表格列 DataPropertyName 为列名去掉组后缀 (prod_stoin_id_1 -> prod_stoin_id),
+// 控制器 clsCtl_YBMedStoreDataUpdate 与 frmYBMedStoreDataUpdate.ButtonHandlers.cs 的用法写出. 表格列 DataPropertyName 为列名去掉组后缀 (prod_stoin_id_1 -> prod_stoin_id),
 // 与中间件 Ins.ExamineAndRemind.Svc 查询返回的列名一致.
 using System;
 using System.Drawing;
