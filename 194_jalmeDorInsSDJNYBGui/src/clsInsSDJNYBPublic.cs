@@ -1,4 +1,4 @@
-// 济南医保的入口 (189 Ins.Interface 按名载入 jalmeDor.Ins.SDJNYB.Gui.clsInsSDJNYBPublic, 见 clsInsInterface.3/.5/.8):
+// 济南医保的入口 (189 Ins.Interface 按名载入 jalmeDor.Ins.SDJNYB.Gui.clsInsSDJNYBPublic, 见 clsInsInterface.Settlement/.ChargeCancel/.QrCodeScan):
 // 门诊结算打开 frmYBOpdCharge 对话框, 取消门诊结算调 destroy_mz, 扫电子凭证二维码调 read_ewm.
 // 原类缺失, 按其调用者与本模块的窗体写出.
 using System;
