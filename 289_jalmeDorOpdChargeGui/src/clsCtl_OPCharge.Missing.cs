@@ -20,7 +20,7 @@ namespace jalmeDor.Opd.Charge.Gui
 {
     /// <summary>
     /// The rest of the charge screen's controller: its fields, the grid's column indexes, loading a patient's unpaid
-    /// recipes into the grid, and the helpers that the checkout (clsCtl_OPCharge.3) calls. No file of the tree held
+    /// recipes into the grid, and the helpers that the checkout (clsCtl_OPCharge.Checkout.cs) calls. No file of the tree held
     /// them; written from those callers. Settings that no seed sets leave their lists empty (no pay type is insured,
     /// green, account-unit or chronic here), so a patient settles in cash through the plain settlement screen.
     /// </summary>

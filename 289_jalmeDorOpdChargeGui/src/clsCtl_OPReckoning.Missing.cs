@@ -14,7 +14,7 @@ namespace jalmeDor.Opd.Charge.Gui
     /// <summary>
     /// The rest of the settlement controller: the screen's start (pay modes and sums), the invoice checks and stock
     /// deduction its checkout calls, and the hint and second-screen output. No file of the tree held them; written
-    /// from their callers in clsCtl_OPReckoning.3 and ClsCtl_OPReckoning_Compute.
+    /// from their callers in clsCtl_OPReckoning.Checkout.cs and ClsCtl_OPReckoning_Compute.
     /// </summary>
     public partial class clsCtl_OPReckoning
     {
