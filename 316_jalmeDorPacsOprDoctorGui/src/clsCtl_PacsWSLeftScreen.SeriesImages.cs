@@ -1,5 +1,5 @@
 // 双屏工作站(左屏)控制器中窗体与其它部分调用、而树中没有的成员, 按调用处写成:
-// 影像序列查询/缩略图预览/加载序列字典(frmPacsWSLeftScreen.2), 右屏"发送报告"(m_cmdSendReport.Click),
+// 影像序列查询/缩略图预览/加载序列字典(frmPacsWSLeftScreen.ReportCommands.cs), 右屏"发送报告"(m_cmdSendReport.Click),
 // 报告图片的增删(315 ctlImageList 事件)与保存(报告图片 + 对应的 DICOM 关联), 均交给 clsDcl_PacsScreen 已有的调用.
 using System;
 using System.Collections.Generic;
