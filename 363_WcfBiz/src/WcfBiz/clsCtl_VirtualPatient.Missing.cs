@@ -12,7 +12,7 @@ namespace WcfBiz
 {
     /// <summary>
     /// The charge grid of the web payment: its recipes' lines as the charge screen's grid holds them (columns col0-col55),
-    /// and the helpers that the checks and the checkout (clsCtl_VirtualPatient.3/.4) call. No file of the tree held them;
+    /// and the helpers that the checks and the checkout (clsCtl_VirtualPatient.RecipeChargeCheck.cs/.Reckoning.cs) call. No file of the tree held them;
     /// written from those callers. Every line of a recipe is charged by its own charge item, as the recipe's detail tables
     /// hold it (an order's checks and tests are their items' lines); the insurer's categories are not used here.
     /// </summary>
