@@ -1,4 +1,4 @@
-// Part of the AxVBoxLib.AxVBox stand-in (see AxVBox.cs, AxVBox.2.cs): SetIndexString, the "n/N" image index text
+// Part of the AxVBoxLib.AxVBox stand-in (see AxVBox.cs, AxVBox.ViewerOperations.cs): SetIndexString, the "n/N" image index text
 // the ultrasound workstation (349 frmBultrasoundWorkStation_SZ) hands the viewer for the image it shows. The plain
 // stand-in keeps the text (GetIndexString) and draws nothing.
 namespace AxVBoxLib

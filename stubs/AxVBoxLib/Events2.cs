@@ -1,4 +1,4 @@
-// Stand-in for the mouse, key and drag event types of AxVBoxLib (see AxVBox.cs and AxVBox.2.cs):
+// Stand-in for the mouse, key and drag event types of AxVBoxLib (see AxVBox.cs and AxVBox.ViewerOperations.cs):
 // only those that jalmeDor handles. button: 1 left, 2 right, 4 middle (the OCX's flags); keyCode:
 // the Win32 virtual key code (17 Ctrl, 18 Alt).
 namespace AxVBoxLib
