@@ -4439,7 +4439,7 @@ create table if not exists t_ris_videocardrecord (
 );
 
 set search_path = public, oracle, pg_catalog;
--- 超声工作站的写中间层 (350 Ris.Opr.US.Svc: clsBultrasoundWorkStationSvc, clsBultrasoundWorkStationQuerySvc.2.cs).
+-- 超声工作站的写中间层 (350 Ris.Opr.US.Svc: clsBultrasoundWorkStationSvc, clsBultrasoundWorkStationQuerySvc.PatientAndParams.cs).
 -- Uses the ultrasound tables created above (t_ris_us_report, t_ris_workstationdefault, ...).
 -- 报告ID
 create sequence if not exists seq_ris_usreportid;
@@ -10086,7 +10086,7 @@ language sql stable as $$
     select max(c.jzjlh_vchr) from t_ins_dgcs_charge c where c.invoiceno_vchr = p_invoiceno and c.mzzy_chr = '1' and c.status_int = 1
 $$;
 
--- 公费群体门诊限量, 血库科室, 医保特殊病种与其可用项目 (svc/Opd.Base.Svc clsSvc_OpdPublic_Query.3.cs; 285 clsOpdBase, 289 结算):
+-- 公费群体门诊限量, 血库科室, 医保特殊病种与其可用项目 (svc/Opd.Base.Svc clsSvc_OpdPublic_Query.QuotaAndDiseases.cs; 285 clsOpdBase, 289 结算):
 -- quotatype_int 1 人员 (quotaid_vchr 职称, technicalrank_chr 职称类别) 2 疾病 (quotaid_vchr ICD10); recipetype_int 1-5; isgroup_int 1 群体门诊
 create table if not exists t_opr_govquota (
     quotatype_int      numeric(1)  not null,
