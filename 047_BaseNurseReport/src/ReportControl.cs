@@ -86,7 +86,7 @@ namespace Base.Nurse.Report
         /// 组件左坐标
         /// </summary>
         [ShowProperty(true)]
-        [Category("Layout"), Browsable(false), DefaultValue((int)(0))]
+        [Category("Layout"), Browsable(false), DefaultValue(0)]
         new public int Left
         {
             get { return base.Left; }
@@ -96,7 +96,7 @@ namespace Base.Nurse.Report
         /// 组件顶端坐标
         /// </summary>
         [ShowProperty(true)]
-        [Category("Layout"), Browsable(false), DefaultValue((int)(0))]
+        [Category("Layout"), Browsable(false), DefaultValue(0)]
         new public int Top
         {
             get { return base.Top; }
@@ -106,7 +106,7 @@ namespace Base.Nurse.Report
         /// 组件宽度
         /// </summary>
         [ShowProperty(true)]
-        [Category("Layout"), Browsable(false), DefaultValue((int)(0))]
+        [Category("Layout"), Browsable(false), DefaultValue(0)]
         new public int Width
         {
             get { return base.Width; }
@@ -116,7 +116,7 @@ namespace Base.Nurse.Report
         /// 组件高度
         /// </summary>
         [ShowProperty(true)]
-        [Category("Layout"), Browsable(false), DefaultValue((int)(0))]
+        [Category("Layout"), Browsable(false), DefaultValue(0)]
         new public int Height
         {
             get { return base.Height; }

@@ -28,7 +28,7 @@ namespace jalmeDor.CommunityModule
             CommunitySystem_DictServer_IWcf.Inf_clsCommunityDictSVC inf_clsCommunityDictSVC =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_DictServer_IWcf.Inf_clsCommunityDictSVC>();
             // Dictionary kind 30 is also requested by clsDcl_InfectionVindicate, so keep the two
             // in step.
-            return inf_clsCommunityDictSVC.m_lngGetSelectKindDict(objPrincipal, (int) 30, out  p_objRecordArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            return inf_clsCommunityDictSVC.m_lngGetSelectKindDict(objPrincipal, 30, out  p_objRecordArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         internal long m_lngGetInfectionRecord(out clsInfectionRecord_VO[] p_objRecordArr)
@@ -77,7 +77,7 @@ namespace jalmeDor.CommunityModule
             p_objRecord = null;
             // An empty or null id returns -1 without calling the service.
             if (string.IsNullOrEmpty(p_strPatientId))
-                return (int)-1;
+                return -1;
 
             CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ inf_clsInfectionManageServ =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
             return inf_clsInfectionManageServ.m_lngGetInfectionPatientInfo(objPrincipal, p_strPatientId, out  p_objRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR.Trim());

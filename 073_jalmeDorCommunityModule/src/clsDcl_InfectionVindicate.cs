@@ -17,7 +17,7 @@ namespace jalmeDor.CommunityModule
             CommunitySystem_DictServer_IWcf.Inf_clsCommunityDictSVC inf_clsCommunityDictSVC =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_DictServer_IWcf.Inf_clsCommunityDictSVC>();
             // Same dictionary kind 30 as clsDcl_InfectionManage, sent with the hjalriria id
             // untrimmed.
-            return inf_clsCommunityDictSVC.m_lngGetSelectKindDict(objPrincipal, (int) 30, out  p_objRecordArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
+            return inf_clsCommunityDictSVC.m_lngGetSelectKindDict(objPrincipal, 30, out  p_objRecordArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         internal long m_lngGetICDCode(string condition, out DataTable p_dtResult)

@@ -34,7 +34,7 @@ namespace jalmeDor.CommunityModule
             p_objRecord = null;
             // An empty or null patient id returns -1 without calling the service.
             if (string.IsNullOrEmpty(p_strPatientId))
-                return (int)-1;
+                return -1;
 
             CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ inf_clsInfectionManageServ =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
             return inf_clsInfectionManageServ.m_lngGetInfectionPatientInfo(objPrincipal, p_strPatientId, out  p_objRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR.Trim());
@@ -48,7 +48,7 @@ namespace jalmeDor.CommunityModule
             // A null or empty type array returns -1 without a service call. The patient id and seq
             // id array are forwarded unchecked.
             if (p_lngTypeArr == null || p_lngTypeArr.Length == 0)
-                return (int)-1;
+                return -1;
             CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ inf_clsInfectionManageServ =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionManageServ>();
             return inf_clsInfectionManageServ.m_lngGetDiseaseTypeAndICD(objPrincipal, p_strPatientId, p_lngTypeArr, p_lngSeqIdArr, out  p_objRecordArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR.Trim());
         }

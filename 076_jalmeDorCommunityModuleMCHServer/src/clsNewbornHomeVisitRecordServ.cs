@@ -982,7 +982,7 @@ namespace jalmeDor.CommunityModule_MCHServer{
                 IDataParameter[] objParams = null;
                 objHRPSvc.CreateDatabaseParameter(2,out objParams);
                 // 0 is the voided status; the reads in this class only return rows holding 1.
-                objParams[0].Value = (int)0;
+                objParams[0].Value = 0;
                 objParams[1].Value = p_lngSeqId;
                 long lngRowAffected = 0;
                 lngRes = objHRPSvc.lngExecuteParameterSQL(strSQL,out lngRowAffected,objParams);

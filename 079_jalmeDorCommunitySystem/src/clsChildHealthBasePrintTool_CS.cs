@@ -425,7 +425,7 @@ namespace jalmeDor.CommunitySystem
             }
             // X 251 with the 340 width still set puts the cell center at 251 + 170 = 421, over the
             // trailing box of the centered label. The Y nudge of -2 lifts the digit into the box.
-            l_rctfBorder.X = (int)300 - 49;
+            l_rctfBorder.X = 300 - 49;
             l_rctfBorder.Y = l_intStartY - 2;
             e.Graphics.DrawString(l_strCode, m_fotContentFont, this.m_slbBrush, l_rctfBorder, l_stfFont);
             e.Graphics.DrawLine(this.m_GridPen, (int)(enmRectangleInfo.LeftX + 80 + 340), l_intStartY, (int)(enmRectangleInfo.LeftX + 80 + 340), l_intStartY + (int)(enmRectangleInfo.RowStep));

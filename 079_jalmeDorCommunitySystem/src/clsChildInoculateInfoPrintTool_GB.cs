@@ -286,13 +286,13 @@ namespace jalmeDor.CommunitySystem
             e.Graphics.DrawString("性别:", m_fotContentFont, m_slbBrush, rectTemp, strfFormat);
             rectTemp.X=95;            
             e.Graphics.DrawString(m_objCurrentChildVO.m_strChildSex_vchr, m_fotContentFont, m_slbBrush, rectTemp, strfFormat);            
-            e.Graphics.DrawLine(m_GridPen,(int)75,(int)(intTempPosY+15), (int)(140), (int)(intTempPosY+15));
+            e.Graphics.DrawLine(m_GridPen,75,(int)(intTempPosY+15), 140, (int)(intTempPosY+15));
 
             rectTemp.X = 155;
             e.Graphics.DrawString("出生日期:", m_fotContentFont, m_slbBrush, rectTemp, strfFormat);
             rectTemp.X = 240;            
             e.Graphics.DrawString(m_objCurrentChildVO.m_strBirthDay_dat, m_fotContentFont, m_slbBrush, rectTemp, strfFormat);
-            e.Graphics.DrawLine(m_GridPen, (int)219, (int)(intTempPosY + 15), (int)(215 + 155), (int)(intTempPosY + 15));
+            e.Graphics.DrawLine(m_GridPen, 219, (int)(intTempPosY + 15), (int)(215 + 155), (int)(intTempPosY + 15));
             //监护人姓名　监护人与儿童关系
             intTempPosY += 19;
             rectTemp.X = 40;
@@ -319,18 +319,18 @@ namespace jalmeDor.CommunitySystem
             }
             // rectTemp.Y equals intTempPosY here, so this underline lines up with the others on
             // the row.
-            e.Graphics.DrawLine(m_GridPen, (int)(120), (int)(rectTemp.Y + 15) , (int)(120 + 140), (int)(rectTemp.Y+ 15));
+            e.Graphics.DrawLine(m_GridPen, 120, (int)(rectTemp.Y + 15) , (int)(120 + 140), (int)(rectTemp.Y+ 15));
             
             
             rectTemp.X = 286;            
             e.Graphics.DrawString("与儿童关系:", m_fotContentFont, m_slbBrush, rectTemp, strfFormat);            
-            e.Graphics.DrawLine(m_GridPen, (int)(366), (int)(intTempPosY + 15) , (int)(366 + 124), (int)(intTempPosY + 15));
+            e.Graphics.DrawLine(m_GridPen, 366, (int)(intTempPosY + 15) , (int)(366 + 124), (int)(intTempPosY + 15));
 
             rectTemp.X = 505;
             e.Graphics.DrawString("联系电话:", m_fotContentFont, m_slbBrush, rectTemp, strfFormat);
             rectTemp.X = 595;
             e.Graphics.DrawString(m_objCurrentChildVO.m_strHomePhone_vchr, m_fotContentFont, m_slbBrush, rectTemp, strfFormat);
-            e.Graphics.DrawLine(m_GridPen, (int)571,(int)( rectTemp.Y + 15), (int)(571 + 204), (int)(rectTemp.Y + 15));
+            e.Graphics.DrawLine(m_GridPen, 571,(int)( rectTemp.Y + 15), (int)(571 + 204), (int)(rectTemp.Y + 15));
             //家庭现住址
             intTempPosY += 19;
             rectTemp.X = 40;

@@ -145,7 +145,7 @@ namespace jalmeDor.CommunitySystem
             RectangleF layoutRect = new RectangleF();
             layoutRect.X = (int)enmRectangleInfo.LeftX;
             layoutRect.Y = intPosY;
-            layoutRect.Width = (int)150 - 10;
+            layoutRect.Width = 150 - 10;
             layoutRect.Height = (int)enmRectangleInfo.RowStep;
 
             StringFormat sfmt = new StringFormat();

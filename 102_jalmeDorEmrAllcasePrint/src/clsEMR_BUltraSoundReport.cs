@@ -37,7 +37,7 @@ namespace jalmeDor.Emr.Allcase.Print
                 string strWhere = "patientcardid_chr = ? and status_int = ?";
                 List<object> lstLikeValue = new List<object>();
                 lstLikeValue.Add(objP.strCardID);
-                lstLikeValue.Add((int)1);
+                lstLikeValue.Add(1);
                 List<clsUltraSoundReport> lstReports=null;
                 // The DLL must be in the startup folder. Calls on dynamic bind at run time, so a
                 // renamed member fails only then.

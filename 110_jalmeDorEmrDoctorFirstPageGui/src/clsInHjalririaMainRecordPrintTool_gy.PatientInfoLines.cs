@@ -100,14 +100,14 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // Underlines sit 4 units below the row top, under the text. Each segment
                         // spans one field: name 23–43, birth year 87–95, month 99–105, day
                         // 109–117.
-                        p_objGrp.DrawLine(m_pen, (int)23, (int)(p_intPosY + 4), (int)43, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)87, (int)(p_intPosY + 4), (int)95, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)99, (int)(p_intPosY + 4), (int)105, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)109, (int)(p_intPosY + 4), (int)117, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 23, (int)(p_intPosY + 4), 43, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 87, (int)(p_intPosY + 4), 95, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 99, (int)(p_intPosY + 4), 105, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 109, (int)(p_intPosY + 4), 117, (int)(p_intPosY + 4));
                         // The 3×3 boxes at x 52 and 147 are where the sex and marital-status codes
                         // are written below.
-                        p_objGrp.DrawRectangle(m_pen, (int)52, (int)p_intPosY, (int)3, (int)3);
-                        p_objGrp.DrawRectangle(m_pen, (int)147, (int)p_intPosY, (int)3, (int)3);
+                        p_objGrp.DrawRectangle(m_pen, 52, (int)p_intPosY, 3, 3);
+                        p_objGrp.DrawRectangle(m_pen, 147, (int)p_intPosY, 3, 3);
                     }
                 }
                 else
@@ -117,13 +117,13 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                         // The spacing around the age caption differs from the blank version. The
                         // extra underline at 129–139 below is where the age value is printed.
                         p_objGrp.DrawString("姓名           性别    1.男 2.女  出生     年   月    日 年龄     婚姻    1.未  2.已  3.离  4.丧", new Font("SimSun", 10.5f), Brushes.Black, 15f, (float)p_intPosY);
-                        p_objGrp.DrawLine(m_pen, (int)23, (int)(p_intPosY + 4), (int)43, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)87, (int)(p_intPosY + 4), (int)95, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)99, (int)(p_intPosY + 4), (int)105, (int)(p_intPosY + 4));
-                        p_objGrp.DrawLine(m_pen, (int)109, (int)(p_intPosY + 4), (int)117, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 23, (int)(p_intPosY + 4), 43, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 87, (int)(p_intPosY + 4), 95, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 99, (int)(p_intPosY + 4), 105, (int)(p_intPosY + 4));
+                        p_objGrp.DrawLine(m_pen, 109, (int)(p_intPosY + 4), 117, (int)(p_intPosY + 4));
                         p_objGrp.DrawLine(m_pen, 129, p_intPosY + 4, 139, p_intPosY + 4);
-                        p_objGrp.DrawRectangle(m_pen, (int)52, (int)p_intPosY, (int)3, (int)3);
-                        p_objGrp.DrawRectangle(m_pen, (int)147, (int)p_intPosY, (int)3, (int)3);
+                        p_objGrp.DrawRectangle(m_pen, 52, (int)p_intPosY, 3, 3);
+                        p_objGrp.DrawRectangle(m_pen, 147, (int)p_intPosY, 3, 3);
                     }
                     p_objGrp.DrawString(m_objPeople.m_strLASTNAME_VCHR, this.m_fotPrintFont, Brushes.Black, (float)25f, (float)p_intPosY);
                     if (m_objPeople.m_strSEX_CHR != "")
@@ -466,8 +466,8 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("户口地址                                                             邮政编码              ", this.m_fotPrintFont, Brushes.Black, (float)15f, (float)p_intPosY);
-                    p_objGrp.DrawLine(this.m_pen, (int)31, (int)(p_intPosY + 4), (int)141, (int)(p_intPosY + 4));
-                    p_objGrp.DrawLine(this.m_pen, (int)160, (int)(p_intPosY + 4), (int)181, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 31, (int)(p_intPosY + 4), 141, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 160, (int)(p_intPosY + 4), 181, (int)(p_intPosY + 4));
                 }
                 if (this.m_objPeople != null)
                 {
@@ -522,10 +522,10 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 if (s_blnPrintTitle)
                 {
                     p_objGrp.DrawString("联系人姓名                关系         地址                                电话 ", this.m_fotPrintFont, Brushes.Black, (float)15f, (float)p_intPosY);
-                    p_objGrp.DrawLine(this.m_pen, (int)35, (int)(p_intPosY + 4), (int)63, (int)(p_intPosY + 4));
-                    p_objGrp.DrawLine(this.m_pen, (int)72, (int)(p_intPosY + 4), (int)86, (int)(p_intPosY + 4));
-                    p_objGrp.DrawLine(this.m_pen, (int)96, (int)(p_intPosY + 4), (int)154, (int)(p_intPosY + 4));
-                    p_objGrp.DrawLine(this.m_pen, (int)162, (int)(p_intPosY + 4), (int)185, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 35, (int)(p_intPosY + 4), 63, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 72, (int)(p_intPosY + 4), 86, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 96, (int)(p_intPosY + 4), 154, (int)(p_intPosY + 4));
+                    p_objGrp.DrawLine(this.m_pen, 162, (int)(p_intPosY + 4), 185, (int)(p_intPosY + 4));
                 }
                 if (this.m_objPeople != null)
                 {

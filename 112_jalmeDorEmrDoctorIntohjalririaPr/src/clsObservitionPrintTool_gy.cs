@@ -621,10 +621,10 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Print
             e.Graphics.DrawString("(急)门留院观察病历",  m_fotChildFont, (Brush)m_slbBrush, (float)(xtitle-10), m_objPageSetting.m_getCoordinatePoint((int)enmItemDefination.Page_Name_Title, 0).Y);
             // The observation number is written at a fixed point over the underline of its label.
             // It appears only when a record was loaded.
-            e.Graphics.DrawString("留观号________________", m_fotItemHead, (Brush)this.m_slbBrush, (int)580, (int)165);
+            e.Graphics.DrawString("留观号________________", m_fotItemHead, (Brush)this.m_slbBrush, 580, 165);
             if (m_objRecordContent != null)
             {
-                e.Graphics.DrawString(m_objRecordContent.m_strOBSERVATIONNUMBER, this.m_fotSmallFont, (Brush)this.m_slbBrush, (int)630, (int)164);
+                e.Graphics.DrawString(m_objRecordContent.m_strOBSERVATIONNUMBER, this.m_fotSmallFont, (Brush)this.m_slbBrush, 630, 164);
             }
             // The first header row is at y 200. The address and phone rows below use y 230.
             e.Graphics.DrawString("姓名    ", m_fotItemHead, (Brush)this.m_slbBrush, (PointF)this.m_objPageSetting.m_getCoordinatePoint((int)clsObservitionPrintTool_gy.enmItemDefination.Name_Title, 0));

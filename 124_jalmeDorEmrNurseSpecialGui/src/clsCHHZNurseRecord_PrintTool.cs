@@ -581,7 +581,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui {
             // = 4 to 20).
             for (intTemp = 0; intTemp <= 20; intTemp++) {
                 if (intTemp != 1 && intTemp != 2) {
-                    e.Graphics.DrawLine(m_GridPen, 40, 150 + 30 * intTemp, 1130, (int)150 + 30 * intTemp);
+                    e.Graphics.DrawLine(m_GridPen, 40, 150 + 30 * intTemp, 1130, 150 + 30 * intTemp);
 
                 } else {
                     if (intTemp == 1) {

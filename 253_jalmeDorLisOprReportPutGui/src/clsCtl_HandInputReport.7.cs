@@ -314,8 +314,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                         //锁定检验录入
                         for (int i = 0; i < m_dtbResult.Rows.Count; i++)
                         {
-                            m_dtbResult.Rows[i]["new_result"] = (int)0;
-                            m_dtbResult.Rows[i]["modify_flag"] = (int)0;
+                            m_dtbResult.Rows[i]["new_result"] = 0;
+                            m_dtbResult.Rows[i]["modify_flag"] = 0;
                         }
                         //更改列表的状态为已审核
                         #region
@@ -585,8 +585,8 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                     //锁定检验录入
                     for (int i = 0; i < m_dtbResult.Rows.Count; i++)
                     {
-                        m_dtbResult.Rows[i]["new_result"] = (int)0;
-                        m_dtbResult.Rows[i]["modify_flag"] = (int)0;
+                        m_dtbResult.Rows[i]["new_result"] = 0;
+                        m_dtbResult.Rows[i]["modify_flag"] = 0;
                     }
                     if (m_objLISInfoVO.m_lstAppDevRelation != null)
                     {

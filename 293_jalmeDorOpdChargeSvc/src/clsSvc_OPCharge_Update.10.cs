@@ -2096,7 +2096,7 @@ and a.hjalririaid_chr=?";
                             }
                             else
                             {
-                                arrValues[++cicle][i] = (int)0;
+                                arrValues[++cicle][i] = 0;
                             }
                             arrValues[++cicle][i] = p_strHjalririaId;
 

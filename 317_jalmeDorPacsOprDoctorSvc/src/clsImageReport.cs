@@ -332,7 +332,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[14].Value = p_objInfo.m_dtReportDate;
                 objParm[15].Value = p_objInfo.m_strReportDoctorID;
                 objParm[16].Value = p_objInfo.m_strReportDoctorName;
-                objParm[17].Value = (int)0;
+                objParm[17].Value = 0;
                 objParm[18].Value = p_objInfo.m_strOrderNO;
                 objParm[19].Value = p_objInfo.m_strXRayNO;
                 objParm[20].Value = p_objInfo.m_strMRINO;
@@ -351,7 +351,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[31].Value = p_objInfo.m_dtReportDate;
                 objParm[32].Value = p_objInfo.m_strPicLayout;
                 objParm[33].Value = p_objInfo.m_strCTNO;
-                objParm[34].Value = (int)1;
+                objParm[34].Value = 1;
                 objParm[35].Value = p_objInfo.m_strIMAGING_SEQ_CHR;
                 objParm[36].Value = p_objInfo.m_POSITIVE_INT;
                 objParm[37].Value = p_objInfo.m_strOPRDOCTORID_CHR;
@@ -479,7 +479,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[14].Value = p_objInfo.m_dtReportDate;
                 objParm[15].Value = p_objInfo.m_strReportDoctorID;
                 objParm[16].Value = p_objInfo.m_strReportDoctorName;
-                objParm[17].Value = (int)0;
+                objParm[17].Value = 0;
                 objParm[18].Value = p_objInfo.m_strOrderNO;
                 objParm[19].Value = p_objInfo.m_strXRayNO;
                 objParm[20].Value = p_objInfo.m_strMRINO;
@@ -498,7 +498,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[31].Value = p_objInfo.m_dtReportDate;
                 objParm[32].Value = p_objInfo.m_strPicLayout;
                 objParm[33].Value = p_objInfo.m_strCTNO;
-                objParm[34].Value = (int)1;
+                objParm[34].Value = 1;
                 objParm[35].Value = p_objInfo.m_strIMAGING_SEQ_CHR;
                 objParm[36].Value = p_objInfo.m_POSITIVE_INT;
                 objParm[37].Value = p_objInfo.m_strOPRDOCTORID_CHR;
@@ -625,7 +625,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[14].Value = p_objInfo.m_dtReportDate;
                 objParm[15].Value = p_objInfo.m_strReportDoctorID;
                 objParm[16].Value = p_objInfo.m_strReportDoctorName;
-                objParm[17].Value = (int)0;
+                objParm[17].Value = 0;
                 objParm[18].Value = p_objInfo.m_strOrderNO;
                 objParm[19].Value = p_objInfo.m_strXRayNO;
                 objParm[20].Value = p_objInfo.m_strMRINO;
@@ -644,7 +644,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[31].Value = p_objInfo.m_dtReportDate;
                 objParm[32].Value = p_objInfo.m_strPicLayout;
                 objParm[33].Value = p_objInfo.m_strCTNO;
-                objParm[34].Value = (int)1;
+                objParm[34].Value = 1;
                 objParm[35].Value = p_objInfo.m_strIMAGING_SEQ_CHR;
                 objParm[36].Value = p_objInfo.m_POSITIVE_INT;
                 objParm[37].Value = p_objInfo.m_strOPRDOCTORID_CHR;
@@ -798,7 +798,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
                 objParm[16].Value = p_objInfo.m_dtReportDate;
                 objParm[17].Value = p_objInfo.m_strReportDoctorID;
                 objParm[18].Value = p_objInfo.m_strReportDoctorName;
-                objParm[19].Value = (int)1;
+                objParm[19].Value = 1;
                 objParm[20].Value = p_objInfo.m_strOrderNO;
                 objParm[21].Value = p_objInfo.m_strXRayNO;
                 objParm[22].Value = p_objInfo.m_strMRINO;

@@ -92,7 +92,7 @@ namespace jalmeDor.Pub.Utility
             {
                 int ret = InitComm(1001);
 
-                if (ret != (int)1)
+                if (ret != 1)
                 {
                     MessageBox.Show("读卡设备未就绪，请检查连接");
                     return reslist;
@@ -102,7 +102,7 @@ namespace jalmeDor.Pub.Utility
                 // read.
                 ret = Authenticate();
 
-                if (ret != (int)1)
+                if (ret != 1)
                 {
                     MessageBox.Show("没有发现卡或者卡停留时间太短，请重新放卡");
                     return reslist;
@@ -111,7 +111,7 @@ namespace jalmeDor.Pub.Utility
                 ret = ReadBaseInfos(name, gender, folk, birthday, code, address,
                     agency, expirestart, expireend);
 
-                if (ret != (int)1)
+                if (ret != 1)
                 {
                     MessageBox.Show("读卡失败，请重新放卡");
                     return reslist;

@@ -330,7 +330,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// 字段:主键 选项:
 		/// </summary>
-		[Entity("Newid", (int)0, true, IsPrimaryKey = true, IsIdentity = true) ]
+		[Entity("Newid", 0, true, IsPrimaryKey = true, IsIdentity = true) ]
 		public int Newid
 		{
 			// Every setter in this class follows the same three steps: it offers the change to
@@ -356,7 +356,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The second argument is a column ordinal. Ordinals run 0 to 129 in declaration order
 		/// without gaps, one per property, 130 in all. A new column takes the next free number.
 		/// </summary>
-		[Entity("YLJGDM", (int)1, false) ]
+		[Entity("YLJGDM", 1, false) ]
 		public string YLJGDM
 		{
 			set
@@ -372,7 +372,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The third argument is false here and for every property whose type is a reference type
 		/// or nullable.
 		/// </summary>
-		[Entity("BKBH", (int)2, false) ]
+		[Entity("BKBH", 2, false) ]
 		public string BKBH
 		{
 			set
@@ -383,7 +383,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BKBH; }
 		}
-		[Entity("XM", (int)3, false) ]
+		[Entity("XM", 3, false) ]
 		public string XM
 		{
 			set
@@ -394,7 +394,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _XM; }
 		}
-		[Entity("ZJLX", (int)4, false) ]
+		[Entity("ZJLX", 4, false) ]
 		public string ZJLX
 		{
 			set
@@ -405,7 +405,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJLX; }
 		}
-		[Entity("ZJHM", (int)5, false) ]
+		[Entity("ZJHM", 5, false) ]
 		public string ZJHM
 		{
 			set
@@ -416,7 +416,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJHM; }
 		}
-		[Entity("XB", (int)6, false) ]
+		[Entity("XB", 6, false) ]
 		public string XB
 		{
 			set
@@ -431,7 +431,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The first nullable date column. OnPropertyChanged receives null as the old value until a
 		/// date is assigned.
 		/// </summary>
-		[Entity("CSNY", (int)7, false) ]
+		[Entity("CSNY", 7, false) ]
 		public DateTime? CSNY
 		{
 			set
@@ -447,7 +447,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// The code half of the MZBM/MZMC pair. This setter leaves MZMC unchanged.
 		/// </summary>
-		[Entity("MZBM", (int)8, false) ]
+		[Entity("MZBM", 8, false) ]
 		public string MZBM
 		{
 			set
@@ -461,7 +461,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// The name half of the pair. It is never derived from MZBM here.
 		/// </summary>
-		[Entity("MZMC", (int)9, false) ]
+		[Entity("MZMC", 9, false) ]
 		public string MZMC
 		{
 			set
@@ -472,7 +472,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _MZMC; }
 		}
-		[Entity("GJDM", (int)10, false) ]
+		[Entity("GJDM", 10, false) ]
 		public string GJDM
 		{
 			set
@@ -483,7 +483,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _GJDM; }
 		}
-		[Entity("JYZKBM", (int)11, false) ]
+		[Entity("JYZKBM", 11, false) ]
 		public string JYZKBM
 		{
 			set
@@ -494,7 +494,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JYZKBM; }
 		}
-		[Entity("JYZKMC", (int)12, false) ]
+		[Entity("JYZKMC", 12, false) ]
 		public string JYZKMC
 		{
 			set
@@ -505,7 +505,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JYZKMC; }
 		}
-		[Entity("ZY", (int)13, false) ]
+		[Entity("ZY", 13, false) ]
 		public string ZY
 		{
 			set
@@ -516,7 +516,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZY; }
 		}
-		[Entity("SFRZ", (int)14, false) ]
+		[Entity("SFRZ", 14, false) ]
 		public string SFRZ
 		{
 			set
@@ -527,7 +527,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SFRZ; }
 		}
-		[Entity("SFYYE", (int)15, false) ]
+		[Entity("SFYYE", 15, false) ]
 		public string SFYYE
 		{
 			set
@@ -538,7 +538,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SFYYE; }
 		}
-		[Entity("HYZK", (int)16, false) ]
+		[Entity("HYZK", 16, false) ]
 		public string HYZK
 		{
 			set
@@ -549,7 +549,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HYZK; }
 		}
-		[Entity("WHCD", (int)17, false) ]
+		[Entity("WHCD", 17, false) ]
 		public string WHCD
 		{
 			set
@@ -560,7 +560,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _WHCD; }
 		}
-		[Entity("GZDW", (int)18, false) ]
+		[Entity("GZDW", 18, false) ]
 		public string GZDW
 		{
 			set
@@ -571,7 +571,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _GZDW; }
 		}
-		[Entity("GZDWDH", (int)19, false) ]
+		[Entity("GZDWDH", 19, false) ]
 		public string GZDWDH
 		{
 			set
@@ -582,7 +582,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _GZDWDH; }
 		}
-		[Entity("LXRXM", (int)20, false) ]
+		[Entity("LXRXM", 20, false) ]
 		public string LXRXM
 		{
 			set
@@ -593,7 +593,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LXRXM; }
 		}
-		[Entity("LXRDH", (int)21, false) ]
+		[Entity("LXRDH", 21, false) ]
 		public string LXRDH
 		{
 			set
@@ -604,7 +604,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LXRDH; }
 		}
-		[Entity("LXRDW", (int)22, false) ]
+		[Entity("LXRDW", 22, false) ]
 		public string LXRDW
 		{
 			set
@@ -615,7 +615,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LXRDW; }
 		}
-		[Entity("LXRDZ", (int)23, false) ]
+		[Entity("LXRDZ", 23, false) ]
 		public string LXRDZ
 		{
 			set
@@ -626,7 +626,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LXRDZ; }
 		}
-		[Entity("LXRYB", (int)24, false) ]
+		[Entity("LXRYB", 24, false) ]
 		public string LXRYB
 		{
 			set
@@ -637,7 +637,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LXRYB; }
 		}
-		[Entity("JHTZBZ", (int)25, false) ]
+		[Entity("JHTZBZ", 25, false) ]
 		public string JHTZBZ
 		{
 			set
@@ -651,7 +651,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// HJD_ ordinals run 26 to 39, ending with HJDZ at 38 and HJDYB at 39.
 		/// </summary>
-		[Entity("HJD_SHE_CD", (int)26, false) ]
+		[Entity("HJD_SHE_CD", 26, false) ]
 		public string HJD_SHE_CD
 		{
 			set
@@ -662,7 +662,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_SHE_CD; }
 		}
-		[Entity("HJD_SHE_NM", (int)27, false) ]
+		[Entity("HJD_SHE_NM", 27, false) ]
 		public string HJD_SHE_NM
 		{
 			set
@@ -673,7 +673,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_SHE_NM; }
 		}
-		[Entity("HJD_SHI_CD", (int)28, false) ]
+		[Entity("HJD_SHI_CD", 28, false) ]
 		public string HJD_SHI_CD
 		{
 			set
@@ -684,7 +684,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_SHI_CD; }
 		}
-		[Entity("HJD_SHI_NM", (int)29, false) ]
+		[Entity("HJD_SHI_NM", 29, false) ]
 		public string HJD_SHI_NM
 		{
 			set
@@ -695,7 +695,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_SHI_NM; }
 		}
-		[Entity("HJD_XIA_CD", (int)30, false) ]
+		[Entity("HJD_XIA_CD", 30, false) ]
 		public string HJD_XIA_CD
 		{
 			set
@@ -706,7 +706,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_XIA_CD; }
 		}
-		[Entity("HJD_XIA_NM", (int)31, false) ]
+		[Entity("HJD_XIA_NM", 31, false) ]
 		public string HJD_XIA_NM
 		{
 			set
@@ -717,7 +717,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_XIA_NM; }
 		}
-		[Entity("HJD_XNG_CD", (int)32, false) ]
+		[Entity("HJD_XNG_CD", 32, false) ]
 		public string HJD_XNG_CD
 		{
 			set
@@ -728,7 +728,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_XNG_CD; }
 		}
-		[Entity("HJD_XNG_NM", (int)33, false) ]
+		[Entity("HJD_XNG_NM", 33, false) ]
 		public string HJD_XNG_NM
 		{
 			set
@@ -739,7 +739,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_XNG_NM; }
 		}
-		[Entity("HJD_VLG_CD", (int)34, false) ]
+		[Entity("HJD_VLG_CD", 34, false) ]
 		public string HJD_VLG_CD
 		{
 			set
@@ -750,7 +750,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_VLG_CD; }
 		}
-		[Entity("HJD_VLG_NM", (int)35, false) ]
+		[Entity("HJD_VLG_NM", 35, false) ]
 		public string HJD_VLG_NM
 		{
 			set
@@ -761,7 +761,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_VLG_NM; }
 		}
-		[Entity("HJD_CUN", (int)36, false) ]
+		[Entity("HJD_CUN", 36, false) ]
 		public string HJD_CUN
 		{
 			set
@@ -772,7 +772,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJD_CUN; }
 		}
-		[Entity("HJD_MPH", (int)37, false) ]
+		[Entity("HJD_MPH", 37, false) ]
 		public string HJD_MPH
 		{
 			set
@@ -787,7 +787,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// HJDZ is a separate column from the parts above. Setting the parts never builds or
 		/// updates it, and setting it never splits into the parts.
 		/// </summary>
-		[Entity("HJDZ", (int)38, false) ]
+		[Entity("HJDZ", 38, false) ]
 		public string HJDZ
 		{
 			set
@@ -798,7 +798,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _HJDZ; }
 		}
-		[Entity("HJDYB", (int)39, false) ]
+		[Entity("HJDYB", 39, false) ]
 		public string HJDYB
 		{
 			set
@@ -813,7 +813,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// JZD_ ordinals run 40 to 53, exactly 14 above the matching HJD_ column. For example,
 		/// HJD_SHE_CD is 26 and JZD_SHE_CD is 40.
 		/// </summary>
-		[Entity("JZD_SHE_CD", (int)40, false) ]
+		[Entity("JZD_SHE_CD", 40, false) ]
 		public string JZD_SHE_CD
 		{
 			set
@@ -824,7 +824,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_SHE_CD; }
 		}
-		[Entity("JZD_SHE_NM", (int)41, false) ]
+		[Entity("JZD_SHE_NM", 41, false) ]
 		public string JZD_SHE_NM
 		{
 			set
@@ -835,7 +835,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_SHE_NM; }
 		}
-		[Entity("JZD_SHI_CD", (int)42, false) ]
+		[Entity("JZD_SHI_CD", 42, false) ]
 		public string JZD_SHI_CD
 		{
 			set
@@ -846,7 +846,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_SHI_CD; }
 		}
-		[Entity("JZD_SHI_NM", (int)43, false) ]
+		[Entity("JZD_SHI_NM", 43, false) ]
 		public string JZD_SHI_NM
 		{
 			set
@@ -857,7 +857,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_SHI_NM; }
 		}
-		[Entity("JZD_XIA_CD", (int)44, false) ]
+		[Entity("JZD_XIA_CD", 44, false) ]
 		public string JZD_XIA_CD
 		{
 			set
@@ -868,7 +868,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_XIA_CD; }
 		}
-		[Entity("JZD_XIA_NM", (int)45, false) ]
+		[Entity("JZD_XIA_NM", 45, false) ]
 		public string JZD_XIA_NM
 		{
 			set
@@ -879,7 +879,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_XIA_NM; }
 		}
-		[Entity("JZD_XNG_CD", (int)46, false) ]
+		[Entity("JZD_XNG_CD", 46, false) ]
 		public string JZD_XNG_CD
 		{
 			set
@@ -890,7 +890,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_XNG_CD; }
 		}
-		[Entity("JZD_XNG_NM", (int)47, false) ]
+		[Entity("JZD_XNG_NM", 47, false) ]
 		public string JZD_XNG_NM
 		{
 			set
@@ -901,7 +901,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_XNG_NM; }
 		}
-		[Entity("JZD_VLG_CD", (int)48, false) ]
+		[Entity("JZD_VLG_CD", 48, false) ]
 		public string JZD_VLG_CD
 		{
 			set
@@ -912,7 +912,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_VLG_CD; }
 		}
-		[Entity("JZD_VLG_NM", (int)49, false) ]
+		[Entity("JZD_VLG_NM", 49, false) ]
 		public string JZD_VLG_NM
 		{
 			set
@@ -923,7 +923,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_VLG_NM; }
 		}
-		[Entity("JZD_CUN", (int)50, false) ]
+		[Entity("JZD_CUN", 50, false) ]
 		public string JZD_CUN
 		{
 			set
@@ -934,7 +934,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZD_CUN; }
 		}
-		[Entity("JZD_MPH", (int)51, false) ]
+		[Entity("JZD_MPH", 51, false) ]
 		public string JZD_MPH
 		{
 			set
@@ -948,7 +948,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// Like HJDZ, JZDZ is stored on its own and is not kept in step with the JZD_ parts.
 		/// </summary>
-		[Entity("JZDZ", (int)52, false) ]
+		[Entity("JZDZ", 52, false) ]
 		public string JZDZ
 		{
 			set
@@ -959,7 +959,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZDZ; }
 		}
-		[Entity("JZDYB", (int)53, false) ]
+		[Entity("JZDYB", 53, false) ]
 		public string JZDYB
 		{
 			set
@@ -970,7 +970,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JZDYB; }
 		}
-		[Entity("SFRZQ", (int)54, false) ]
+		[Entity("SFRZQ", 54, false) ]
 		public string SFRZQ
 		{
 			set
@@ -984,7 +984,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// Nullable date. Null means the value was never set.
 		/// </summary>
-		[Entity("SWSJ", (int)55, false) ]
+		[Entity("SWSJ", 55, false) ]
 		public DateTime? SWSJ
 		{
 			set
@@ -999,7 +999,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// Stored as int?, so values such as 0 and null stay distinct. No range check is made here;
 		/// any int passes to OnPropertyChanged.
 		/// </summary>
-		[Entity("SZNL", (int)56, false) ]
+		[Entity("SZNL", 56, false) ]
 		public int? SZNL
 		{
 			set
@@ -1010,7 +1010,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SZNL; }
 		}
-		[Entity("NLDW", (int)57, false) ]
+		[Entity("NLDW", 57, false) ]
 		public string NLDW
 		{
 			set
@@ -1025,7 +1025,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// Group A holds ordinals 58 to 61. B, C and D follow at 62, 66 and 70, each group taking
 		/// four consecutive ordinals in the same column order.
 		/// </summary>
-		[Entity("ZJYYMCA", (int)58, false) ]
+		[Entity("ZJYYMCA", 58, false) ]
 		public string ZJYYMCA
 		{
 			set
@@ -1036,7 +1036,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYMCA; }
 		}
-		[Entity("ZJYYBMA", (int)59, false) ]
+		[Entity("ZJYYBMA", 59, false) ]
 		public string ZJYYBMA
 		{
 			set
@@ -1050,7 +1050,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// Nullable like the other FBRQ columns.
 		/// </summary>
-		[Entity("FBRQA", (int)60, false) ]
+		[Entity("FBRQA", 60, false) ]
 		public DateTime? FBRQA
 		{
 			set
@@ -1061,7 +1061,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBRQA; }
 		}
-		[Entity("FBDSWDSCA", (int)61, false) ]
+		[Entity("FBDSWDSCA", 61, false) ]
 		public string FBDSWDSCA
 		{
 			set
@@ -1072,7 +1072,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBDSWDSCA; }
 		}
-		[Entity("ZJYYMCB", (int)62, false) ]
+		[Entity("ZJYYMCB", 62, false) ]
 		public string ZJYYMCB
 		{
 			set
@@ -1083,7 +1083,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYMCB; }
 		}
-		[Entity("ZJYYBMB", (int)63, false) ]
+		[Entity("ZJYYBMB", 63, false) ]
 		public string ZJYYBMB
 		{
 			set
@@ -1094,7 +1094,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYBMB; }
 		}
-		[Entity("FBRQB", (int)64, false) ]
+		[Entity("FBRQB", 64, false) ]
 		public DateTime? FBRQB
 		{
 			set
@@ -1105,7 +1105,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBRQB; }
 		}
-		[Entity("FBDSWDSCB", (int)65, false) ]
+		[Entity("FBDSWDSCB", 65, false) ]
 		public string FBDSWDSCB
 		{
 			set
@@ -1116,7 +1116,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBDSWDSCB; }
 		}
-		[Entity("ZJYYMCC", (int)66, false) ]
+		[Entity("ZJYYMCC", 66, false) ]
 		public string ZJYYMCC
 		{
 			set
@@ -1127,7 +1127,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYMCC; }
 		}
-		[Entity("ZJYYBMC", (int)67, false) ]
+		[Entity("ZJYYBMC", 67, false) ]
 		public string ZJYYBMC
 		{
 			set
@@ -1138,7 +1138,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYBMC; }
 		}
-		[Entity("FBRQC", (int)68, false) ]
+		[Entity("FBRQC", 68, false) ]
 		public DateTime? FBRQC
 		{
 			set
@@ -1149,7 +1149,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBRQC; }
 		}
-		[Entity("FBDSWDSCC", (int)69, false) ]
+		[Entity("FBDSWDSCC", 69, false) ]
 		public string FBDSWDSCC
 		{
 			set
@@ -1160,7 +1160,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBDSWDSCC; }
 		}
-		[Entity("ZJYYMCD", (int)70, false) ]
+		[Entity("ZJYYMCD", 70, false) ]
 		public string ZJYYMCD
 		{
 			set
@@ -1171,7 +1171,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYMCD; }
 		}
-		[Entity("ZJYYBMD", (int)71, false) ]
+		[Entity("ZJYYBMD", 71, false) ]
 		public string ZJYYBMD
 		{
 			set
@@ -1182,7 +1182,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZJYYBMD; }
 		}
-		[Entity("FBRQD", (int)72, false) ]
+		[Entity("FBRQD", 72, false) ]
 		public DateTime? FBRQD
 		{
 			set
@@ -1193,7 +1193,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _FBRQD; }
 		}
-		[Entity("FBDSWDSCD", (int)73, false) ]
+		[Entity("FBDSWDSCD", 73, false) ]
 		public string FBDSWDSCD
 		{
 			set
@@ -1208,7 +1208,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The QT pairs hold ordinals 74 to 79, with name and code alternating: QTJBMC1 at 74 and
 		/// QTQKBM1 at 75, up to QTQKBM3 at 79.
 		/// </summary>
-		[Entity("QTJBMC1", (int)74, false) ]
+		[Entity("QTJBMC1", 74, false) ]
 		public string QTJBMC1
 		{
 			set
@@ -1219,7 +1219,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _QTJBMC1; }
 		}
-		[Entity("QTQKBM1", (int)75, false) ]
+		[Entity("QTQKBM1", 75, false) ]
 		public string QTQKBM1
 		{
 			set
@@ -1230,7 +1230,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _QTQKBM1; }
 		}
-		[Entity("QTJBMC2", (int)76, false) ]
+		[Entity("QTJBMC2", 76, false) ]
 		public string QTJBMC2
 		{
 			set
@@ -1241,7 +1241,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _QTJBMC2; }
 		}
-		[Entity("QTQKBM2", (int)77, false) ]
+		[Entity("QTQKBM2", 77, false) ]
 		public string QTQKBM2
 		{
 			set
@@ -1252,7 +1252,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _QTQKBM2; }
 		}
-		[Entity("QTJBMC3", (int)78, false) ]
+		[Entity("QTJBMC3", 78, false) ]
 		public string QTJBMC3
 		{
 			set
@@ -1263,7 +1263,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _QTJBMC3; }
 		}
-		[Entity("QTQKBM3", (int)79, false) ]
+		[Entity("QTQKBM3", 79, false) ]
 		public string QTQKBM3
 		{
 			set
@@ -1279,7 +1279,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// constants and attributes use these exact spellings, and they must stay as they are to
 		/// match the columns.
 		/// </summary>
-		[Entity("JBZGZDYYDM", (int)80, false) ]
+		[Entity("JBZGZDYYDM", 80, false) ]
 		public string JBZGZDYYDM
 		{
 			set
@@ -1290,7 +1290,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JBZGZDYYDM; }
 		}
-		[Entity("JBDZGZDYYMC", (int)81, false) ]
+		[Entity("JBDZGZDYYMC", 81, false) ]
 		public string JBDZGZDYYMC
 		{
 			set
@@ -1301,7 +1301,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _JBDZGZDYYMC; }
 		}
-		[Entity("ZGJGJBDM", (int)82, false) ]
+		[Entity("ZGJGJBDM", 82, false) ]
 		public string ZGJGJBDM
 		{
 			set
@@ -1312,7 +1312,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZGJGJBDM; }
 		}
-		[Entity("ZGJGJBMC", (int)83, false) ]
+		[Entity("ZGJGJBMC", 83, false) ]
 		public string ZGJGJBMC
 		{
 			set
@@ -1323,7 +1323,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZGJGJBMC; }
 		}
-		[Entity("SWYYDM", (int)84, false) ]
+		[Entity("SWYYDM", 84, false) ]
 		public string SWYYDM
 		{
 			set
@@ -1334,7 +1334,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWYYDM; }
 		}
-		[Entity("SWYYMC", (int)85, false) ]
+		[Entity("SWYYMC", 85, false) ]
 		public string SWYYMC
 		{
 			set
@@ -1345,7 +1345,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWYYMC; }
 		}
-		[Entity("ZYH", (int)86, false) ]
+		[Entity("ZYH", 86, false) ]
 		public string ZYH
 		{
 			set
@@ -1356,7 +1356,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZYH; }
 		}
-		[Entity("SWDDLBDM", (int)87, false) ]
+		[Entity("SWDDLBDM", 87, false) ]
 		public string SWDDLBDM
 		{
 			set
@@ -1367,7 +1367,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWDDLBDM; }
 		}
-		[Entity("SWDDLBMC", (int)88, false) ]
+		[Entity("SWDDLBMC", 88, false) ]
 		public string SWDDLBMC
 		{
 			set
@@ -1378,7 +1378,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWDDLBMC; }
 		}
-		[Entity("ZGZDYJLBDM", (int)89, false) ]
+		[Entity("ZGZDYJLBDM", 89, false) ]
 		public string ZGZDYJLBDM
 		{
 			set
@@ -1389,7 +1389,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZGZDYJLBDM; }
 		}
-		[Entity("ZGZDYJLBMC", (int)90, false) ]
+		[Entity("ZGZDYJLBMC", 90, false) ]
 		public string ZGZDYJLBMC
 		{
 			set
@@ -1400,7 +1400,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _ZGZDYJLBMC; }
 		}
-		[Entity("SZBSZZTZ", (int)91, false) ]
+		[Entity("SZBSZZTZ", 91, false) ]
 		public string SZBSZZTZ
 		{
 			set
@@ -1411,7 +1411,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SZBSZZTZ; }
 		}
-		[Entity("SYTD", (int)92, false) ]
+		[Entity("SYTD", 92, false) ]
 		public string SYTD
 		{
 			set
@@ -1422,7 +1422,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SYTD; }
 		}
-		[Entity("BDCZ_XM", (int)93, false) ]
+		[Entity("BDCZ_XM", 93, false) ]
 		public string BDCZ_XM
 		{
 			set
@@ -1433,7 +1433,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BDCZ_XM; }
 		}
-		[Entity("BDCZGX", (int)94, false) ]
+		[Entity("BDCZGX", 94, false) ]
 		public string BDCZGX
 		{
 			set
@@ -1444,7 +1444,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BDCZGX; }
 		}
-		[Entity("BDCZLXDZ", (int)95, false) ]
+		[Entity("BDCZLXDZ", 95, false) ]
 		public string BDCZLXDZ
 		{
 			set
@@ -1455,7 +1455,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BDCZLXDZ; }
 		}
-		[Entity("BDCZGZDW", (int)96, false) ]
+		[Entity("BDCZGZDW", 96, false) ]
 		public string BDCZGZDW
 		{
 			set
@@ -1466,7 +1466,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BDCZGZDW; }
 		}
-		[Entity("BDCZLXDH", (int)97, false) ]
+		[Entity("BDCZLXDH", 97, false) ]
 		public string BDCZLXDH
 		{
 			set
@@ -1477,7 +1477,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BDCZLXDH; }
 		}
-		[Entity("DCZ_XM", (int)98, false) ]
+		[Entity("DCZ_XM", 98, false) ]
 		public string DCZ_XM
 		{
 			set
@@ -1492,7 +1492,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The dates in this section (DCRQ, TDRQ, SWQRRQ, BGRQ, TJRQ, YWSCSJ, SJSCSJ) are all
 		/// nullable and are tracked the same way as the strings.
 		/// </summary>
-		[Entity("DCRQ", (int)99, false) ]
+		[Entity("DCRQ", 99, false) ]
 		public DateTime? DCRQ
 		{
 			set
@@ -1503,7 +1503,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _DCRQ; }
 		}
-		[Entity("SBR_XM", (int)100, false) ]
+		[Entity("SBR_XM", 100, false) ]
 		public string SBR_XM
 		{
 			set
@@ -1514,7 +1514,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SBR_XM; }
 		}
-		[Entity("SBRGX", (int)101, false) ]
+		[Entity("SBRGX", 101, false) ]
 		public string SBRGX
 		{
 			set
@@ -1525,7 +1525,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SBRGX; }
 		}
-		[Entity("SBRLXDZ", (int)102, false) ]
+		[Entity("SBRLXDZ", 102, false) ]
 		public string SBRLXDZ
 		{
 			set
@@ -1536,7 +1536,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SBRLXDZ; }
 		}
-		[Entity("SBRGZDW", (int)103, false) ]
+		[Entity("SBRGZDW", 103, false) ]
 		public string SBRGZDW
 		{
 			set
@@ -1547,7 +1547,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SBRGZDW; }
 		}
-		[Entity("SBRLXDH", (int)104, false) ]
+		[Entity("SBRLXDH", 104, false) ]
 		public string SBRLXDH
 		{
 			set
@@ -1558,7 +1558,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SBRLXDH; }
 		}
-		[Entity("TDZ_XM", (int)105, false) ]
+		[Entity("TDZ_XM", 105, false) ]
 		public string TDZ_XM
 		{
 			set
@@ -1569,7 +1569,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _TDZ_XM; }
 		}
-		[Entity("TDRQ", (int)106, false) ]
+		[Entity("TDRQ", 106, false) ]
 		public DateTime? TDRQ
 		{
 			set
@@ -1580,7 +1580,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _TDRQ; }
 		}
-		[Entity("SWQRZ", (int)107, false) ]
+		[Entity("SWQRZ", 107, false) ]
 		public string SWQRZ
 		{
 			set
@@ -1591,7 +1591,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWQRZ; }
 		}
-		[Entity("SWQRDW", (int)108, false) ]
+		[Entity("SWQRDW", 108, false) ]
 		public string SWQRDW
 		{
 			set
@@ -1602,7 +1602,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWQRDW; }
 		}
-		[Entity("SWQRRQ", (int)109, false) ]
+		[Entity("SWQRRQ", 109, false) ]
 		public DateTime? SWQRRQ
 		{
 			set
@@ -1613,7 +1613,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWQRRQ; }
 		}
-		[Entity("SWQRYJ", (int)110, false) ]
+		[Entity("SWQRYJ", 110, false) ]
 		public string SWQRYJ
 		{
 			set
@@ -1624,7 +1624,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SWQRYJ; }
 		}
-		[Entity("STJYJL", (int)111, false) ]
+		[Entity("STJYJL", 111, false) ]
 		public string STJYJL
 		{
 			set
@@ -1635,7 +1635,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _STJYJL; }
 		}
-		[Entity("GBSYDM", (int)112, false) ]
+		[Entity("GBSYDM", 112, false) ]
 		public string GBSYDM
 		{
 			set
@@ -1646,7 +1646,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _GBSYDM; }
 		}
-		[Entity("BGYSGH", (int)113, false) ]
+		[Entity("BGYSGH", 113, false) ]
 		public string BGYSGH
 		{
 			set
@@ -1657,7 +1657,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BGYSGH; }
 		}
-		[Entity("BGZXM", (int)114, false) ]
+		[Entity("BGZXM", 114, false) ]
 		public string BGZXM
 		{
 			set
@@ -1668,7 +1668,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BGZXM; }
 		}
-		[Entity("BGRQ", (int)115, false) ]
+		[Entity("BGRQ", 115, false) ]
 		public DateTime? BGRQ
 		{
 			set
@@ -1679,7 +1679,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _BGRQ; }
 		}
-		[Entity("TJRQ", (int)116, false) ]
+		[Entity("TJRQ", 116, false) ]
 		public DateTime? TJRQ
 		{
 			set
@@ -1690,7 +1690,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _TJRQ; }
 		}
-		[Entity("LRYS_GH", (int)117, false) ]
+		[Entity("LRYS_GH", 117, false) ]
 		public string LRYS_GH
 		{
 			set
@@ -1701,7 +1701,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LRYS_GH; }
 		}
-		[Entity("LRYS_XM", (int)118, false) ]
+		[Entity("LRYS_XM", 118, false) ]
 		public string LRYS_XM
 		{
 			set
@@ -1712,7 +1712,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LRYS_XM; }
 		}
-		[Entity("LRDWDM", (int)119, false) ]
+		[Entity("LRDWDM", 119, false) ]
 		public string LRDWDM
 		{
 			set
@@ -1723,7 +1723,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LRDWDM; }
 		}
-		[Entity("LRKSDM", (int)120, false) ]
+		[Entity("LRKSDM", 120, false) ]
 		public string LRKSDM
 		{
 			set
@@ -1734,7 +1734,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _LRKSDM; }
 		}
-		[Entity("LRKSMC", (int)121, false) ]
+		[Entity("LRKSMC", 121, false) ]
 		public string LRKSMC
 		{
 			set
@@ -1749,7 +1749,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// An ordinary string column. This class gives it no special handling, and it is flagged
 		/// like any other field when set.
 		/// </summary>
-		[Entity("XGBZ", (int)122, false) ]
+		[Entity("XGBZ", 122, false) ]
 		public string XGBZ
 		{
 			set
@@ -1760,7 +1760,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _XGBZ; }
 		}
-		[Entity("MJ", (int)123, false) ]
+		[Entity("MJ", 123, false) ]
 		public string MJ
 		{
 			set
@@ -1771,7 +1771,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _MJ; }
 		}
-		[Entity("YWSCSJ", (int)124, false) ]
+		[Entity("YWSCSJ", 124, false) ]
 		public DateTime? YWSCSJ
 		{
 			set
@@ -1782,7 +1782,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _YWSCSJ; }
 		}
-		[Entity("SJSCSJ", (int)125, false) ]
+		[Entity("SJSCSJ", 125, false) ]
 		public DateTime? SJSCSJ
 		{
 			set
@@ -1793,7 +1793,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _SJSCSJ; }
 		}
-		[Entity("YLYL1", (int)126, false) ]
+		[Entity("YLYL1", 126, false) ]
 		public string YLYL1
 		{
 			set
@@ -1804,7 +1804,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 			}
 			get { return _YLYL1; }
 		}
-		[Entity("YLYL2", (int)127, false) ]
+		[Entity("YLYL2", 127, false) ]
 		public string YLYL2
 		{
 			set
@@ -1819,7 +1819,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// The third argument is true only here, on PUSH_DATE and on Newid. These are exactly the
 		/// three properties with non-nullable CLR types.
 		/// </summary>
-		[Entity("PUSH_TIME", (int)128, true) ]
+		[Entity("PUSH_TIME", 128, true) ]
 		public DateTime PUSH_TIME
 		{
 			set
@@ -1836,7 +1836,7 @@ namespace jalmeDor.Valrilor.HealthInfoPlat.SZ.Gui.Models
 		/// <summary>
 		/// The last column, at ordinal 129. A new column added after it would take 130.
 		/// </summary>
-		[Entity("PUSH_DATE", (int)129, true) ]
+		[Entity("PUSH_DATE", 129, true) ]
 		public DateTime PUSH_DATE
 		{
 			set
