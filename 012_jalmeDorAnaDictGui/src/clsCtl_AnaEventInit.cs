@@ -106,8 +106,7 @@ namespace jalmeDor.Ana.Dict.Gui
                 // Server time is taken only when saving, and kept in the field for the next call.
                 m_strModifyDate = time.m_dtmDateTimeNow().ToString("yyyy-MM-dd HH:mm:ss");
                 m_objCollectionEvent.m_strModifyDate = m_strModifyDate;
-                long result = m_objDomain.m_lngAddEventRecord(m_objCollectionEvent);
-                return result;
+                return m_objDomain.m_lngAddEventRecord(m_objCollectionEvent);
             }
             else
             {

@@ -126,8 +126,7 @@ namespace jalmeDor.Ana.Dict.Gui
             // Here the hjalriria ID comes before the out array, the reverse of
             // m_lngInitUnitBaseService below. Keep each argument order matching its own service
             // signature.
-            long lngRes = serviceComponent.m_lstGetCategory(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_objAnaCategory);
-            return lngRes;
+            return serviceComponent.m_lstGetCategory(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_objAnaCategory);
         }
 
         /// <summary>

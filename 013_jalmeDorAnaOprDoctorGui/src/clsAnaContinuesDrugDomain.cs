@@ -269,8 +269,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             else
                 m_objAnaDrug.m_strDescXML = ((clsAnaDrugsItemXML)p_objContinueDrug.m_objTag).m_strGetXML();
             #endregion
-            long lngRes = q.m_lngDelDrugContentServ(m_objAnaDrug, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return q.m_lngDelDrugContentServ(m_objAnaDrug, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>

@@ -94,8 +94,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             objCurrentValue.m_intAnaesthesiaID = p_objCollectSetting.m_intAnaesthesiaID;
 
 
-            long lngRes1 = objParamSvc.m_lngUpdateParamRecord(m_objParamValue, objCurrentValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes1;
+            return objParamSvc.m_lngUpdateParamRecord(m_objParamValue, objCurrentValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             
         }
 
@@ -126,8 +125,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
            m_objParamValue.m_intAnaesthesiaID = p_objCollectSetting.m_intAnaesthesiaID;
 
 
-           long lngRes = objParamSvc.m_lngDeleteParamRecord(m_objParamValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-           return lngRes;
+           return objParamSvc.m_lngDeleteParamRecord(m_objParamValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
        }
    }

@@ -123,8 +123,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         public long m_lngGetAnaDrugDomain(clsParamSetting m_objAnaCollectSetting, out clsAna_Collection_DrugContentValue[] p_objSingleArr, out clsAna_Collection_DrugContentValue[] p_objContinueDrugArr, out clsAna_Collection_DrugContentValue[] p_objLiquidDrugArr)
         {
             Inf_clsAnaParamSettingSvc objSvcAnaq = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaParamSettingSvc>();
-            long lngRes = objSvcAnaq.m_lngGetDrugRecordOnCollection(m_objAnaCollectSetting, out p_objSingleArr, out p_objContinueDrugArr, out p_objLiquidDrugArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSvcAnaq.m_lngGetDrugRecordOnCollection(m_objAnaCollectSetting, out p_objSingleArr, out p_objContinueDrugArr, out p_objLiquidDrugArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -138,8 +137,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             Inf_clsAnaParamSettingSvc objSvcAnaq = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsAnaParamSettingSvc>();
 
             // The record is looked up by inpatient ID, inpatient date and operation open date.
-            long lngRes = objSvcAnaq.m_lngGetCollectSettingServ(p_objPatient.m_strInPatientID, p_objPatient.m_datInPatientDate, p_dtmOpenDate, out p_objCollectSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSvcAnaq.m_lngGetCollectSettingServ(p_objPatient.m_strInPatientID, p_objPatient.m_datInPatientDate, p_dtmOpenDate, out p_objCollectSetting, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #region 返回Image

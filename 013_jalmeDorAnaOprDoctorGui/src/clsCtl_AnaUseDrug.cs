@@ -143,8 +143,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                   return m_intResult;
               }
             Inf_clsAnaContinuesDrugService objSVC = clsServiceProxyFactory.Create<Inf_clsAnaContinuesDrugService>();
-            long lngRes = objSVC.m_lngModifContinueDrug(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSVC.m_lngModifContinueDrug(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
            
         }
         /// <summary>
@@ -209,8 +208,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     objDrugValue.m_strDescXML = "";
                 else
                     objDrugValue.m_strDescXML = ((clsAnaDrugsItemXML)p_objContinueDrug.m_objTag).m_strGetXML();
-                long lngRes = objSVC.m_lngDelDrugContentServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngRes;
+                return objSVC.m_lngDelDrugContentServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
         }
         /// <summary>
@@ -322,8 +320,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 objDrugValue.m_intSeq_drug = p_objSingleDrug.m_intSeq_drug;
         
                 Inf_clsOperationAnaDrugService objSVC = clsServiceProxyFactory.Create<Inf_clsOperationAnaDrugService>();
-                long lngRes = objSVC.m_lngDeleteSingleDrugServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngRes;
+                return objSVC.m_lngDeleteSingleDrugServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
             else
             {
@@ -374,8 +371,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 else
                     objDrugValue.m_strDescXML = ((clsAnaDrugsItemXML)p_objLiquidDrug.m_objTag).m_strGetXML();
                 Inf_clsOperationAnaLiquidService objSVC = clsServiceProxyFactory.Create<Inf_clsOperationAnaLiquidService>();
-                long lngRes = objSVC.m_lngDeleteLiquidDrugServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngRes;
+                return objSVC.m_lngDeleteLiquidDrugServ(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
         }
         /// <summary>
@@ -473,8 +469,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     return m_intResult;
                 }
                 Inf_clsOperationAnaLiquidService objSVC = clsServiceProxyFactory.Create<Inf_clsOperationAnaLiquidService>();
-                long lngRes = objSVC.m_lngModifContinueDrug(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngRes;
+                return objSVC.m_lngModifContinueDrug(objDrugValue, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
         }
         //粒度搜药用药法对应收费方式
@@ -483,8 +478,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // There is no try/catch here. Service exceptions reach the caller, unlike in
             // m_lngCheckContinuesIsLastMed.
             Inf_clsAnaUseDrugQuerySvc objSVC = clsServiceProxyFactory.Create<Inf_clsAnaUseDrugQuerySvc>();
-            long lngRes = objSVC.m_lngQueryChargeByUsegeID(p_strDrugID, out p_dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSVC.m_lngQueryChargeByUsegeID(p_strDrugID, out p_dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         //是否是输液的最后一袋，用于输液药品自动停止项目

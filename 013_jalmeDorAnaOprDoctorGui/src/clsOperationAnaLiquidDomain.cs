@@ -281,8 +281,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                     m_objAnaDrug.m_strDescXML = ((clsAnaDrugsItemXML)p_objLiquidDrug.m_objTag).m_strGetXML();
 
                 Inf_clsOperationAnaLiquidService objLiquidService = clsServiceProxyFactory.Create<Inf_clsOperationAnaLiquidService>();
-                long lngSave = objLiquidService.m_lngAddDrugContentServ(ref m_objAnaDrug,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngSave;
+                return objLiquidService.m_lngAddDrugContentServ(ref m_objAnaDrug,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
             }
             else

@@ -482,8 +482,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         public long m_lngDeterminRecycleTime(clsRecycleOutBodyInfo p_objRecycle)
         {
             // This passes the chart's check result straight through. 1 means the time passed.
-            long m_lngTimeChecked = this.m_ArdAnaesthesiaRecord.m_mthDeterminRecycleTime(p_objRecycle);
-            return m_lngTimeChecked;
+            return this.m_ArdAnaesthesiaRecord.m_mthDeterminRecycleTime(p_objRecycle);
         }
         #endregion
         #region ModuleViewControl

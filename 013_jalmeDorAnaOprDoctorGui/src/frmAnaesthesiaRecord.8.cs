@@ -108,8 +108,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
             // The report info is saved before the record modify call.
             m_mthSaveReportInfo(false);
-            long lngRes = this.m_objDomain.m_lngModifyRecord(objContent);
-            return lngRes;
+            return this.m_objDomain.m_lngModifyRecord(objContent);
         }
         /// <summary>
         /// Both flags are set so the next save adds a new record rather than modifying one.
@@ -182,8 +181,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         protected long m_lngAdd1()
         {
             clsRecordContentBase objContent = this.m_objGetContentFromGUI();
-            long lngRes = this.m_objDomain.m_lngAddNewRecord(objContent);
-            return lngRes;
+            return this.m_objDomain.m_lngAddNewRecord(objContent);
         }
         protected long m_lngModify1()
         {
@@ -194,8 +192,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 
 
             clsRecordContentBase objContent = this.m_objGetContentFromGUI();
-            long lngRes = this.m_objDomain.m_lngModifyRecord(objContent);
-            return lngRes;
+            return this.m_objDomain.m_lngModifyRecord(objContent);
         }
         private void m_mthStore()
         {

@@ -839,8 +839,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                 objCollectionEvent.m_strStatus = "1";//状态为0则插入记录，为1则更新记录
                 objCollectionEvent.m_strEventFlag = objRecycle.m_strEventFlag;
                 //调用修改
-                long lngRec = m_objServices.m_lngAddRecycleOutBody(objCollectionEvent, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-                return lngRec;
+                return m_objServices.m_lngAddRecycleOutBody(objCollectionEvent, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             }
         }
     }

@@ -584,8 +584,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
 		{
             jalmeDor.Ana.ValueObject.clsAnaDrugsItemXML objDrugXml = null;
 			m_mthGetDescXML(out objDrugXml);
-			string strDescXML = objDrugXml.m_strGetXML();
-			return strDescXML;
+			return objDrugXml.m_strGetXML();
 		}
 		/// <summary>
 		/// 确认按剡

@@ -394,8 +394,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         /// </summary>
         private string m_strGetASALevelXML()
         {
-            string strXML = "<>";
-            return strXML;
+            return "<>";
         }
 
         protected override void m_mthSetGUIFromContent(clsRecordContentBase p_objContent)

@@ -247,8 +247,7 @@ namespace jalmeDor.Ana.Requisition.Gui
         public long m_lngGetPatient(string p_strInPatientID, out System.Data.DataTable dtValue)
         {
             jalmeDor.Ana.Opr.Scheduling.Gui.Inf_clsRequisitionSvc objQuerySvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.Scheduling.Gui.Inf_clsRequisitionSvc>();
-            long lngRes = objQuerySvc.m_lngGetPatient(p_strInPatientID, out dtValue, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objQuerySvc.m_lngGetPatient(p_strInPatientID, out dtValue, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -260,8 +259,7 @@ namespace jalmeDor.Ana.Requisition.Gui
         public long m_lngMessageInfo(jalmeDor.Ana.ValueObject.clsAnaSendMessageUseMao p_objMessageInfo)
         {
             jalmeDor.Ana.Opr.Scheduling.Gui.Inf_clsRequisitionModifySvc objModifySvc = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<jalmeDor.Ana.Opr.Scheduling.Gui.Inf_clsRequisitionModifySvc>();
-            long lngRes = objModifySvc.m_lngMessageInfo(p_objMessageInfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objModifySvc.m_lngMessageInfo(p_objMessageInfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
         #region 获取手机号码

@@ -33,8 +33,7 @@ namespace AxCHNBAROCXLib {
             }
             // The control's result is returned unchanged. A false result is not turned into an
             // exception, so callers must check it.
-            bool returnValue = this.ocx.ComInitial(comport);
-            return returnValue;
+            return this.ocx.ComInitial(comport);
         }
         
         public virtual void ComClose() {
@@ -48,64 +47,56 @@ namespace AxCHNBAROCXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetTimer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComSetTimer(ledNum);
-            return returnValue;
+            return this.ocx.ComSetTimer(ledNum);
         }
         
         public virtual bool ComResetCpu(short ledNum) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComResetCpu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComResetCpu(ledNum);
-            return returnValue;
+            return this.ocx.ComResetCpu(ledNum);
         }
         
         public virtual bool ComSetBright(short ledNum, short brightLevel) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetBright", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComSetBright(ledNum, brightLevel);
-            return returnValue;
+            return this.ocx.ComSetBright(ledNum, brightLevel);
         }
         
         public virtual bool ComSetProgCount(short ledNum, short count) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetProgCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComSetProgCount(ledNum, count);
-            return returnValue;
+            return this.ocx.ComSetProgCount(ledNum, count);
         }
         
         public virtual bool ComSetLedBarWidth(short ledNum, short width) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetLedBarWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComSetLedBarWidth(ledNum, width);
-            return returnValue;
+            return this.ocx.ComSetLedBarWidth(ledNum, width);
         }
         
         public virtual bool ComSendAProg(short ledNum, short progNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSendAProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComSendAProg(ledNum, progNum, progPtr);
-            return returnValue;
+            return this.ocx.ComSendAProg(ledNum, progNum, progPtr);
         }
         
         public virtual bool ComShowDirectly(short ledNum, short enterMode, short enterSpeed, short dispDelay, short showTimerFlag, short charAttrib, string @string) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowDirectly", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComShowDirectly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
-            return returnValue;
+            return this.ocx.ComShowDirectly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
         }
         
         public virtual bool ComShowDirectlyProg(short ledNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowDirectlyProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComShowDirectlyProg(ledNum, progPtr);
-            return returnValue;
+            return this.ocx.ComShowDirectlyProg(ledNum, progPtr);
         }
         
         /// <summary>
@@ -116,16 +107,14 @@ namespace AxCHNBAROCXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowInsertly", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComShowInsertly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
-            return returnValue;
+            return this.ocx.ComShowInsertly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
         }
         
         public virtual bool ComShowInsertlyProg(short ledNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowInsertlyProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ComShowInsertlyProg(ledNum, progPtr);
-            return returnValue;
+            return this.ocx.ComShowInsertlyProg(ledNum, progPtr);
         }
         
         /// <summary>

@@ -82,8 +82,7 @@ namespace AxCRWLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Run", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.Run();
-            return returnValue;
+            return this.ocx.Run();
         }
 
         protected override void CreateSink()

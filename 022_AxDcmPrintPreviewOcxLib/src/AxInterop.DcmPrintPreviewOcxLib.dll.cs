@@ -61,8 +61,7 @@ namespace AxDcmPrintPreviewOcxLib
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFilmCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetFilmCount();
-            return returnValue;
+            return this.ocx.GetFilmCount();
         }
         
         /// <summary>
@@ -73,16 +72,14 @@ namespace AxDcmPrintPreviewOcxLib
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreviewProcess", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.PreviewProcess(src_dibs);
-            return returnValue;
+            return this.ocx.PreviewProcess(src_dibs);
         }
         
         public virtual int PreviewFilm(int film_index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreviewFilm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.PreviewFilm(film_index);
-            return returnValue;
+            return this.ocx.PreviewFilm(film_index);
         }
         
         public virtual void PreviewNextFilm() {

@@ -66,8 +66,7 @@ namespace AxP2PWaveDrawerOcxLib
             }
             // The control's own result is passed back unchanged. This wrapper adds no checks on
             // the file paths, ID strings or counts.
-            bool returnValue = ocx.LoadDrawRes(title_file, wave_file, param_file, param_ids, param_id_num, wave_ids, wave_id_num);
-            return returnValue;
+            return ocx.LoadDrawRes(title_file, wave_file, param_file, param_ids, param_id_num, wave_ids, wave_id_num);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -107,8 +106,7 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("StartUp", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.StartUp();
-            return returnValue;
+            return ocx.StartUp();
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -116,8 +114,7 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("TransMonData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.TransMonData(mon_data_addr);
-            return returnValue;
+            return ocx.TransMonData(mon_data_addr);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -125,8 +122,7 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("TransMonDataV", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.TransMonDataV(mon_data_addr);
-            return returnValue;
+            return ocx.TransMonDataV(mon_data_addr);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1245,8 +1245,7 @@ namespace jalmeDor.Base.HRPService {
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();
             long lngRecordsAffected = 0;
-            long lngRes = objDataServ.lngExecuteSQL(strSQLCommand, strDBDesc, ref lngRecordsAffected);
-            return lngRes;
+            return objDataServ.lngExecuteSQL(strSQLCommand, strDBDesc, ref lngRecordsAffected);
         }
         /// <summary>
         /// 与Base.DataService功能类似,用来执行delete操作
@@ -1262,8 +1261,7 @@ namespace jalmeDor.Base.HRPService {
             strDBDesc = this.GetDBConnDesc();
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();            
-            long lngRes = objDataServ.lngExecuteSQL(strSQLCommand, strDBDesc, ref aff);
-            return lngRes;
+            return objDataServ.lngExecuteSQL(strSQLCommand, strDBDesc, ref aff);
         }
         /// <summary>
         /// 与Base.DataService功能类似,用来返回DataTable
@@ -1280,8 +1278,7 @@ namespace jalmeDor.Base.HRPService {
             strDBDesc = this.GetDBConnDesc();
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();
-            long lngRes = objDataServ.lngGetDataTable(strSQLCommand, strDBDesc, true, ref dtResult);
-            return lngRes;
+            return objDataServ.lngGetDataTable(strSQLCommand, strDBDesc, true, ref dtResult);
         }
         /// <summary>
         /// 带参数的dataTable
@@ -1300,8 +1297,7 @@ namespace jalmeDor.Base.HRPService {
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();
 
-            long lngRes = objDataServ.lngGetDataTableWithParameters(strSQLCommand, strDBDesc, true, ref dtResult, Params);
-            return lngRes;
+            return objDataServ.lngGetDataTableWithParameters(strSQLCommand, strDBDesc, true, ref dtResult, Params);
         }
 
         public long m_lngGetDataTableFromProc(string strProcName, ref DataTable dtlData)
@@ -1316,8 +1312,7 @@ namespace jalmeDor.Base.HRPService {
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();
 
-            long lngRes = objDataServ.m_lngGetDataTableFromProc(strDBDesc, strProcName, ref dtlData);
-            return lngRes;
+            return objDataServ.m_lngGetDataTableFromProc(strDBDesc, strProcName, ref dtlData);
         }
 
         /// <summary>
@@ -1337,8 +1332,7 @@ namespace jalmeDor.Base.HRPService {
             jalmeDor.Base.IDataService.IDataService objDataServ;
             objDataServ = this.GetDataServ();
 
-            long lngRes = objDataServ.lngGetDataTable(strSQLCommand, strDBDesc, true, ref dtResult);
-            return lngRes;
+            return objDataServ.lngGetDataTable(strSQLCommand, strDBDesc, true, ref dtResult);
         }
         /// <summary>
         /// 执行带参数的SQL
@@ -1367,8 +1361,7 @@ namespace jalmeDor.Base.HRPService {
             objDataServ = this.GetDataServ();
 
 
-            long lngRes = objDataServ.lngExecuteParameterSQL(strSQLCommand, strDBDesc, ref lngRecordsAffected, Params);
-            return lngRes;
+            return objDataServ.lngExecuteParameterSQL(strSQLCommand, strDBDesc, ref lngRecordsAffected, Params);
         }
         //创建出相对应的Command.Parameter
         public void CreateDatabaseParameter(int intParameterNum, out IDataParameter[] objDPArr) {

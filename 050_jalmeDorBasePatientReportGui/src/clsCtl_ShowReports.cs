@@ -483,8 +483,7 @@ namespace jalmeDor.Base.PatientReport.Gui
         private string GetHjalririaIDS(DataTable dtHjalriria)
         {
             string[] hjalririaIds = dtHjalriria.AsEnumerable().Select(field => field.Field<string>("hjalririaid_chr")).ToArray();
-            string strHjalririaIDS = string.Join(",", hjalririaIds);
-            return strHjalririaIDS;
+            return string.Join(",", hjalririaIds);
         }
 
         /// <summary>

@@ -482,8 +482,7 @@ namespace jalmeDor.CommunityModule
         {
             // With no '<', LastIndexOf returns -1 and the whole string is returned.
             int intIndex = strDesc.LastIndexOf('<');
-            string strDesc1 = strDesc.Substring(intIndex + 1);
-            return strDesc1;
+            return strDesc.Substring(intIndex + 1);
         }
 
         /// <summary>

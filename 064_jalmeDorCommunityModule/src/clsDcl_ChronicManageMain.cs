@@ -118,8 +118,7 @@ namespace jalmeDor.CommunityModule
         {
             CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ lobjClient = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_ChronicDiseasesServer_IWcf.Inf_clsChrInBasServ>();
             // Returns one value object rather than a table.
-            long m_lngRes = lobjClient.m_lngGetInhBaseInfo(objPrincipal, p_strInhabitantId, out p_objRecord);
-            return m_lngRes;
+            return lobjClient.m_lngGetInhBaseInfo(objPrincipal, p_strInhabitantId, out p_objRecord);
         }
         /// <summary>
         /// 服务端调用06 033

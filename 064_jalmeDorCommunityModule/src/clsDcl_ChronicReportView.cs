@@ -114,8 +114,7 @@ namespace jalmeDor.CommunityModule
             // The out status comes first, as in the service signature. p_lngSetStatus is only as
             // valid as the service's assignment.
             Inf_clsPublicRecordServ l_Info = clsServiceProxyFactory.Create<Inf_clsPublicRecordServ>();
-            long l_lngRes = l_Info.m_lngGetSystemFunctionSettingOutStatus(objPrincipal, out p_lngSetStatus, p_chrSetID, p_chrModuleID);
-            return l_lngRes;
+            return l_Info.m_lngGetSystemFunctionSettingOutStatus(objPrincipal, out p_lngSetStatus, p_chrSetID, p_chrModuleID);
         }
     }
 }

@@ -24,8 +24,7 @@ namespace jalmeDor.CommunityModule
             Inf_clsHighBloodServ l_Info = clsServiceProxyFactory.Create<Inf_clsHighBloodServ>();
             // Save always inserts and update always updates. The caller decides which one applies
             // to the record.
-            long l_lngRes = l_Info.m_lngHBInsertFlowRecord(objPrincipal, p_objRecord);
-            return l_lngRes;
+            return l_Info.m_lngHBInsertFlowRecord(objPrincipal, p_objRecord);
         }
         /// <summary>
         /// 更新高血压流程记录
@@ -35,8 +34,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngUpdateHBFlowRecord(clsHBRecordFlow_VO p_objRecord)
         {
             Inf_clsHighBloodServ l_Info = clsServiceProxyFactory.Create<Inf_clsHighBloodServ>();
-            long l_lngRes = l_Info.m_lngHBUpdateFlowRecord(objPrincipal, p_objRecord);
-            return l_lngRes;
+            return l_Info.m_lngHBUpdateFlowRecord(objPrincipal, p_objRecord);
         }
          ///<summary>
          ///根据医院获取全部员工信息

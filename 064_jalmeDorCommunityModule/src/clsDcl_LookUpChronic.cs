@@ -16,8 +16,7 @@ namespace jalmeDor.CommunityModule
             // A single string is sent whether it holds an ID or a name, and the service decides
             // how to match it.
             Inf_clsChrInBasServ l_Info = clsServiceProxyFactory.Create<Inf_clsChrInBasServ>();
-            long l_lngRes = l_Info.m_lngGetInhBaseInfo(objPrincipal, p_strIdOrName, out p_objResultArr);
-            return l_lngRes;
+            return l_Info.m_lngGetInhBaseInfo(objPrincipal, p_strIdOrName, out p_objResultArr);
         }
     }
 }

@@ -725,8 +725,7 @@ namespace jalmeDor.CommunityModule
             if (m_objController.m_dtHBRecordDict != null)
             {
                 m_objController.m_dtHBRecordDict.DefaultView.RowFilter = "dictkind_chr = 0000000089";
-                DataTable dt = m_objController.m_dtHBRecordDict.DefaultView.ToTable();
-                return dt;
+                return m_objController.m_dtHBRecordDict.DefaultView.ToTable();
             }
             return null;
         }

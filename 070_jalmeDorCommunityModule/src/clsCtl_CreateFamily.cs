@@ -41,8 +41,7 @@ namespace jalmeDor.CommunityModule
             m_objFamilyRecord.m_intMoveout_int = 1;
             m_objFamilyRecord.m_intStatus_int = 1;
             // The generated family code and inhabitant code are written back into the VO.
-            long lngRes = m_objDomain.m_lngSaveFamilyRecord(m_objFamilyRecord, m_objFamilyChangeVO,out m_objFamilyRecord.m_strFamilyCord_chr,out m_objFamilyRecord.m_strInhabitantCode_chr);
-            return lngRes;
+            return m_objDomain.m_lngSaveFamilyRecord(m_objFamilyRecord, m_objFamilyChangeVO,out m_objFamilyRecord.m_strFamilyCord_chr,out m_objFamilyRecord.m_strInhabitantCode_chr);
         }
         #endregion
 

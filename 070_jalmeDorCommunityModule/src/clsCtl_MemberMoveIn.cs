@@ -94,8 +94,7 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         internal long m_lngSave(clsFamilyChange_VO p_objVO)
         {
-            long l_lngRes = this.m_objDomain.m_lngMemberMoveNewFamily(p_objVO);
-            return l_lngRes;
+            return this.m_objDomain.m_lngMemberMoveNewFamily(p_objVO);
         }
         #endregion
     }

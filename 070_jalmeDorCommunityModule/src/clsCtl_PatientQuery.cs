@@ -125,8 +125,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngUpdatePatientRelevance(clsInhabitantRecord_VO objMZInhabitantVO,clsInhabitantRecord_VO objCommunityInhabitantVO,clsInhabitantRecord_VO objResult)
         {
             // Returns the domain's result unchanged; callers judge success from it.
-            long l_lngValue = m_objDomain.m_lngUpdatePatientRelevance(objMZInhabitantVO,objCommunityInhabitantVO,objResult);
-            return l_lngValue;
+            return m_objDomain.m_lngUpdatePatientRelevance(objMZInhabitantVO,objCommunityInhabitantVO,objResult);
         }
         /// <summary>
         /// 政合不简易版保存关联关系

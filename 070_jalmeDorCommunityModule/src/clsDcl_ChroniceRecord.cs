@@ -34,8 +34,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngGetInhBaseInfo(string p_strInhabitantId, out clsChrInBasInfo p_objRecord)
         {
             Inf_clsChrInBasServ local1 = clsServiceProxyFactory.Create<Inf_clsChrInBasServ>();
-            long num1 = local1.m_lngGetInhBaseInfo(this.objPrincipal, p_strInhabitantId, out p_objRecord);
-            return num1;
+            return local1.m_lngGetInhBaseInfo(this.objPrincipal, p_strInhabitantId, out p_objRecord);
         }
 
         /// <summary>

@@ -23,8 +23,7 @@ namespace jalmeDor.CommunityModule
         {
                        
             Inf_clsCommunityRecordServ pobjServ = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCommunityRecordServ>();     
-            long r = pobjServ.m_lngGetCommunityRecord(objPrincipal, out p_objRecordArr);
-            return r;
+            return pobjServ.m_lngGetCommunityRecord(objPrincipal, out p_objRecordArr);
         }
 
 
@@ -36,8 +35,7 @@ namespace jalmeDor.CommunityModule
         {
 
             Inf_clsCommunityRecordServ pobjServ = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCommunityRecordServ>();      
-            long r = pobjServ.m_lngGetCommunityRecordByCode(objPrincipal, p_strCSCode, out p_objRecordArr);
-            return r;
+            return pobjServ.m_lngGetCommunityRecordByCode(objPrincipal, p_strCSCode, out p_objRecordArr);
         }
 
         /// <summary>
@@ -49,8 +47,7 @@ namespace jalmeDor.CommunityModule
         {
 
             Inf_clsCommunityRecordServ pobjServ = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCommunityRecordServ>();        
-            long r = pobjServ.m_lngGetCommunityDetail(objPrincipal, out p_dtbTable);
-            return r;
+            return pobjServ.m_lngGetCommunityDetail(objPrincipal, out p_dtbTable);
         }
 
         /// <summary>
@@ -61,8 +58,7 @@ namespace jalmeDor.CommunityModule
         {
 
             Inf_clsCommunityRecordServ pobjServ = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsCommunityRecordServ>();
-            long r = pobjServ.m_lngGetCommunityDetail(objPrincipal, out p_objArrCommunityDetail);
-            return r;
+            return pobjServ.m_lngGetCommunityDetail(objPrincipal, out p_objArrCommunityDetail);
         }
 
 

@@ -43,8 +43,7 @@ namespace jalmeDor.CommunityModule
                                                  "0000000081"//锻炼时间
                                             };
 			global::CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsSVC l_objClass = global::jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordsSVC>();
-			long result = l_objClass.m_lngGetBaseDictInfo(objPrincipal, strDict, out p_dtResult);
-			return result;
+			return l_objClass.m_lngGetBaseDictInfo(objPrincipal, strDict, out p_dtResult);
 		}
 
 		internal long m_lngGetRegisteredResidence(out global::System.Data.DataTable p_dtbSource)

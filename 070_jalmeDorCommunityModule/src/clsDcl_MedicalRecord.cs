@@ -16,8 +16,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // The three dictionary kinds are fetched in one round trip and come back in one table.
             // The hjalriria id is read from the global settings on every call, not cached here.
-            long lngRes = dcl.m_lngGetDictInfo(objPrincipal, new int[] { 12, 13, 113 }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetDictInfo(objPrincipal, new int[] { 12, 13, 113 }, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out  p_dtResult);
         }
         #endregion
 
@@ -30,8 +29,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngGetICDMainType(out DataTable p_dtResult)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngGetICDMainType(objPrincipal, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetICDMainType(objPrincipal, out  p_dtResult);
         }
 
         /// <summary>
@@ -43,8 +41,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngGetICDSectionType(string p_strType, out DataTable p_dtResult)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngGetICDSectionType(objPrincipal, p_strType, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetICDSectionType(objPrincipal, p_strType, out  p_dtResult);
         }
 
         /// <summary>
@@ -58,8 +55,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The type and the name filter are passed through as given; an empty or null value is
             // not replaced before the call.
-            long lngRes = dcl.m_lngGetICDByName(objPrincipal, p_strType, p_strDeseaseName, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetICDByName(objPrincipal, p_strType, p_strDeseaseName, out  p_dtResult);
         }
         #endregion
 
@@ -69,8 +65,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The record comes back only through p_objRecord, so check the returned code before
             // using it.
-            long lngRes = dcl.m_lngGetInhabitantRecord(objPrincipal, p_strInhabitantId, out p_objRecord);
-            return lngRes;
+            return dcl.m_lngGetInhabitantRecord(objPrincipal, p_strInhabitantId, out p_objRecord);
         }
         #endregion
 
@@ -81,29 +76,25 @@ namespace jalmeDor.CommunityModule
             // The new row's sequence id comes back in p_lngSeqId. m_lngDelMemberDisease takes that
             // same id while update takes the whole record, so keep the id with the record if it
             // may later be deleted.
-            long lngRes = dcl.m_lngInsertMemberDisease(objPrincipal, p_objRecord, out  p_lngSeqId);
-            return lngRes;
+            return dcl.m_lngInsertMemberDisease(objPrincipal, p_objRecord, out  p_lngSeqId);
         }
 
         internal long m_lngUpdateMemberDisease(jalmeDor.CommunitySystemVO.clsMemberMedical_VO p_objRecord)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngUpdateMemberDisease(objPrincipal, p_objRecord);
-            return lngRes;
+            return dcl.m_lngUpdateMemberDisease(objPrincipal, p_objRecord);
         }
 
         internal long m_lngGetMemberDisease(string p_strInhabitantCode, out jalmeDor.CommunitySystemVO.clsMemberMedical_VO[] p_objRecordArr)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngGetMemberDisease(objPrincipal, p_strInhabitantCode, out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetMemberDisease(objPrincipal, p_strInhabitantCode, out  p_objRecordArr);
         }
 
         internal long m_lngDelMemberDisease(long p_lngSeqId)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngDelMemberDisease(objPrincipal, p_lngSeqId);
-            return lngRes;
+            return dcl.m_lngDelMemberDisease(objPrincipal, p_lngSeqId);
         }
 
         #endregion 
@@ -115,8 +106,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The patient id is passed unchanged and results come back only through the out array.
             // Check the result code before reading it.
-            long lngRes = dcl.m_lngGetClinicDisease(objPrincipal,p_strPatientId,out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetClinicDisease(objPrincipal,p_strPatientId,out  p_objRecordArr);
         }
         #endregion
 
@@ -127,8 +117,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The service method behind this is m_lngGetMemBerNameSex. The family code selects
             // which household's members are listed.
-            long lngRes = dcl.m_lngGetMemBerNameSex(objPrincipal, p_strFamilyCode, out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetMemBerNameSex(objPrincipal, p_strFamilyCode, out  p_objRecordArr);
         }
         #endregion
 
@@ -144,8 +133,7 @@ namespace jalmeDor.CommunityModule
             out jalmeDor.CommunitySystemVO.clsFamilyMedical_VO[] p_objRecordArr)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngGetFamilyDiseases(objPrincipal,p_strFamilyCode,out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetFamilyDiseases(objPrincipal,p_strFamilyCode,out  p_objRecordArr);
         }
 
         /// <summary>
@@ -159,8 +147,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The service method called is m_lngInsertFamilyDisese. The sequence id it returns in
             // p_lngSeqId is the key m_lngDelFamilyDisease expects.
-            long lngRes = dcl.m_lngInsertFamilyDisese(objPrincipal, p_objRecord, out  p_lngSeqId);
-            return lngRes;
+            return dcl.m_lngInsertFamilyDisese(objPrincipal, p_objRecord, out  p_lngSeqId);
         }
 
         /// <summary>
@@ -171,8 +158,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngUpdateFamilyDisease(jalmeDor.CommunitySystemVO.clsFamilyMedical_VO p_objRecord)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
-            long lngRes = dcl.m_lngUpdateFamilyDisease(objPrincipal, p_objRecord);
-            return lngRes;
+            return dcl.m_lngUpdateFamilyDisease(objPrincipal, p_objRecord);
         }
 
         /// <summary>
@@ -184,8 +170,7 @@ namespace jalmeDor.CommunityModule
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // Deletion is by sequence id alone; no family code is sent with it.
-            long lngRes = dcl.m_lngDelFamilyDisease( objPrincipal, p_lngSeqId);
-            return lngRes;
+            return dcl.m_lngDelFamilyDisease( objPrincipal, p_lngSeqId);
         }
         #endregion
     }

@@ -21,15 +21,13 @@ namespace jalmeDor.CommunityModule
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // This overload carries no hjalriria id, unlike the one in clsDcl_MemberMoveIn.
-            long lngRes = dcl.m_lngGetCSDictInfo(objPrincipal, p_intKind, out p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetCSDictInfo(objPrincipal, p_intKind, out p_dtResult);
         }
 
         internal long m_lngGetCurrentCummunity(out int p_intLevel, out string p_strCurrentCSCode, out DataTable p_dtResult)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
-            long lngRes = dcl.m_lngGetCurrentCummunity(objPrincipal, out  p_intLevel, out  p_strCurrentCSCode, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetCurrentCummunity(objPrincipal, out  p_intLevel, out  p_strCurrentCSCode, out  p_dtResult);
         }
 
         /// <summary>
@@ -42,23 +40,20 @@ namespace jalmeDor.CommunityModule
             // This goes to the check-scheme service, not the health record services used by the
             // rest of this class.
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_CheckSchemeServer.Inf_clsCheckSchemeMainServ>();
-            long lngRes = dcl.m_lngGetCommunityInfo(objPrincipal, out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetCommunityInfo(objPrincipal, out  p_objRecordArr);
         }
 
         internal long m_lngGetMinFamilyInfo(string p_strCSCode, out DataTable p_dtResult)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
-            long lngRes = dcl.m_lngGetMinFamilyInfo(objPrincipal, p_strCSCode, out  p_dtResult);
-            return lngRes;
+            return dcl.m_lngGetMinFamilyInfo(objPrincipal, p_strCSCode, out  p_dtResult);
         }
 
 
         internal long m_lngSaveFamilyChange(jalmeDor.CommunitySystemVO.clsFamilyChange_VO p_objRecord, out long p_lngSeqId)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
-            long lngRes = dcl.m_lngInsertChange(objPrincipal, p_objRecord, out p_lngSeqId);
-            return lngRes;
+            return dcl.m_lngInsertChange(objPrincipal, p_objRecord, out p_lngSeqId);
         }
 
         internal long m_lngUpdateInhabitantRecord(jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO p_objRecord)
@@ -66,8 +61,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The service method called is m_lngUpdateInhatitantCode, and it receives the whole
             // record.
-            long lngRes = dcl.m_lngUpdateInhatitantCode(objPrincipal, p_objRecord);
-            return lngRes;
+            return dcl.m_lngUpdateInhatitantCode(objPrincipal, p_objRecord);
         }
 
         internal long m_lngMemberMoveOut(jalmeDor.CommunitySystemVO.clsFamilyChange_VO p_objFamilyChangeVO)
@@ -75,15 +69,13 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
             // Move-out, move to another family and saving the change row all take a
             // clsFamilyChange_VO but are separate calls, each with its own result code.
-            long lngRes = dcl.m_lngMemberMoveOut(objPrincipal, p_objFamilyChangeVO);
-            return lngRes;
+            return dcl.m_lngMemberMoveOut(objPrincipal, p_objFamilyChangeVO);
         }
 
         internal long m_lngMemberMoveNewFamily(jalmeDor.CommunitySystemVO.clsFamilyChange_VO p_objFamilyChangeVO)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
-            long lngRes = dcl.m_lngMemberMoveNewFamily(objPrincipal, p_objFamilyChangeVO);
-            return lngRes;
+            return dcl.m_lngMemberMoveNewFamily(objPrincipal, p_objFamilyChangeVO);
         }
 
         internal long m_lngMemberCreateNewFamily(jalmeDor.CommunitySystemVO.clsFamilyRecord_VO p_objRecord, out string p_strFamilyCode)
@@ -91,8 +83,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
             // The new household's code comes back only through p_strFamilyCode, so read it from
             // there before moving anyone into it.
-            long lngRes = dcl.m_lngMemberCreateNewFamily(objPrincipal, p_objRecord, out p_strFamilyCode);
-            return lngRes;
+            return dcl.m_lngMemberCreateNewFamily(objPrincipal, p_objRecord, out p_strFamilyCode);
         }
 
     }

@@ -7,8 +7,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsFamilyRecordServ>();
             // Family code, inhabitant code and name, and every relation row go to the service in
             // one call.
-            long lngRes = dcl.m_lngUpdateComplete(objPrincipal, p_strFamilyCode, p_strInhabitantCode, p_strInhabitantName, p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngUpdateComplete(objPrincipal, p_strFamilyCode, p_strInhabitantCode, p_strInhabitantName, p_objRecordArr);
         }
 
 

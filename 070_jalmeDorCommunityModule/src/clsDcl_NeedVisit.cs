@@ -7,8 +7,7 @@ namespace jalmeDor.CommunityModule
       {
           var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
           // m_intKand is a parameter despite its prefix and is passed through unchanged.
-          long lngRes = dcl.m_lngGetNeedVisit(objPrincipal, m_intKand, out dtResult);
-          return lngRes;
+          return dcl.m_lngGetNeedVisit(objPrincipal, m_intKand, out dtResult);
       }
     
     }

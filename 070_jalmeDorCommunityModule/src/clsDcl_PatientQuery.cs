@@ -14,8 +14,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngGetHisCommunityRecords(out string [] p_objRecordArr)
         {
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsCommunityRecordServ>();
-            long lngRes = dcl.m_lngGetHisCommunityRecord(objPrincipal, out  p_objRecordArr);
-            return lngRes;
+            return dcl.m_lngGetHisCommunityRecord(objPrincipal, out  p_objRecordArr);
         }
         internal long m_lngGetPatientInfo(string p_strCondition, object[] p_objParamsArr, DbType[] p_dtParamType, out jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO[] p_objVOArr, int p_p_intSelectType)
         {
@@ -23,8 +22,7 @@ namespace jalmeDor.CommunityModule
             // Condition text, parameter values and their DbType list go to the service unchanged,
             // so keep values and types in matching order and count. The select type is forwarded
             // last.
-            long lngRes = dcl.m_lngQueryPatient(objPrincipal, p_strCondition, p_objParamsArr, p_dtParamType, out  p_objVOArr, p_p_intSelectType);
-            return lngRes;
+            return dcl.m_lngQueryPatient(objPrincipal, p_strCondition, p_objParamsArr, p_dtParamType, out  p_objVOArr, p_p_intSelectType);
             
         }
 
@@ -33,8 +31,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // The three records are passed positionally, so swapping the first two swaps their
             // roles in the service call.
-            long lngRes = dcl.m_lngUpdatePatientRelevance(objPrincipal, objMZInhabitantVO, objCommunityInhabitantVO, objResult);
-            return lngRes;
+            return dcl.m_lngUpdatePatientRelevance(objPrincipal, objMZInhabitantVO, objCommunityInhabitantVO, objResult);
         }
 
         internal long m_lngUpdatePatientRelevance_ZJ(jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO objCurrentInhabitantVO1, jalmeDor.CommunitySystemVO.clsInhabitantRecord_VO objCurrentInhabitantVO2)
@@ -42,8 +39,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_HealthRecordSVC_IWcf.Inf_clsInhabitantRecordServ>();
             // Both records are passed in this order; swapping the arguments swaps their roles in
             // the service call.
-            long lngRes = dcl.m_lngUpdatePatientRelevance_ZJ(objPrincipal, objCurrentInhabitantVO1, objCurrentInhabitantVO2);
-            return lngRes;
+            return dcl.m_lngUpdatePatientRelevance_ZJ(objPrincipal, objCurrentInhabitantVO1, objCurrentInhabitantVO2);
         }
 
         internal long m_lngGetSystemFunctionSettingOutStatus(string p_strID1, string p_strID2, out long p_lngValue)
@@ -51,8 +47,7 @@ namespace jalmeDor.CommunityModule
             var dcl = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunitySystem_ServIWcf.Inf_clsPublicRecordServ>();
             // The service takes the out value before the two ids, the reverse of this wrapper's
             // order. Keep that mapping when editing either side.
-            long lngRes = dcl.m_lngGetSystemFunctionSettingOutStatus(objPrincipal, out  p_lngValue, p_strID1, p_strID2);
-            return lngRes;
+            return dcl.m_lngGetSystemFunctionSettingOutStatus(objPrincipal, out  p_lngValue, p_strID1, p_strID2);
         }
 
     }

@@ -424,8 +424,7 @@ namespace jalmeDor.CommunityModule
             // reader of that view sees only the children of m_strChooseCS until the filter is set
             // again. ToTable returns the filtered rows as a separate table.
             m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strChooseCS + "'";
-                DataTable dt_ReturnStruc = m_objController.m_dtCurrentCS.DefaultView.ToTable();
-                return dt_ReturnStruc;
+                return m_objController.m_dtCurrentCS.DefaultView.ToTable();
         }
 
         /// <summary>

@@ -641,8 +641,7 @@ namespace jalmeDor.CommunityModule
             // Keeps the text after the last '<', so "居民健康档案<<年龄" gives "年龄". Without a '<' the
             // whole string is returned.
             int intIndex = strDesc.LastIndexOf('<');
-            string str = strDesc.Substring(intIndex + 1);
-            return str;
+            return strDesc.Substring(intIndex + 1);
         }
         //检查查询条件是否已经存在
         private bool isExists(ListView p_lstCondition, ListViewItem p_lvwCondition)

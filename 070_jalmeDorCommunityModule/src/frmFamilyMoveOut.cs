@@ -147,8 +147,7 @@ namespace jalmeDor.CommunityModule
            // Returns null when there is no table or it has no rows.
            if (m_objController.m_dtbCommunityTable == null || m_objController.m_dtbCommunityTable.Rows.Count == 0) return null;
            m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "level = 1";
-           DataTable l_dtbDataSource = m_objController.m_dtbCommunityTable.DefaultView.ToTable();
-           return l_dtbDataSource;
+           return m_objController.m_dtbCommunityTable.DefaultView.ToTable();
 
         }
 
@@ -177,8 +176,7 @@ namespace jalmeDor.CommunityModule
             if (m_objController.m_dtbCommunityTable == null || m_objController.m_dtbCommunityTable.Rows.Count == 0) return null;
             // Reuses the shared DefaultView, replacing whatever filter the last lookup left.
             m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strCurrentCSCode + "'";
-            DataTable l_dtbDataSource = m_objController.m_dtbCommunityTable.DefaultView.ToTable();
-            return l_dtbDataSource;
+            return m_objController.m_dtbCommunityTable.DefaultView.ToTable();
 
         }
 
@@ -204,8 +202,7 @@ namespace jalmeDor.CommunityModule
         {
             if (m_objController.m_dtbCommunityTable == null || m_objController.m_dtbCommunityTable.Rows.Count == 0) return null;
             m_objController.m_dtbCommunityTable.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strCurrentCSCode + "'";
-            DataTable l_dtbDataSource = m_objController.m_dtbCommunityTable.DefaultView.ToTable();
-            return l_dtbDataSource;
+            return m_objController.m_dtbCommunityTable.DefaultView.ToTable();
 
         }
 

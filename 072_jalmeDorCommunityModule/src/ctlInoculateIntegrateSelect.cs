@@ -531,8 +531,7 @@ namespace jalmeDor.CommunityModule
         private string m_strGetDesc(string strDesc)
         {
             int startIndex = strDesc.LastIndexOf('<');
-            string m_strChine = strDesc.Substring(startIndex + 1).ToString();
-            return m_strChine;
+            return strDesc.Substring(startIndex + 1).ToString();
         }
         #endregion
 

@@ -48,8 +48,7 @@ namespace jalmeDor.CommunityModule
         /// </summary>
         internal long m_lngGetEmployee()
         {
-            long lngRes = m_objDomain.m_lngGetEmployee(out m_dtEmployee);
-            return lngRes;
+            return m_objDomain.m_lngGetEmployee(out m_dtEmployee);
         }
         /// <summary>
         /// On success the table is only kept in m_dtDictSet. On failure a message is shown and

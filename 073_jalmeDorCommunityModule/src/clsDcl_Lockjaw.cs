@@ -26,8 +26,7 @@ namespace jalmeDor.CommunityModule
         {
             CommunityModule_InfMenagementServer_IWcf.Inf_clsLockjawServ inf_clsLockjawSVC =  jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsLockjawServ>();
             // The seq id comes from the service as an out value. This method does not check it.
-            long num = inf_clsLockjawSVC.m_lngSaveReport(objPrincipal, p_objRecord, out m_lngSeqId, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR.Trim());
-            return num;
+            return inf_clsLockjawSVC.m_lngSaveReport(objPrincipal, p_objRecord, out m_lngSeqId, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR.Trim());
         }
         internal long m_lngUpdateLockjaw(clsLockjaw_VO p_objRecord)
         {

@@ -553,8 +553,7 @@ namespace jalmeDor.CommunityModule
                 // DefaultView see it. ToTable then copies only the matching rows into a new table,
                 // so each call hands the picker its own snapshot of kind 17.
                 dt.DefaultView.RowFilter = "dictkind_chr=17";
-                DataTable dtFilter = dt.DefaultView.ToTable();
-                return dtFilter; 
+                return dt.DefaultView.ToTable(); 
             }
 
         }
@@ -575,8 +574,7 @@ namespace jalmeDor.CommunityModule
                 // Same dictionary kind as the father's occupation; each call still produces its
                 // own filtered copy.
                 dt.DefaultView.RowFilter = "dictkind_chr=17";
-                DataTable dtFilter = dt.DefaultView.ToTable();
-                return dtFilter; 
+                return dt.DefaultView.ToTable(); 
             }
         }
         /// <summary>

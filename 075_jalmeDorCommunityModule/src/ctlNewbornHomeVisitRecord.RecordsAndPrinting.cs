@@ -706,8 +706,7 @@ namespace jalmeDor.CommunityModule
             objDataTable.DefaultView.RowFilter = "dictkind_chr=25";
             // ToTable copies the filtered rows into a new table, so changes to the result do not
             // reach the dictionary table.
-            DataTable newTable = objDataTable.DefaultView.ToTable();
-            return newTable;
+            return objDataTable.DefaultView.ToTable();
         }
 
 

@@ -73,8 +73,7 @@ namespace jalmeDor.Ehr.ChronicDiseases.Gui
         }
         internal long m_lngUpdateChronicDieasescard(clsChronicDiseasescard_VO p_objRecord)
         {
-            long lngRes = m_objDomain.m_lngUpdateChronicDieases(p_objRecord);
-            return lngRes;
+            return m_objDomain.m_lngUpdateChronicDieases(p_objRecord);
         }
         internal long m_lngSaveUnReportChronic()
         {

@@ -25,8 +25,7 @@ namespace jalmeDor.Emr.Allcase.Print
             // bound only at run time.
             dynamic BIHOrder = EmrLibrary.CreateInstance("jalmeDor.Ipd.Interface.clsBIHOrderInterface");
             p_objResultArr = new jalmeDor.Ipd.ValueObject.clsT_aid_bih_ordercate_VO[0];
-            long lngRes = BIHOrder.m_lngGetAidOrderCate("", out p_objResultArr);
-            return lngRes;
+            return BIHOrder.m_lngGetAidOrderCate("", out p_objResultArr);
         }
 
     }

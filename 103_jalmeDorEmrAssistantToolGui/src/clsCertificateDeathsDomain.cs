@@ -18,8 +18,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         public long m_lngPatientDetialServ(string p_strRegisterID, out clsEmrPatient_VO p_objRecordContent)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngPatientDetialServ(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objRecordContent);
-            return lngRes;
+            return objService.m_lngPatientDetialServ(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objRecordContent);
 
         }
         /// <summary>
@@ -29,8 +28,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         public long m_lngPatientDetialwbServ(string p_strPatientID, out clsEmrPatient_VO p_objRecordContent)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngPatientDetialServ1(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, out p_objRecordContent);
-            return lngRes;
+            return objService.m_lngPatientDetialServ1(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strPatientID, out p_objRecordContent);
 
         }
 
@@ -41,15 +39,13 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         public long m_lngAddNewRecord2DB(clsCertificateDeaths_VO objRecordContentContent)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngAddNewRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, objRecordContentContent);
-            return lngRes;
+            return objService.m_lngAddNewRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, objRecordContentContent);
         }
 
         public long m_lngModifyRecord2DB(clsCertificateDeaths_VO p_objRecordContent)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngModifyRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
-            return lngRes;
+            return objService.m_lngModifyRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
         }
 
         /// <summary>
@@ -58,8 +54,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         public long m_lngGetContentServ(string p_strRegisterID, out clsCertificateDeaths_VO p_objRecordContent)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngGetContentServ(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objRecordContent);
-            return lngRes;
+            return objService.m_lngGetContentServ(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objRecordContent);
         }
 
         /// <summary>
@@ -69,8 +64,7 @@ namespace jalmeDor.Emr.AssistantTool.Gui
         public long m_lngDeleteRecord2DB(string m_StrRegisterID)
         {
             Inf_clsCertificateDeathsService objService = clsServiceProxyFactory.Create<Inf_clsCertificateDeathsService>();
-            long lngRes = objService.m_lngDeleteRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_StrRegisterID);
-            return lngRes;
+            return objService.m_lngDeleteRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, m_StrRegisterID);
         }
     }
 }

@@ -541,8 +541,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         public long m_lngGetAllergicInfo(string p_strRegisterID, out clsPatientAllergicInfo[] p_objAllergicArr)
         {
             Inf_clsPublicMiddleTier obj = Base.clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
-            long lngRes = obj.m_lngGetAllergicInfo(gloHjalriria.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-            return lngRes;
+            return obj.m_lngGetAllergicInfo(gloHjalriria.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
         }
         public long m_lngGetRelationPayTypeList(out DataTable p_dtbResult)
         {

@@ -876,8 +876,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             // The out array is handed straight to the public middle tier and is not cleared here
             // first.
             Inf_clsPublicMiddleTier proxyser = clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
-            long num = proxyser.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-            return num;
+            return proxyser.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
         }
 
         /// <summary>

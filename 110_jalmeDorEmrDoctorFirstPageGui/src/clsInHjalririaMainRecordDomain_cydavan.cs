@@ -221,8 +221,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 			try
 			{
-				long lngRes = server.m_lngGetContentInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objContent);
-				return lngRes;
+				return server.m_lngGetContentInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objContent);
 			}
 			finally
 			{
@@ -246,8 +245,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 			try
 			{
-				long lngRes = server.m_lngGetDeletedContentInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objContent);
-				return lngRes;
+				return server.m_lngGetDeletedContentInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objContent);
 			}
 			finally
 			{
@@ -275,8 +273,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 			try
 			{
-				long lngRes = server.m_lngGetOperationInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetOperationInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -301,8 +298,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 
 			try
 			{
-				long lngRes = server.m_lngGetDeletedOperationInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetDeletedOperationInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -331,8 +327,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			try
 			{
 
-				long lngRes = server.m_lngGetBabyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetBabyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -358,8 +353,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			try
 			{
 
-				long lngRes = server.m_lngGetDeletedBabyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetDeletedBabyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -388,8 +382,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			try
 			{
 
-				long lngRes = server.m_lngGetChemotherapyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetChemotherapyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -415,8 +408,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 			try
 			{
 
-				long lngRes = server.m_lngGetDeletedChemotherapyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
-				return lngRes;
+				return server.m_lngGetDeletedChemotherapyInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, this.objPrincipal, p_strRegisterID, p_strOpenDate, ref p_objDataArr);
 			}
 			finally
 			{
@@ -1032,8 +1024,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
 		{
 			Inf_clsPublicMiddleTier server = clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
 			// The out array is left exactly as the service sets it, with no local default.
-			long lngRes = server.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-			return lngRes;
+			return server.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
 		}
 
 		/// <summary>

@@ -1096,8 +1096,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         public long m_lngGetAllergicInfo(string p_strRegisterID, out clsPatientAllergicInfo[] p_objAllergicArr)
         {
             Inf_clsPublicMiddleTier _ServiceProxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
-            long lngRes = _ServiceProxy.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-            return lngRes;
+            return _ServiceProxy.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
         }
         /// <summary>
         /// 获取正在使用的付款方式

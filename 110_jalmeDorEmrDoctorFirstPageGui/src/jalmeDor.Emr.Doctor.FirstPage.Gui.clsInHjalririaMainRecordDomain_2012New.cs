@@ -925,8 +925,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
             Inf_clsPublicMiddleTier objInterPublic = clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
             // p_objAllergicArr is assigned only through the service's out parameter; no local
             // default is set.
-            long lngRes = objInterPublic.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-            return lngRes;
+            return objInterPublic.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
         }
 
         /// <summary>

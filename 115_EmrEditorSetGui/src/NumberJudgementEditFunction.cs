@@ -307,8 +307,7 @@ namespace Emr.EditorSet.Gui
             // Encoding.Unicode is UTF-16 little-endian. For example, "5" becomes bytes 35 00,
             // which encode as "NQA=".
             byte[] b = Encoding.Unicode.GetBytes(str);
-            string temp = Convert.ToBase64String(b);
-            return temp;
+            return Convert.ToBase64String(b);
         }
         //base64解码
         private string m_strBase64ToString(string base64String)

@@ -680,8 +680,7 @@ namespace Emr.EditorSet.Gui {
         /// </summary>
         private string m_strStringToBase64(string str) {
             byte[] bytes = Encoding.Unicode.GetBytes(str);
-            string basestr = Convert.ToBase64String(bytes);
-            return basestr;
+            return Convert.ToBase64String(bytes);
         }
 
         /// <summary>

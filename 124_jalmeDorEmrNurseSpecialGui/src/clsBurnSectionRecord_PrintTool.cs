@@ -700,8 +700,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
         private string m_strGetDSTTextXML(string p_strText, string p_strModifyUserID, string p_strModifyUserName)
         {
-            string strDSTTextXML = ctlRichTextBox.clsXmlTool.s_strMakeDSTXml(p_strText, p_strModifyUserID, p_strModifyUserName, Color.Black, Color.White);
-            return strDSTTextXML;
+            return ctlRichTextBox.clsXmlTool.s_strMakeDSTXml(p_strText, p_strModifyUserID, p_strModifyUserName, Color.Black, Color.White);
         }
 
 

@@ -93,8 +93,7 @@ namespace com.obsania.Utility
        /// <returns></returns>
        public static string GetConnectionStringsValue(string pFileName, string pKey)
        {
-           string msg = "";
-           return msg;
+           return "";
        }
     }
 }

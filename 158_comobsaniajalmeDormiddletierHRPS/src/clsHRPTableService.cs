@@ -1433,8 +1433,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 
 			//执行SQL
 			long lngRecordsAffected = 0;
-			long lngRes = _objDataService.lngExecuteSQL(strSQLCommand,ConnDesc, ref lngRecordsAffected);
-			return lngRes;
+			return _objDataService.lngExecuteSQL(strSQLCommand,ConnDesc, ref lngRecordsAffected);
 		}
         /// <summary>
         /// 非查询类操作，如：insert,update,delete 
@@ -1452,8 +1451,7 @@ namespace com.obsania.jalmeDor.middletier.HRPService
 
             //执行SQL
             
-            long lngRes = _objDataService.lngExecuteSQL(strSQLCommand, ConnDesc, ref aff);
-            return lngRes;
+            return _objDataService.lngExecuteSQL(strSQLCommand, ConnDesc, ref aff);
         }
 		/// <summary>
 		/// fill the result table

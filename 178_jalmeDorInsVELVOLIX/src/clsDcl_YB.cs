@@ -42,8 +42,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSRequiredSVC m_objNetYBCommonRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
             // Query-type calls use Inf_clsYBCSQuerySVC, and calls that write use
             // Inf_clsYBCSRequiredSVC; the same split holds throughout the class.
-            long lngRes = m_objNetYBCommonRequired.m_lngSaveYBChargeReturn(strRegID, strInvoiceNo, objDgmzjsfhVo, strFPinfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCommonRequired.m_lngSaveYBChargeReturn(strRegID, strInvoiceNo, objDgmzjsfhVo, strFPinfo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -57,8 +56,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetDgmzjsdata(string strRecipeID, string strOldInvNO, out DataTable dtResult)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCommonQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCommonQuery.m_lngGetDgmzjsdata(strRecipeID, strOldInvNO, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCommonQuery.m_lngGetDgmzjsdata(strRecipeID, strOldInvNO, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
 
         }
@@ -74,15 +72,13 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSQuerySVC m_objNetYBCommonQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
             // Here the hjalriria ID comes before the out table, while m_lngGetDgmzjsdata passes it
             // after. Each service method fixes its own position.
-            long lngRes = m_objNetYBCommonQuery.m_lngGetDicData(strDicType, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
-            return lngRes;
+            return m_objNetYBCommonQuery.m_lngGetDicData(strDicType, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
 
         }
         public long m_lngGetICD10Data(out DataTable dtResult)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCommonQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCommonQuery.m_lngGetICD10Data(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
-            return lngRes;
+            return m_objNetYBCommonQuery.m_lngGetICD10Data(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out dtResult);
 
         }
         #endregion
@@ -98,8 +94,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetZYYBRegister(string strRegisterId, out DataTable dtResult)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetZYYBRegister(strRegisterId, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetZYYBRegister(strRegisterId, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 保存住院登记信息
@@ -151,8 +146,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateYBZYRegInfo(string strRegID,clsDGZydj_VO objDgzydjVo,clsDGExtra_VO objDgextraVo)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired =ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateYBZYRegInfo(strRegID, objDgzydjVo, objDgextraVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateYBZYRegInfo(strRegID, objDgzydjVo, objDgextraVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -173,8 +167,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
             // strName, strZyh and strStatus are ref: their current values are sent, and the
             // service may overwrite them.
-            long lngRes = m_objNetYBCsQuery.m_lngGetZYYBDyxs(strJslx, strRegisterId, ref strName, ref strZyh, ref strStatus, out objDgzydyxsVo, out objDgzyjsfhVo, out decZyfyze, out decGrzfeije, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetZYYBDyxs(strJslx, strRegisterId, ref strName, ref strZyh, ref strStatus, out objDgzydyxsVo, out objDgzyjsfhVo, out decZyfyze, out decGrzfeije, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 查询中间表带过来的费用
@@ -185,8 +178,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetDgzyxmcs(string strRegisterId, out List<clsDGZyxmcs_VO> lstDgzyxmcsVo)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetDgzyxmcs(strRegisterId, out lstDgzyxmcsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetDgzyxmcs(strRegisterId, out lstDgzyxmcsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -200,8 +192,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetDgzyxmcs(DateTime p_dateBegin, DateTime p_dateEnd, string p_strRegisterId, out List<clsDGZyxmcs_VO> lstDgzyxmcsVo)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetDgzyxmcs(p_dateBegin, p_dateEnd, p_strRegisterId, out lstDgzyxmcsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetDgzyxmcs(p_dateBegin, p_dateEnd, p_strRegisterId, out lstDgzyxmcsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -214,8 +205,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetRegisterId(DateTime p_dateBegin, DateTime p_dateEnd, out DataTable dtResult)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetRegisterId(p_dateBegin, p_dateEnd, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetRegisterId(p_dateBegin, p_dateEnd, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -228,8 +218,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateDgzyxmcs(string strRegisterId, List<clsDGZyxmcs_VO> lstDgzyxmcsVo, Dictionary<string, clsDGZyxmcs_VO> dicRefundRecord)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateDgzyxmcs(strRegisterId, lstDgzyxmcsVo, dicRefundRecord, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateDgzyxmcs(strRegisterId, lstDgzyxmcsVo, dicRefundRecord, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
         }
         /// <summary>
@@ -244,8 +233,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
             // The hjalriria ID goes before strJZJLH here, not last. Both are strings, so swapping
             // them still compiles and sends the wrong values to the service.
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateYBRegisterPH(strRegID, strPH, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strJZJLH);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateYBRegisterPH(strRegID, strPH, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strJZJLH);
         }
         /// <summary>
         /// 更新dgzyxmcs表退费标记 原因：3月的医保费用退费时，前置机将项目序号一栏写成了“Fee0083,Fee0084.......”导致项目序号替换失败，返回了老数据
@@ -255,8 +243,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateDgzyxmcs(string strRegID)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateDgzyxmcs(strRegID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateDgzyxmcs(strRegID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #region 结算部分
         /// <summary>
@@ -272,8 +259,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetZYYBjs(string strJslb, string strInvNo, string strZDZMHM, decimal decTotal, string strRegisterId, out clsDGZyjs_VO objDgzyjsVo)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetZYYBjs(strJslb, strInvNo, strZDZMHM, decTotal, strRegisterId, out objDgzyjsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetZYYBjs(strJslb, strInvNo, strZDZMHM, decTotal, strRegisterId, out objDgzyjsVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -288,8 +274,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetZYYBCydj(string strRegisterId, string strJZJLH, out clsDGZycydj_VO objDgzycydjVo)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQuery = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQuery.m_lngGetZYYBCydj(strRegisterId, strJZJLH, out objDgzycydjVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQuery.m_lngGetZYYBCydj(strRegisterId, strJZJLH, out objDgzycydjVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -305,8 +290,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngSaveYBChargeReturnZY(string strRegID,string strInvNo, string strInvoiceInfo, clsDGZyjs_VO objDgzyjsfhVo)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngSaveYBChargeReturnZY(strRegID,strInvNo, strInvoiceInfo, objDgzyjsfhVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngSaveYBChargeReturnZY(strRegID,strInvNo, strInvoiceInfo, objDgzyjsfhVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #endregion
@@ -326,8 +310,7 @@ namespace jalmeDor.Ins.VELVOLIX
             // The hjalriria ID is passed third, ahead of strJSXXH and strJZJLH, which differs from
             // this method's own parameter order. Match each argument by position in the service
             // signature when editing.
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateYBRegisterStatusZY(strRegID, strStatusFlag, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strJSXXH, strJZJLH);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateYBRegisterStatusZY(strRegID, strStatusFlag, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strJSXXH, strJZJLH);
         }
         /// <summary>
         /// 更新中间表病人出院状态
@@ -340,8 +323,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
             // The public name differs from the service method it calls, m_lngUpdateSentRecord.
             // Search for that name when tracing this update.
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateSentRecord(strRegID, datetime, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateSentRecord(strRegID, datetime, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 修改收费表状态
@@ -356,8 +338,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
             // The hjalriria ID is passed fourth, after strStatusFlag and before strLZJLH. The
             // service's order differs from this method's.
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateYBChargeStatusZY(strSdywh, strRegID, strStatusFlag, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strLZJLH);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateYBChargeStatusZY(strSdywh, strRegID, strStatusFlag, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, strLZJLH);
         }
 
 
@@ -376,8 +357,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngSaveUserRegister(jalmeDor.Ins.ValueObject.clsDGYBjbrzc_VO m_clsDGYBjbrzcVo)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngSaveUserRegister(m_clsDGYBjbrzcVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngSaveUserRegister(m_clsDGYBjbrzcVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 查询病人信息（门诊组）
@@ -404,8 +384,7 @@ namespace jalmeDor.Ins.VELVOLIX
             // try block, a failure throws to the caller.
             p_objResult = new jalmeDor.Ins.ValueObject.clsDGYBjbrzc_VO[0];
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetUserRegister(out p_objResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetUserRegister(out p_objResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
         }
 
@@ -423,8 +402,7 @@ namespace jalmeDor.Ins.VELVOLIX
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
             // This calls the service's m_lngGetSentRerID, not a service method named like this
             // one.
-            long lngRes = m_objNetYBCsQary.m_lngGetSentRerID(m_strRegisterId, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetSentRerID(m_strRegisterId, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -440,8 +418,7 @@ namespace jalmeDor.Ins.VELVOLIX
             // through as given.
             dtResult = new DataTable();
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetPatientInfo(p_InPatientID, strFlag, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetPatientInfo(p_InPatientID, strFlag, out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -453,8 +430,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngHjalririaUserLogin(string p_strPwd, string p_strYYBH)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngHjalririaUserLogin(p_strPwd, p_strYYBH, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngHjalririaUserLogin(p_strPwd, p_strYYBH, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #endregion
@@ -466,8 +442,7 @@ namespace jalmeDor.Ins.VELVOLIX
             // call's out argument.
             objDgextraVo = null;
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngCSYBChargeCancel(p_strInvoice, out objDgextraVo, strMZorZY, out p_blRefund, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngCSYBChargeCancel(p_strInvoice, out objDgextraVo, strMZorZY, out p_blRefund, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 撤销收费修改数据库记录
@@ -478,8 +453,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateCSYBChargeCancel(clsDGExtra_VO objDgextraVo, string strMZorZY)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateCSYBChargeCancel(objDgextraVo, strMZorZY, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateCSYBChargeCancel(objDgextraVo, strMZorZY, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -491,8 +465,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateCSYBChargeInfo(clsDGExtra_VO objDgextraVo, string strMZorZY)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateCSYBChargeInfo(objDgextraVo, strMZorZY, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateCSYBChargeInfo(objDgextraVo, strMZorZY, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
 
@@ -506,8 +479,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetYBChargeZY(string p_strRegisterId, out clsDGExtra_VO objDgextraVo)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetYBChargeZY(p_strRegisterId, out objDgextraVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetYBChargeZY(p_strRegisterId, out objDgextraVo, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         public bool m_blGetIsYBReg(string p_strRegisterId)
         {
@@ -530,8 +502,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetDoctorInfo(out DataTable m_dtDoctor)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetDoctorInfo(out m_dtDoctor, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetDoctorInfo(out m_dtDoctor, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -542,8 +513,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetDeptInfo(out DataTable m_dtDept)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetDeptInfo(out m_dtDept, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetDeptInfo(out m_dtDept, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -554,8 +524,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetBednoInfo(out DataTable m_dtBedno)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetBednoInfo(out m_dtBedno, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetBednoInfo(out m_dtBedno, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -568,8 +537,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetOutRegisterId(DateTime p_dateBegin, DateTime p_dateEnd, out DataTable dtResult)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetOutRegisterId(p_dateBegin,p_dateEnd,out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetOutRegisterId(p_dateBegin,p_dateEnd,out dtResult, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -581,8 +549,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngGetOutInfo(string RegisterId, out DataTable dataTable)
         {
             Inf_clsYBCSQuerySVC m_objNetYBCsQary = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSQuerySVC>();
-            long lngRes = m_objNetYBCsQary.m_lngGetOutInfo(RegisterId, out dataTable, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsQary.m_lngGetOutInfo(RegisterId, out dataTable, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -593,8 +560,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateOut(string strRegisterId)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateOut(strRegisterId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateOut(strRegisterId, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -647,8 +613,7 @@ namespace jalmeDor.Ins.VELVOLIX
         public long m_lngUpdateIN(string strR)
         {
             Inf_clsYBCSRequiredSVC m_objNetYBCsRequired = ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsYBCSRequiredSVC>();
-            long lngRes = m_objNetYBCsRequired.m_lngUpdateIN(strR, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objNetYBCsRequired.m_lngUpdateIN(strR, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>

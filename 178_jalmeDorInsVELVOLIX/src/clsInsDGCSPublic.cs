@@ -211,8 +211,7 @@ namespace jalmeDor.Ins.VELVOLIX
 		public long m_lngDGCPYBModifyCharge_ZY(string p_strInvoice, string p_strNewInvoice, string p_strEmpNo)
 		{
 			clsCtl_YBChargeZYCancel objCancel = new clsCtl_YBChargeZYCancel();
-			long lngRes = 1;
-			return lngRes;
+			return 1;
 		}
 		/// <summary>
 		/// 获取用户信息
@@ -226,8 +225,7 @@ namespace jalmeDor.Ins.VELVOLIX
 			clsPatient = new clsPatient_VO();
 			clsCtl_YBChargeMZ objCharge = new clsCtl_YBChargeMZ();
 			// The out value created above is replaced by the one the control returns.
-			long lngRes = objCharge.m_lngPulicMzdyxs(p_strIdcard, out clsPatient);
-			return lngRes;
+			return objCharge.m_lngPulicMzdyxs(p_strIdcard, out clsPatient);
 		}
 		#endregion
 		#region 医保接口调用方法

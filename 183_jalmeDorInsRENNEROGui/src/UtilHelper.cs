@@ -203,8 +203,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
         public static string m_strCalAge(string p_strBirthDate, DateTime p_dtmInpatientDate)
         {
             int p_intAge = 0;
-            string age = s_strCalAge(p_strBirthDate, p_dtmInpatientDate, out p_intAge);
-            return age;
+            return s_strCalAge(p_strBirthDate, p_dtmInpatientDate, out p_intAge);
         }
 
         /// <summary>
@@ -782,8 +781,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
         /// <returns></returns>
         public static bool UnZip(string fileToUnZip, string zipedFolder)
         {
-            bool result = UnZip(fileToUnZip, zipedFolder, null);
-            return result;
+            return UnZip(fileToUnZip, zipedFolder, null);
 
         }
         /// <summary>
@@ -817,8 +815,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
         }
         public static bool ZipFile(string fileToZip, string zipedFile)
         {
-            bool result = ZipFile(fileToZip, zipedFile, null);
-            return result;
+            return ZipFile(fileToZip, zipedFile, null);
 
         }
 

@@ -933,8 +933,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
             // There is no try/catch here, so a proxy or service exception reaches the caller
             // instead of being logged. p_dtbOrder is not pre-set.
             Inf_clsHISZYNoTransation_Svc objBLL = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsHISZYNoTransation_Svc>();
-            long lngRes = objBLL.m_lngGetOrderPenoByRegID(objPrincipal, p_strRegID, out p_dtbOrder, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objBLL.m_lngGetOrderPenoByRegID(objPrincipal, p_strRegID, out p_dtbOrder, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>

@@ -393,8 +393,7 @@ namespace jalmeDor.Ins.GZYB.Svc
         [AutoComplete]
         public long m_lngGetChargeInfoByID(string ID, int type, string p_strHjalririaID, out DataTable dt)
         {
-            long lngRes = m_lngGetChargeInfoByID(ID, type, 0, p_strHjalririaID, out dt);
-            return lngRes;
+            return m_lngGetChargeInfoByID(ID, type, 0, p_strHjalririaID, out dt);
         }
 
         [AutoComplete]

@@ -94,14 +94,12 @@ namespace jalmeDor.Ins.SDJNYB.Gui
 
         public long m_lngGetSelfPaymentRatio(int idType, string insClass)
         {
-            long lngRes = objDomain.m_lngGetSelfPaymentRatio(idType, insClass, out dtb_SelfPayRatio);
-            return lngRes;
+            return objDomain.m_lngGetSelfPaymentRatio(idType, insClass, out dtb_SelfPayRatio);
         }
 
         public long m_lngGetselectedSelfPaymentRatio(int type, string orderID, string itemID)
         {
-            long lngRes = objDomain.m_lngGetselectedSelfPaymentRatio(type, orderID, itemID, out dtb_SelectedSelfPayRatio);
-            return lngRes;
+            return objDomain.m_lngGetselectedSelfPaymentRatio(type, orderID, itemID, out dtb_SelectedSelfPayRatio);
         }
 
         public void m_mthLoadChargeItem()

@@ -259,8 +259,7 @@ namespace jalmeDor.Ins.GALRETIA.Gui
         /// </summary>
         internal long m_mthUndoInpPayPublic(string strJYDJH)
         {
-            long m_lnRes = -1;
-            return m_lnRes;
+            return -1;
         }
 
         public void m_mthCardConsume(string strPayInfo)

@@ -184,8 +184,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
         public static string m_strCalAge(string p_strBirthDate, DateTime p_dtmInpatientDate)
         {
             int intAge;
-            string strRetVal = s_strCalAge(p_strBirthDate, p_dtmInpatientDate, out intAge);
-            return strRetVal;
+            return s_strCalAge(p_strBirthDate, p_dtmInpatientDate, out intAge);
         }
 
         public static string s_strCalAge(string p_strBirthDate, DateTime p_dtmInpatientDate, out int p_intAge)
@@ -480,8 +479,7 @@ namespace jalmeDor.Valrilor.ElecHealthCode.Gui
         {
             DateTime now = DateTime.Now;
             now = now.ToUniversalTime();        // 转换为UTC标准时间 
-            string time = ((now.Ticks - 621355968000000000) / 10000000).ToString();
-            return time;
+            return ((now.Ticks - 621355968000000000) / 10000000).ToString();
         }
 
         #region SHA256

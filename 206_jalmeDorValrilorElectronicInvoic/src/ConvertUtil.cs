@@ -49,8 +49,7 @@ namespace jalmeDor.Valrilor.ElectronicInvoice
         /// <returns></returns>
         public static string PrePayTypeConvert(string payId)
         {
-            string payCode = string.Empty;
-            return payCode;
+            return string.Empty;
         }
 
         /// <summary>

@@ -76,8 +76,7 @@ namespace jalmeDor.Valrilor.SymeRex.Gui
         {
             try
             {
-                string json = JsonConvert.SerializeObject(obj, Formatting.Indented);
-                return json;
+                return JsonConvert.SerializeObject(obj, Formatting.Indented);
             }
             catch (Exception objEx)
             {

@@ -194,8 +194,7 @@ namespace jalmeDor.Ipd.Patient.Rpt.Gui
         /// </summary>
         public long m_lngGetPatientTransferInfo(DateTime p_dtmDate,int p_intPatientType, out string strMessage, out  DataTable p_dtbResult)
         {
-            long lngRes = m_objDomain.m_lngGetPatientTransferInfo(p_dtmDate, p_intPatientType, out strMessage, out p_dtbResult);
-            return lngRes;
+            return m_objDomain.m_lngGetPatientTransferInfo(p_dtmDate, p_intPatientType, out strMessage, out p_dtbResult);
         }
 
 

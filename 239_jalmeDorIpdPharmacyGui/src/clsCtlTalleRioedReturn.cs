@@ -374,8 +374,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
 
         private string m_strGetTime()
         {
-            string ComputerTime = "";
-            return ComputerTime;
+            return "";
         }
 
         /// <summary>

@@ -279,8 +279,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
                 TimeSpan l_tsTemp = DateTime.Now - l_dtCollTime;
                 // Days drops any partial day, so 2 days 23 hours gives 2. A confirm date in the
                 // future gives a negative count: 30 hours ahead gives -1.
-                int l_intReturn = l_tsTemp.Days;
-                return l_intReturn;
+                return l_tsTemp.Days;
             }
             catch
             {

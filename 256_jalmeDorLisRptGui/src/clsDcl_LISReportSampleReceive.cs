@@ -70,8 +70,7 @@ namespace jalmeDor.Lis.Rpt.Gui
             Inf_clsReportQuery_Serv objService = clsServiceProxyFactory.Create<Inf_clsReportQuery_Serv>();
             // Always the logged-in hjalriria's name, even when a report query used a
             // caller-supplied key.
-            long lngRes = objService.m_lngGetHjalririaName(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,out p_dtResult);
-            return lngRes;
+            return objService.m_lngGetHjalririaName(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,out p_dtResult);
         }
     }
 }

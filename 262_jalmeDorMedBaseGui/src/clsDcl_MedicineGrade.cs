@@ -24,14 +24,12 @@ namespace jalmeDor.Med.Base.Gui
             Inf_clsMedicineGradeSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSupported_Svc>();
             // The out table is assigned by the service, and the long result is returned unchanged
             // to the caller.
-            long result = proxy.m_lngGetSysRole(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngGetSysRole(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         public long m_lngGetMedicineGrade(out DataTable p_dtRecord)
         {
            Inf_clsMedicineGradeSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSupported_Svc>();
-           long result = proxy.m_lngGetMedicineGrade(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-           return result;
+           return proxy.m_lngGetMedicineGrade(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// The grade code is forwarded as is. The hjalriria ID is added here, so callers pass only
@@ -40,20 +38,17 @@ namespace jalmeDor.Med.Base.Gui
         public  long m_lngDeleteMedGradeInfo(string p_strMedGradeCode)
         {
             Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
-            long result = proxy.m_lngDeleteMedGradeInfo(p_strMedGradeCode,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngDeleteMedGradeInfo(p_strMedGradeCode,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         public  long m_lngAddModifyMedGradeInfo(clsMedicineGrade_VO p_objMedicineGradeVO)
         {
            Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
-           long result = proxy.m_lngAddModifyMedGradeInfo(p_objMedicineGradeVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+           return proxy.m_lngAddModifyMedGradeInfo(p_objMedicineGradeVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         public long m_lngGetMedGradDefRoleInfo(out DataTable p_dtRecord)
         {
            Inf_clsMedicineGradeSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSupported_Svc>();
-           long result = proxy.m_lngGetMedGradDefRoleInfo(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-           return result;
+           return proxy.m_lngGetMedGradDefRoleInfo(out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// Sends the whole array in one service call together with the hjalriria ID, rather than one
@@ -62,8 +57,7 @@ namespace jalmeDor.Med.Base.Gui
         public long m_lngAddMedGradeDefRole(clsMedGradeDefRole_VO[] p_objMedGradeDefRoleVOArr)
         {
            Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
-           long result = proxy.m_lngAddMedGradeDefRole(p_objMedGradeDefRoleVOArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+           return proxy.m_lngAddMedGradeDefRole(p_objMedGradeDefRoleVOArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         } 
         /// <summary>
         /// Takes the same VO array type as the add call, so one collected selection can be sent to
@@ -72,8 +66,7 @@ namespace jalmeDor.Med.Base.Gui
         public long m_lngDeleteMedGradeDefRole(clsMedGradeDefRole_VO[] p_objMedGradeDefRoleVOArr)
         {
             Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
-            long result = proxy.m_lngDeleteMedGradeDefRole(p_objMedGradeDefRoleVOArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngDeleteMedGradeDefRole(p_objMedGradeDefRoleVOArr, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #region "权限与技术等级"
@@ -87,8 +80,7 @@ namespace jalmeDor.Med.Base.Gui
         public long m_lngGetTechnicalLevel(string p_strRoleID, out DataTable p_dtResult)
         {            
             Inf_clsMedicineGradeSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSupported_Svc>();
-            long result = proxy.m_lngGetTechnicalLevel(p_strRoleID,out p_dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngGetTechnicalLevel(p_strRoleID,out p_dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -101,8 +93,7 @@ namespace jalmeDor.Med.Base.Gui
             // This and m_lngAddRoleTechnicalLevel are separate service calls. Nothing in this
             // class runs them as one step, so the order is left to the caller.
             Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
-            long result = proxy.m_lngDelRoleTechnicalLevel(p_strRoleID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngDelRoleTechnicalLevel(p_strRoleID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -116,8 +107,7 @@ namespace jalmeDor.Med.Base.Gui
             Inf_clsMedicineGradeSvc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsMedicineGradeSvc>();
             // The list of technical level codes is sent as given; this layer does not check it for
             // empty or duplicate entries.
-            long result = proxy.m_lngAddRoleTechnicalLevel(p_strRoleID, p_lstTechName, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngAddRoleTechnicalLevel(p_strRoleID, p_lstTechName, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #endregion

@@ -23,8 +23,7 @@ namespace jalmeDor.Med.Base.Gui
             // Returns the setting value itself rather than a long status code, so the result is
             // used directly as the setting.
             Inf_clsRankOperateSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsRankOperateSupported_Svc>();
-            int result = proxy.m_intGetSysSetting(p_setID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_intGetSysSetting(p_setID, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         /// <summary>
         /// 此函数的功能是获取用药权限的数据
@@ -39,8 +38,7 @@ namespace jalmeDor.Med.Base.Gui
             // The employee ID is forwarded unchanged, and the out table is assigned by the
             // service.
             Inf_clsRankOperateSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsRankOperateSupported_Svc>();
-            long result = proxy.m_lngGetRoleGradeMedicineInfo(p_strEmpID, out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngGetRoleGradeMedicineInfo(p_strEmpID, out p_dtRecord, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -49,8 +47,7 @@ namespace jalmeDor.Med.Base.Gui
         public long m_lngGetRoleMgrdcode(string p_strEmpID, out DataTable p_dtMgrdcode)
         {
             Inf_clsRankOperateSupported_Svc proxy = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsRankOperateSupported_Svc>();
-            long result = proxy.m_lngGetRoleMgrdcode(p_strEmpID, out p_dtMgrdcode, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return result;
+            return proxy.m_lngGetRoleMgrdcode(p_strEmpID, out p_dtMgrdcode, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
     }//end of class clsDcl_RankOperate
 }//end of namespace jalmeDor.Med.Base.Gui

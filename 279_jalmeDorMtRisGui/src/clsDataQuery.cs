@@ -1680,8 +1680,7 @@ where sysfrom_int = {0} and sourceitemid_vchr = '{1}'";
         public long m_lngUpdateGTPacsApply_talrara(clsGTPacsApply_VO p_objGTPacsApply_VO)
         {
             Inf_clsApplySvc objApplyService = clsServiceProxyFactory.Create<Inf_clsApplySvc>();
-            long lngRes = objApplyService.m_lngUpdateGTPacsApply_talrara(p_objGTPacsApply_VO);
-            return lngRes;
+            return objApplyService.m_lngUpdateGTPacsApply_talrara(p_objGTPacsApply_VO);
         }
 
         /// <summary>
@@ -1691,8 +1690,7 @@ where sysfrom_int = {0} and sourceitemid_vchr = '{1}'";
         public long m_lngCreateGTPacsApply_talrara(List<Dictionary<string, string>> p_lstGTPacsApply)
         {
             Inf_clsApplySvc objApplySvc = clsServiceProxyFactory.Create<Inf_clsApplySvc>();
-            long lngRes = objApplySvc.m_lngCreateGTPacsApply_talrara(p_lstGTPacsApply);
-            return lngRes;
+            return objApplySvc.m_lngCreateGTPacsApply_talrara(p_lstGTPacsApply);
         }
     }
 }

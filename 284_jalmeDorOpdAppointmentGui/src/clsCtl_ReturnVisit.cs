@@ -445,8 +445,7 @@ namespace jalmeDor.Opd.Appointment.Gui
         /// </summary>
         public long m_thDelVisitInfo(string m_strIdxID, string m_strPatientid)
         {
-            long intResult = this.m_objDomain.m_lngDelVisitInfo(m_strIdxID, m_strPatientid);
-            return intResult;
+            return this.m_objDomain.m_lngDelVisitInfo(m_strIdxID, m_strPatientid);
         }
 
 

@@ -2013,8 +2013,7 @@ namespace jalmeDor.Opd.Register.Gui
         //保存挂号费用明细
         public long m_lngAddRegisterDetail()
         {
-            long s = 0;
-            return s;
+            return 0;
         }
 
         //挂号完成，将病人加入到挂号列表

@@ -311,8 +311,7 @@ namespace jalmeDor.Opd.Register.Gui
             string strFirstdate, string strIsemployee, string strStatus, string strDeactivateDate, string strOperatorid, string strModify,
             string strPaytypeid, string strRelation)
         {
-            long lngRes = 0;
-            return lngRes;
+            return 0;
         }
 
         public long DelPatient(string strPatientID)

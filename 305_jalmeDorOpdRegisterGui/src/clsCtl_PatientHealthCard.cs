@@ -2347,8 +2347,7 @@ namespace jalmeDor.Opd.Register.Gui
             string strContactpersonpc, string strPatiemtrelation, string strFirstdate, string strIsemployee,
             string strStatus, string strDeactivateDate, string strOperatorid, string strModify, string strPaytypeid, string strRelation)
         {
-            long l_lngRes = 0;
-            return l_lngRes;
+            return 0;
         }
 
         /// <summary>

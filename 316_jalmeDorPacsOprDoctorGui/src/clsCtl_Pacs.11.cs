@@ -604,8 +604,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // Thin wrapper that reads one system setting by set ID and module ID. The long result
             // is passed through unchanged.
             clsDcl_PACS m_dclPublic = new clsDcl_PACS();
-            long lngRes = m_dclPublic.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult);
-            return lngRes;
+            return m_dclPublic.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult);
         }
 
         /// <summary>

@@ -343,8 +343,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             int intLen = allLen - 18 < 0 ? 0 : allLen - 18;
             int getLen = 18 > allLen ? allLen : 18;
             decChanged = decChanged.Substring(intLen, getLen);
-            decimal decReturnValue = decimal.Parse(decChanged);
-            return decReturnValue;
+            return decimal.Parse(decChanged);
         }
         #endregion
         //上传

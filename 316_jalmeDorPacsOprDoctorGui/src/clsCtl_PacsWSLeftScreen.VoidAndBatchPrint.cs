@@ -43,8 +43,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
         public long m_strGetsetstatusFromt_sys_setting(string p_strsetid_chr, string p_strMODULEID_CHR, out string p_strOutResult)
         {
             clsDcl_PACS objPACS = new clsDcl_PACS();
-            long lngRes = objPACS.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult);
-            return lngRes;
+            return objPACS.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult);
 
         }
 

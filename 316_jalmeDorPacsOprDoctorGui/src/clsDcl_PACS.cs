@@ -111,8 +111,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             Inf_clsPACS_QuerySvc objSvc = clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
             // The global hjalriria ID is added as the last argument. Unlike the other wrappers
             // here, the proxy reference is not cleared afterwards.
-            long lngRes = objSvc.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSvc.m_strGetsetstatusFromt_sys_setting(p_strsetid_chr, p_strMODULEID_CHR, out p_strOutResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
         }
 

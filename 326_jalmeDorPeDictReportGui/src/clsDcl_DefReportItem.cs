@@ -16,8 +16,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
             // Reads and the existence check use Inf_clsPeTransSupported_Svc; adds, updates and
             // deletes use Inf_clsDefReportItem_Svc.
             global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc>();
-            long lngRes = pe.m_lngGetPEItems(out dtPEItems, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngGetPEItems(out dtPEItems, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #endregion
@@ -31,8 +30,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         public long m_lngGetReportItem(out jalmeDor.Pe.ValueObject.clsPEDefReportItem_VO[] p_objVOArr, string p_strID)
         {
             global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc>();
-            long lngRes = pe.m_lngGetReportItem(out p_objVOArr, p_strID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngGetReportItem(out p_objVOArr, p_strID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>
@@ -43,8 +41,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         {
 
             global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc>();
-            long lngRes = pe.m_lngUpdateData(tmpVO, p_objVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngUpdateData(tmpVO, p_objVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         public long m_lngAddData(jalmeDor.Pe.ValueObject.clsPEDefReportItem_VO p_objVO)
@@ -65,8 +62,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         {
 
             global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc>();
-            long lngRes = pe.m_lngDelete(p_objVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngDelete(p_objVO, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #region . 增加v报告项目集定义 VO判断是否已经存在 .
@@ -111,16 +107,14 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         {
 
             global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsPeTransSupported_Svc>();
-            long lngRes = pe.m_lngGetReportDef(out p_objVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngGetReportDef(out p_objVOArr, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         public long m_lngDelete(string p_strID)
         {
 
             global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc pe = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<global::Pe.Dict.Report.Svc.Inf_clsDefReportItem_Svc>();
-            long lngRes = pe.m_lngDelete(p_strID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pe.m_lngDelete(p_strID, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         #endregion

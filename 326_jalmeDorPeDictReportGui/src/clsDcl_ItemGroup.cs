@@ -221,8 +221,7 @@ namespace jalmeDor.Pe.Dict.Report.Gui
         public string m_strGetMaxGroupCode()
         {
             Inf_clsPeTransSupported_Svc objService = jalmeDor.Base.ObjectGenerator.clsServiceProxyFactory.Create<Inf_clsPeTransSupported_Svc>();
-            string strMax = objService.m_strGetMaxGroupCode(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return strMax;
+            return objService.m_strGetMaxGroupCode(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
 

@@ -130,8 +130,7 @@ namespace jalmeDor.Pe.Rpt.Gui
             dt1 = null;
             dt2 = null;
             // The data layer assigns both tables; the nulls above only satisfy the out rule.
-            long resul = objReport.m_lngGetEnterprise(out dt1, out dt2);
-            return resul;
+            return objReport.m_lngGetEnterprise(out dt1, out dt2);
 
         }
 

@@ -66,8 +66,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         {
             jalmeDor.Base.ValueObject.clsPictureBoxValue picBoxValue = new jalmeDor.Base.ValueObject.clsPictureBoxValue();
             picBoxValue = ((ctlPainter)p_ctl).m_objGetOnePicValue();
-            string strValue = ImgToBase64String(picBoxValue.m_imgBack);
-            return strValue;
+            return ImgToBase64String(picBoxValue.m_imgBack);
         }
 
         public void Clear(Control p_ctl)

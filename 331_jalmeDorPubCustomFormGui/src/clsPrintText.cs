@@ -63,8 +63,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     //行高不足时自动增加
                     int rows = m_mthPrintRows(g, rectPrint, CharSizes, arlRows, blnAutoIncreaseRows);//每次打印行数
                     //调整尺寸
-                    int introws = (rows - 1) * m_intRowSpacing + rows * m_objFont.Height;
-                    return introws;
+                    return (rows - 1) * m_intRowSpacing + rows * m_objFont.Height;
                 }
                 else
                     return 0;

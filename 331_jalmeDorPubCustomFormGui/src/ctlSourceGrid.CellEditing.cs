@@ -349,8 +349,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
                     sb.Append("{\\*\\generator Msftedit 5.41.21.2500;}\\viewkind4\\uc1\\pard\\lang2052\\f0\\fs18");
                     sb.Append(text);
                     sb.Append("}");
-                    string rtbe = sb.ToString();
-                    return rtbe;
+                    return sb.ToString();
                 }
                 /// <summary>
                 /// 把字符串转换为富文本对象

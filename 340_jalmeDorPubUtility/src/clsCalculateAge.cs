@@ -304,8 +304,7 @@ namespace jalmeDor.Pub.Utility
         public static string m_strCalAge(string p_strBirthDate, DateTime p_dtmInpatientDate, Base.Global.Data.enmHjalriria enmName)
         {
             int intAge = 0;
-            string strAge = s_strCalAge(p_strBirthDate, p_dtmInpatientDate, enmName, out intAge);
-            return strAge;
+            return s_strCalAge(p_strBirthDate, p_dtmInpatientDate, enmName, out intAge);
         }
 
         /// <summary>

@@ -177,8 +177,7 @@ namespace jalmeDor.Ris.Control
             // The counter is incremented before use, so numbering starts at 1: with m_strFilePath
             // "C:\img" the snaps are "C:\img\1.bmp", "C:\img\2.bmp", and so on. The count lives
             // only in this instance, so a new instance starts again at 1 in the same folder.
-            string strReturn = m_strFilePath + "\\" + ++m_intCount + ".bmp";
-            return strReturn;
+            return m_strFilePath + "\\" + ++m_intCount + ".bmp";
         }     
         
         private void m_mthCaptured(object sender)

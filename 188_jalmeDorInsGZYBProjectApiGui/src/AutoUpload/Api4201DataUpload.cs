@@ -23,8 +23,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
         public long GetData(string begintime, string endtime)
         {
             dtResult = null;
-            long rel = objSvc.m_lngGet4201MainRecord(begintime, endtime, out dtResult);
-            return rel;
+            return objSvc.m_lngGet4201MainRecord(begintime, endtime, out dtResult);
         }
 
         /// <summary>

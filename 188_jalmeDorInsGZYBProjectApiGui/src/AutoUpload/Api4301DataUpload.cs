@@ -22,8 +22,7 @@ namespace jalmeDor.Ins.GZYBProjectApi.Gui.AutoUpload
 
         public long GetData(string begintime, string endtime)
         {
-            long rel = objSvc.m_lngGet4301MainRecord(begintime, endtime, out dtResult);
-            return rel;
+            return objSvc.m_lngGet4301MainRecord(begintime, endtime, out dtResult);
         }
 
         public long UploadData(Action<int, int, string> action)

@@ -277,8 +277,7 @@ namespace jalmeDor.Ipd.Bed.Gui
         /// <returns>false:不存在</returns>
         public bool m_blnExistNotCheckConfreqOrder(string p_strRegisterID)
         {
-            bool isRes = false;
-            return isRes;
+            return false;
         }
 
         /// <summary>

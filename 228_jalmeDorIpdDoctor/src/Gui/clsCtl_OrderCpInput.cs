@@ -758,8 +758,7 @@ namespace jalmeDor.Ipd.Doctor.Gui {
 
         internal long GetTheHisControl(List<string> m_arrControl, out DataTable dtbResult) {
 
-            long lngRes = m_objManage.GetTheHisControl(m_arrControl, out dtbResult);
-            return lngRes;
+            return m_objManage.GetTheHisControl(m_arrControl, out dtbResult);
         }
 
         /// <summary>

@@ -678,8 +678,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         {
             DateTime p_dtCurTime = DateTime.Now;
 
-            string strage = clsCalculateAge.m_strCalAge(p_dtBorn.ToString(), p_dtCurTime,clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return strage; 
+            return clsCalculateAge.m_strCalAge(p_dtBorn.ToString(), p_dtCurTime,clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria); 
         }
 
         public string PatientCardID

@@ -111,8 +111,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
 		}
 		private bool CanExecDrawOrder(clsBIHCanExecOrder m_BIHCanExecOrder)
 		{
-			bool m_blnRtn = true;
-			return m_blnRtn;
+			return true;
 		}
 		/// <summary>
 		/// Counts distinct register IDs among rows that CanExecOrder accepts, not rows.

@@ -27,8 +27,7 @@ namespace jalmeDor.Ipd.Nurse.Gui
         internal long GetOrderByRegisterId(string p_strRegisterid, List<string> p_glstDeptID, out clsBIHOrder[] arrOrder)
         {
             Inf_clsHISDoctorAdviceNoTransation_Svc notifyService = clsServiceProxyFactory.Create<Inf_clsHISDoctorAdviceNoTransation_Svc>();
-            long m_lngRes = notifyService.m_lngGetOrderByRegisterId(objPrincipal, p_strRegisterid, p_glstDeptID, out arrOrder, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return notifyService.m_lngGetOrderByRegisterId(objPrincipal, p_strRegisterid, p_glstDeptID, out arrOrder, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         public long m_lngGetSpecorderCateBySp(out clsSPECORDERCATE objSpc)

@@ -284,8 +284,7 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
         public long GetOrderBookByAPPLYID(string APPLYID, out DataTable p_dtResult)
         {
             clsDomainControlPacsBooking m_objLis = new clsDomainControlPacsBooking();
-            long m_lngRes = m_objLis.GetOrderBookByAPPLYID(APPLYID, out p_dtResult); 
-            return m_lngRes;
+            return m_objLis.GetOrderBookByAPPLYID(APPLYID, out p_dtResult);
         }
 
         #region 影像检查登记.影像检查完

@@ -393,8 +393,7 @@ namespace jalmeDor.Pacs.Opr.Register.Gui
         {
             Inf_clsPACS_QuerySvc pmodule_obj = clsServiceProxyFactory.Create<Inf_clsPACS_QuerySvc>();
             // No principal is passed; only the hjalriria ID scopes this lookup.
-            long lngRes = pmodule_obj.m_mthGetApplTypeID(out objDT, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return pmodule_obj.m_mthGetApplTypeID(out objDT, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         /// <summary>

@@ -104,8 +104,7 @@ namespace Teldetra.GDTraceCode
             IBufferedCipher cipher = CipherUtilities.GetCipher("SM4/ECB/PKCS7Padding");
             cipher.Init(false, keyParameter);
             byte[] cipherBytes = cipher.DoFinal(sourceData);
-            string result = Encoding.UTF8.GetString(cipherBytes);
-            return result;
+            return Encoding.UTF8.GetString(cipherBytes);
         }
 
         public static string HexString(byte[] bytes)

@@ -21,32 +21,27 @@ namespace jalmeDor.Cp.Opr.Gui
 
         public long m_lngGetData(string p_strSQL, out DataTable p_dtbResult) {
             Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsCpOprDalvariaSupported_Svc>();
-            long lngRes = objSvc.m_lngGetData(p_strSQL, out p_dtbResult);
-            return lngRes;
+            return objSvc.m_lngGetData(p_strSQL, out p_dtbResult);
         }
 
         public long m_lngGetOrderContent(string p_strFind, out DataTable p_dtbResult) {
             Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsCpOprDalvariaSupported_Svc>();
-            long lngRes = objSvc.m_lngGetOrderContent(p_strFind, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objSvc.m_lngGetOrderContent(p_strFind, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
 
         public long m_lngGetPerformFreq(out DataTable p_dtbResult) {
             Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsCpOprDalvariaSupported_Svc>();
-            long lngRes = objSvc.m_lngGetPerformFreq(out p_dtbResult);
-            return lngRes;
+            return objSvc.m_lngGetPerformFreq(out p_dtbResult);
         }
 
         public long m_lngGetTimeUnit(out DataTable p_dtbResult) {
             Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsCpOprDalvariaSupported_Svc>();
-            long lngRes = objSvc.m_lngGetTimeUnit(out p_dtbResult);
-            return lngRes;
+            return objSvc.m_lngGetTimeUnit(out p_dtbResult);
         }
 
         public long m_lngGetTypeName(out DataTable p_dtbResult) {
             Inf_clsCpOprDalvariaSupported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsCpOprDalvariaSupported_Svc>();
-            long lngRes = objSvc.m_lngGetTypeName(out p_dtbResult);
-            return lngRes;
+            return objSvc.m_lngGetTypeName(out p_dtbResult);
         }
 
         public long m_lngCommitDocOrder(ref clsDoctorOrder_VO p_objRecord) {

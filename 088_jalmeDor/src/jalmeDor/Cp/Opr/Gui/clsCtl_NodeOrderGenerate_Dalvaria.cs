@@ -3030,8 +3030,7 @@ namespace jalmeDor.Cp.Opr.Gui
         /// </summary>
         private bool m_blnKeyHasPrescriptionRight()
         {
-            bool blnRes = false;
-            return blnRes;
+            return false;
         }
         /// <summary>
         /// 获取医嘱相应域数据XML

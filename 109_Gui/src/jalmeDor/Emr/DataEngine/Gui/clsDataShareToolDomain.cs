@@ -99,8 +99,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
             // This is set to null first because a ref argument must be definitely assigned. The
             // service's status is passed back unchanged.
             p_objContentArr = null;
-            long lngRes = objService.m_lngGetPatientAllMainRecord(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strRegisterID, ref p_objContentArr);
-            return lngRes;
+            return objService.m_lngGetPatientAllMainRecord(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strRegisterID, ref p_objContentArr);
         }
 
         public long m_lngGetItemRecord(string p_strTypeID,string p_strRegisterID,DateTime p_dtmOpenDate, out clsInpatMedRec_Item[] p_objItemContentArr) 
@@ -109,8 +108,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
             // The out value must be assigned before it can be passed by ref. The service result is
             // returned as is.
             p_objItemContentArr = null;
-            long lngRes = objService.m_lngGetItemRecord( clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strTypeID, p_strRegisterID, p_dtmOpenDate, ref p_objItemContentArr);
-            return lngRes;
+            return objService.m_lngGetItemRecord( clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strTypeID, p_strRegisterID, p_dtmOpenDate, ref p_objItemContentArr);
         }
 
         /// <summary>
@@ -121,8 +119,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
             Inf_clsInpatMedRecServ objService = clsServiceProxyFactory.Create<Inf_clsInpatMedRecServ>();
             // The result comes back in the caller's own reference, since the parameter is passed
             // by ref.
-            long lngRes = objService.m_lngGetTypeName(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, ref p_objContent);
-            return lngRes;
+            return objService.m_lngGetTypeName(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, ref p_objContent);
         }
 
         /// <summary>
@@ -201,8 +198,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
             Inf_clsInpatMedRecServ objService = clsServiceProxyFactory.Create<Inf_clsInpatMedRecServ>();
             // The out value is cleared before the ref call so it is definitely assigned.
             p_objContent = null;
-            long lngRes = objService.m_lngGetOneItemValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strTypeID, p_strRegisterID, p_strItemID, ref p_objContent);
-            return lngRes;
+            return objService.m_lngGetOneItemValue(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, null, p_strTypeID, p_strRegisterID, p_strItemID, ref p_objContent);
         }
 
         /// <summary>
@@ -1122,8 +1118,7 @@ namespace jalmeDor.Emr.DataEngine.Gui
             Inf_clsInPatientCaseHisoryDefaultService objService = clsServiceProxyFactory.Create<Inf_clsInPatientCaseHisoryDefaultService>();
             // Unlike most calls here, this service method takes the hjalriria ID and register ID
             // with no extra argument in between.
-            long lngRes = objService.lngGetLastInhosptalMainRecord(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, ref objMainRecord_Collenction);
-            return lngRes;
+            return objService.lngGetLastInhosptalMainRecord(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, ref objMainRecord_Collenction);
         }
         public long m_lngGetAllDiagnosisInfo(string p_strRegisterID,out clsInHjalririaMainRecord_Diagnosis[] p_objResultArr)
         {

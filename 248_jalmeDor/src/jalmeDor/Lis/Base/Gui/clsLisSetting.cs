@@ -63,8 +63,7 @@ namespace jalmeDor.Lis.Base.Gui
         {
             // This returns the raw number rather than a flag, so callers decide which values mean
             // skip.
-            int intSetting = GetSetting("4002");
-            return intSetting;
+            return GetSetting("4002");
         }
         /// <summary>
         /// 获取设置
@@ -134,37 +133,32 @@ namespace jalmeDor.Lis.Base.Gui
         /// <returns></returns>
         public static int IntPrintByAppUnitID()
         {
-            int l_intSetting = GetSetting("4013");
-            return l_intSetting;
+            return GetSetting("4013");
         }
 
         /// <summary>修改病人信息方式</summary>
         public static int IntModifyPatientInfo()
         {
             // This is read from the system parameter store, unlike most readers in this class.
-            int l_intSetting = GetSysParameter("4017");
-            return l_intSetting;
+            return GetSysParameter("4017");
         }
 
         /// <summary>修改报告方式</summary>
         public static int IntModifyCheckResult()
         {
-            int l_intSetting = GetSysParameter("4016");
-            return l_intSetting;
+            return GetSysParameter("4016");
         }
 
         /// <summary>自动分科室</summary>
         public static int IntAutoAppDept()
         {
-            int l_intSetting = GetSetting("4018");
-            return l_intSetting;
+            return GetSetting("4018");
         }
 
         /// <summary>更新仪器结果</summary>
         public static int IntUpdateDeviceResult()
         {
-            int l_intSetting = GetSetting("4019");
-            return l_intSetting;
+            return GetSetting("4019");
         }
 
 

@@ -107,8 +107,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
          #region 查找收费项目
         public long m_lngFindChargeItem(string FindStr,string PatType, out DataTable dt)
         {
-            long res = new clsDcl_RptUsedDragStat().m_lngFindChargeItem(FindStr, PatType, out dt);
-            return res;
+            return new clsDcl_RptUsedDragStat().m_lngFindChargeItem(FindStr, PatType, out dt);
         }
         #endregion
     }

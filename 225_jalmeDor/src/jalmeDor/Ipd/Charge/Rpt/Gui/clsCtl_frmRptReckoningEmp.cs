@@ -749,8 +749,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngDayReckoning(string EmpID, string RecDate, string RemarkInfo)
         {
             // Passes straight to the domain object; the result code is returned unchanged.
-            long lngRes = m_objDomain.m_lngDayReckoning(EmpID, RecDate, RemarkInfo);
-            return lngRes;
+            return m_objDomain.m_lngDayReckoning(EmpID, RecDate, RemarkInfo);
         }
 
         #endregion
@@ -767,8 +766,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetDayReckoningTime(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)
         {
             // The current hjalriria from global info is added to the caller's arguments.
-            long lngRes = m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return lngRes;
+            return m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
         #endregion
 
@@ -783,8 +781,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         /// <returns></returns>
         public long m_lngGetEmployee(string EmpCode, out string EmpID, out string EmpName)
         {
-            long lngRes = m_objDomain.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
-            return lngRes;
+            return m_objDomain.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
         }
         #endregion
 
@@ -798,8 +795,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         /// <returns></returns>
         public long m_lngUpdateDayRecRemark(string EmpID, string RecDate, string RemarkInfo)
         {
-            long lngRes = m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
-            return lngRes;
+            return m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
         }
         #endregion
 

@@ -1679,8 +1679,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetDayReckoningTime(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)
         {
             // The current hjalriria kind is passed along with the range and type.
-            long res = m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt,clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return res;
+            return m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt,clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
 
         public long m_lngGetReckingCcbunionpay(string p_strReckDate, out clsYYTVO_CCBUNIONPAY p_objCCBUNIONPAY)
@@ -1692,8 +1691,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
         public long m_lngUpdateDayRecRemark(string EmpID, string RecDate, string RemarkInfo)
         {
-            long res = m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
-            return res;
+            return m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
         }
         public long m_lngReckingCcbunionpay(clsYYTVO_CCBUNIONPAY p_objCCBUNIONPAY)
         {
@@ -1712,8 +1710,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngDayReckoningUnion(string EmpID, string RecDate, string RemarkInfo, int RecType, string m_strchargetime)
         {
             // The current hjalriria kind is passed with the settlement request.
-            long res = m_objDomain.m_lngDayReckoningUnion(EmpID, RecDate, RemarkInfo, RecType, m_strchargetime, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return res;
+            return m_objDomain.m_lngDayReckoningUnion(EmpID, RecDate, RemarkInfo, RecType, m_strchargetime, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
 
         /// <summary>
@@ -2467,8 +2464,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             // A new clsDcl_ReckoningEmp is created for each lookup instead of using m_objDomain.
             clsDcl_ReckoningEmp objDomain = new clsDcl_ReckoningEmp();
-            long res = objDomain.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
-            return res;
+            return objDomain.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
         }
 
         /// <summary>

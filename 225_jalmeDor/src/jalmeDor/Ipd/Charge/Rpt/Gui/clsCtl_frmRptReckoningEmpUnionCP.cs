@@ -1318,14 +1318,12 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetDayReckoningTime(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)
         {
             // The current hjalriria's type from the global settings is passed along with the query.
-            long lngRes = m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return lngRes;
+            return m_objDomain.m_lngGetDayReckoningTime(EmpID, BeginDate, EndDate, p_intType, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
 
         public long m_lngUpdateDayRecRemark(string EmpID, string RecDate, string RemarkInfo)
         {
-            long lngRes = m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
-            return lngRes;
+            return m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
         }
 
         /// <summary>
@@ -2096,8 +2094,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             // A new data-access object is created on every call.
             clsDcl_ReckoningEmp objDA = new clsDcl_ReckoningEmp();
-            long lngRes = objDA.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
-            return lngRes;
+            return objDA.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
         }
         #endregion
     }

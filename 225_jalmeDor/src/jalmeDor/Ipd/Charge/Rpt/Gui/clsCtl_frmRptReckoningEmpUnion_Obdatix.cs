@@ -937,8 +937,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         /// <returns></returns>
         public long m_lngUpdateDayRecRemark(string EmpID, string RecDate, string RemarkInfo)
         {
-            long lngRes = m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
-            return lngRes;
+            return m_objDomain.m_lngUpdateDayRecRemark(EmpID, RecDate, RemarkInfo);
         }
         #endregion
 
@@ -955,8 +954,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngDayReckoningUnion(string EmpID, string RecDate, string RemarkInfo, int RecType, string m_strchargetime)
         {
             // The current hjalriria kind is passed along with the reckoning request.
-            long lngRes = m_objDomain.m_lngDayReckoningUnion(EmpID, RecDate, RemarkInfo, RecType, m_strchargetime,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return lngRes;
+            return m_objDomain.m_lngDayReckoningUnion(EmpID, RecDate, RemarkInfo, RecType, m_strchargetime,Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
         #endregion
 
@@ -973,8 +971,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             EmpID = "";
             EmpName = "";
             clsDcl_ReckoningEmp domai_Employee = new clsDcl_ReckoningEmp();
-            long lngRes = domai_Employee.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
-            return lngRes;
+            return domai_Employee.m_lngGetEmployee(EmpCode, out EmpID, out EmpName);
         }
         #endregion
 
@@ -990,8 +987,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         /// <returns></returns>
         public long m_lngGetDayReckoningTime_Obdatix(string EmpID, string BeginDate, string EndDate, int p_intType, out DataTable dt)
         {
-            long lngRes = m_objDomain.m_lngGetDayReckoningTime_Obdatix(EmpID, BeginDate, EndDate, p_intType, out dt, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
-            return lngRes;
+            return m_objDomain.m_lngGetDayReckoningTime_Obdatix(EmpID, BeginDate, EndDate, p_intType, out dt, Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_enmHjalriria);
         }
         #endregion
     }

@@ -88,8 +88,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             // Compare the documented values of p_intType on m_lngGetPreItem: 0 for all, 1 for
             // inpatient, 2 for outpatient.
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
-            long m_lngRes = m_objClient.m_lngGetRegisterID(objPrincipal, inPatientID, out dt, p_intType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return m_objClient.m_lngGetRegisterID(objPrincipal, inPatientID, out dt, p_intType, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -97,8 +96,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetOwnCastItem(string strInpinsurancetype, string RegisterID, out DataTable dtResult)
         {
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
-            long m_lngRes = m_objClient.m_lngGetOwnCastItem(objPrincipal, strInpinsurancetype, RegisterID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return m_objClient.m_lngGetOwnCastItem(objPrincipal, strInpinsurancetype, RegisterID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -117,8 +115,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
             // The date range travels as DateTime values. Any string-to-date conversion or
             // day-boundary rounding happens on the caller's side or in the service, not here.
-            long m_lngRes = m_objClient.m_lngGetPreItem(objPrincipal, p_intType, p_strQuery, dtmBegin, dtmEnd, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return m_objClient.m_lngGetPreItem(objPrincipal, p_intType, p_strQuery, dtmBegin, dtmEnd, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -127,8 +124,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetRptNursingLog(DateTime dtmTmp, string DeptID, out DataTable dt)
         {
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
-            long m_lngRes = m_objClient.m_lngGetRptNursingLog(objPrincipal, dtmTmp, DeptID, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return m_objClient.m_lngGetRptNursingLog(objPrincipal, dtmTmp, DeptID, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
         #endregion
@@ -146,8 +142,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             Inf_clsHISReportZYNoTransation_Svc objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
             // The nursing statistics come back as one clsRptNursingResult_VO and not as a table.
-            long m_lngRes = objClient.m_lngGetRptNusingStable(objPrincipal,dtmTmp,DeptID,out p_objVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return objClient.m_lngGetRptNusingStable(objPrincipal,dtmTmp,DeptID,out p_objVO, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
         #endregion
@@ -540,8 +535,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
             // The departments are passed as full clsDepartmentVO objects, such as those from
             // m_lngGetAllDeptByEmpid, and not as id strings.
-            long lngRes = m_objClient.m_lngGetChargeDeptRpt(objPrincipal, flag, p_strDateBegin, p_strDateEnd,  p_lstDeptid, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objClient.m_lngGetChargeDeptRpt(objPrincipal, flag, p_strDateBegin, p_strDateEnd,  p_lstDeptid, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -598,8 +592,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         {
             Inf_clsHISReportZYNoTransation_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZYNoTransation_Svc>();
             // blnType is forwarded unchanged; its meaning is set by the service.
-            long lngRes = m_objClient.m_lngRptAllOutHjalririaRegByDate(objPrincipal, p_dtmStartTime, p_dtmEndTime, p_strDeptID, blnType, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objClient.m_lngRptAllOutHjalririaRegByDate(objPrincipal, p_dtmStartTime, p_dtmEndTime, p_strDeptID, blnType, out p_dtbResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 
@@ -1189,8 +1182,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             // The nursing patient count uses Inf_clsReportZY_Svc, unlike m_lngGetRptNusingStable
             // and m_lngGetRptNursingLog, which use the query interface.
             Inf_clsReportZY_Svc objClient = clsServiceProxyFactory.Create<Inf_clsReportZY_Svc>();
-            long m_lngRes = objClient.m_lngGetRptNusingPatientCount(objPrincipal, dtmTmp, DeptID, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return m_lngRes;
+            return objClient.m_lngGetRptNusingPatientCount(objPrincipal, dtmTmp, DeptID, out dt, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
         }
         #endregion
@@ -1202,8 +1194,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
             Inf_clsHISReportZy_Supported_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZy_Supported_Svc>();
             // strOperID and strType narrow the invoice analysis; m_lngGetRecEmp supplies the list
             // of invoice clerks to choose from.
-            long lngRes = m_objClient.m_lngGetInvoiceCat_cp(objPrincipal, dtmStart, dtmEnd, strType, strOperID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objClient.m_lngGetInvoiceCat_cp(objPrincipal, dtmStart, dtmEnd, strType, strOperID, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
 
         }
         #endregion
@@ -1212,8 +1203,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetRecEmp(out DataTable dtResult)
         {
             Inf_clsHISReportZy_Supported_Svc m_objClient = clsServiceProxyFactory.Create<Inf_clsHISReportZy_Supported_Svc>();
-            long lngRes = m_objClient.m_lngGetRecEmp(objPrincipal, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return m_objClient.m_lngGetRecEmp(objPrincipal, out dtResult, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
 

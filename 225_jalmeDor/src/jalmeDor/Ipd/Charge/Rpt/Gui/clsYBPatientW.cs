@@ -128,8 +128,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         public long m_lngGetPayTypeInfo(out DataTable dt)
         {
             clsDcl_AidChoosePayType dclAidChooseCatagory = new clsDcl_AidChoosePayType();
-            long res = dclAidChooseCatagory.m_lngGetPayTypeInfo(out dt);
-            return res;
+            return dclAidChooseCatagory.m_lngGetPayTypeInfo(out dt);
 
         }
 

@@ -628,8 +628,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
         private decimal m_dclJzjeFljs(decimal dclTemp, decimal dclTotal, decimal dclJzje)
         {
-            decimal dclRes = Decimal.Round(dclTemp / dclTotal * dclJzje, 2);
-            return dclRes;
+            return Decimal.Round(dclTemp / dclTotal * dclJzje, 2);
         }
 
         /// <summary>

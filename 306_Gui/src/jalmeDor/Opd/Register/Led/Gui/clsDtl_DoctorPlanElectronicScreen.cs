@@ -49,8 +49,7 @@ namespace jalmeDor.Opd.Register.Led.Gui
        internal long m_lngGetPlanByday_3yNew(bool p_blnIsShowReserve, out clsDoctorPlanElectronicScreen_VO[] p_objResult)
        {
            Inf_clsDoctorPlanElectronicScreen_Svc t_objService = clsServiceProxyFactory.Create<Inf_clsDoctorPlanElectronicScreen_Svc>();
-           long lngRes = t_objService.m_lngGetPlanByday_3yNew(p_blnIsShowReserve,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,out p_objResult);
-           return lngRes;
+           return t_objService.m_lngGetPlanByday_3yNew(p_blnIsShowReserve,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR,out p_objResult);
        }
        /// <summary>
        /// On an exception the error is logged, 0 is returned and p_dtResult is null.
