@@ -61,9 +61,7 @@ namespace jalmeDor.Ana.Dict.Gui
         /// </summary>
         public long m_lngDelAnaBodyDomain(long m_lngBodyID)
         { 
-            long t_lngCode = 0;
-            t_lngCode = m_objSever.m_lngDelAnaBodyService(m_lngBodyID);
-            return t_lngCode;
+            return m_objSever.m_lngDelAnaBodyService(m_lngBodyID);
         }
         #endregion
 
@@ -162,9 +160,7 @@ namespace jalmeDor.Ana.Dict.Gui
         public long m_mthQueryAnaBodyItemDomain(out DataTable m_objTable,string m_strBodyName)
         {
 
-            long t_lngCode = 0;
-            t_lngCode = m_objSever.m_longGetAnaBodyQueryService(out m_objTable,m_strBodyName);
-            return t_lngCode;
+            return m_objSever.m_longGetAnaBodyQueryService(out m_objTable,m_strBodyName);
         }
 
         #endregion

@@ -903,9 +903,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         {
             // The call passes straight through to the domain. Greater than zero means success,
             // less than zero means an error.
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngQueryAnaReport(p_dtmStart, p_dtmEnd, out p_dtResult);
-            return lngRes;
+            return m_objDomain.m_lngQueryAnaReport(p_dtmStart, p_dtmEnd, out p_dtResult);
         }
 
 

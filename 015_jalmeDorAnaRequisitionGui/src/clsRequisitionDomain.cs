@@ -210,9 +210,7 @@ namespace jalmeDor.Ana.Requisition.Gui
             lstParam.Add(jalmeDor.Base.Global.Info.clsGlobalValueTool.m_ObjGlobalLoginInfo.m_strInpatientAreaID);
             // Starts at -1, so the method reports failure unless the service call returns its own
             // value.
-            long lngRes = -1;
-            lngRes = objHandler.m_lngGetRequisitionList(out p_objOperationArr, strCondition, lstParam, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
-            return lngRes;
+            return objHandler.m_lngGetRequisitionList(out p_objOperationArr, strCondition, lstParam, jalmeDor.Base.Global.Info.clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
         }
         #endregion
         /// <summary>

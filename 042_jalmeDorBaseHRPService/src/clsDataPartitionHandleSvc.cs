@@ -30,9 +30,7 @@ namespace jalmeDor.Base.HRPService
         {
             // Parses neither date, so the string overload returns -1 if either string is not a
             // valid date.
-            long lngRes = -1;
-            lngRes = m_lngQuerySegmentationData(p_strSql, p_lstTableName, p_strStartDate, p_strEndDate, null, ref p_dtbResult, false, p_strHjalririaID);
-            return lngRes;
+            return m_lngQuerySegmentationData(p_strSql, p_lstTableName, p_strStartDate, p_strEndDate, null, ref p_dtbResult, false, p_strHjalririaID);
         }  
 
         /// <summary>

@@ -86,9 +86,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngSelectDoubtRecordByIdAndDate(string p_strPatientID, DateTime p_datRecordDate, int p_intStatus, out clsDoubtMeaslesResearch_VO p_objDoubtVO)
         {
             p_objDoubtVO = null;
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngSelectDoubtRecordByIdAndDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objDoubtVO);
-            return lngRes;
+            return m_objDomain.m_lngSelectDoubtRecordByIdAndDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objDoubtVO);
         }
 
 

@@ -215,9 +215,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_lngInsertListConfig(clsInfectionConfig_VO[]p_ArrVO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngInsertListConfig(p_ArrVO);
-            return lngRes;
+            return m_objDomain.m_lngInsertListConfig(p_ArrVO);
         }
 
         /// <summary>
@@ -227,9 +225,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_lngDeleteListConfig(clsInfectionConfig_VO[] p_ListVo)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngDeleteListConfig(p_ListVo);
-            return lngRes;
+            return m_objDomain.m_lngDeleteListConfig(p_ListVo);
         }
 
 
@@ -239,9 +235,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_lngUpdateInfecConfig(clsInfectionConfig_VO[]clsInfectionConfig_VO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngUpdateInfecConfig(clsInfectionConfig_VO);
-            return lngRes;
+            return m_objDomain.m_lngUpdateInfecConfig(clsInfectionConfig_VO);
         }
 
         #endregion

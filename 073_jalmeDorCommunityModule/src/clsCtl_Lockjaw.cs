@@ -97,9 +97,7 @@ namespace jalmeDor.CommunityModule
         /// <param name="p_objSTDVO"></param>
         internal long m_lngGetStdVoByPatientIdAndRecordDate(string p_strPatientID, DateTime p_datRecordDate, int p_intStatus, out clsLockjaw_VO p_objSTDVO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngGetLockjawVOByPatientIdAndRecordDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objSTDVO);
-            return lngRes;
+            return m_objDomain.m_lngGetLockjawVOByPatientIdAndRecordDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objSTDVO);
         }
         #endregion
     }

@@ -32,23 +32,17 @@ namespace jalmeDor.CommunityModule
         clsDcl_STDRecord m_objDomain;
         internal long m_lngSaveSTDReport(clsSTDRecord_VO m_objSTDVO,out long p_lngSeqId) 
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngInsertSTDReport(m_objSTDVO,out p_lngSeqId);
-            return lngRes;
+            return m_objDomain.m_lngInsertSTDReport(m_objSTDVO,out p_lngSeqId);
         }
         
         internal long m_lngUpdateSTDRecords(clsSTDRecord_VO p_objStdVO) 
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngUpdateSTDRecords(p_objStdVO);
-            return lngRes;
+            return this.m_objDomain.m_lngUpdateSTDRecords(p_objStdVO);
         }
 
         internal long m_lngGetStdVoByPatientIdAndRecordDate(string p_strPatientID, DateTime p_datRecordDate, int p_intStatus,out clsSTDRecord_VO p_objSTDVO) 
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngGetStdVOByPatientIdAndRecordDate(p_strPatientID,p_datRecordDate,p_intStatus,out p_objSTDVO);
-            return lngRes;
+            return m_objDomain.m_lngGetStdVOByPatientIdAndRecordDate(p_strPatientID,p_datRecordDate,p_intStatus,out p_objSTDVO);
         }
 
         internal void m_mthGetDictSet()

@@ -49,23 +49,17 @@ namespace jalmeDor.CommunityModule
         #region 导出调查表部分
         internal long m_lngGetResearchVOByPatientIdAndRecordDate(string p_strPatientID, DateTime p_datRecordDate, int p_intStatus, out clsVirusHepatitisResearch_VO p_objResearchVO)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngGetResearchVoByPatientIdAndRecordDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objResearchVO);
-            return lngRes;
+            return this.m_objDomain.m_lngGetResearchVoByPatientIdAndRecordDate(p_strPatientID, p_datRecordDate, p_intStatus, out p_objResearchVO);
         }
 
         internal long m_lngUpdateVirusHepatitisResearch(clsVirusHepatitisResearch_VO p_objResearchVO)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngUpdateVirusHepatitisResearch(p_objResearchVO);
-            return lngRes;
+            return this.m_objDomain.m_lngUpdateVirusHepatitisResearch(p_objResearchVO);
         }
 
         internal long m_lngSaveVirusHepatitisResearch(clsVirusHepatitisResearch_VO p_objResearchVO, out long p_lngSeqid)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngInsertVirusHepatitisResearch(p_objResearchVO, out p_lngSeqid);
-            return lngRes;
+            return this.m_objDomain.m_lngInsertVirusHepatitisResearch(p_objResearchVO, out p_lngSeqid);
         }
         frmVirusHeptitisResearch m_objView;
         clsDcl_VirusHepatitisResearch m_objDomain;

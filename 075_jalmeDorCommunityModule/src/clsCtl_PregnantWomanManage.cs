@@ -139,29 +139,21 @@ namespace jalmeDor.CommunityModule
         {
             // Thin pass-through to the domain layer. The result is the domain's count or status,
             // and the new id comes back through the out parameter.
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngInsertcls42BabyView(out p_intSeqid, p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngInsertcls42BabyView(out p_intSeqid, p_objCureVO);
         }
 
         internal long m_lngInsertFirstHighDanger(out int p_intSeqid, jalmeDor.CommunitySystemVO.clsFirstHighDangerVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngInsertFirstHighDanger(out p_intSeqid, p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngInsertFirstHighDanger(out p_intSeqid, p_objCureVO);
         }
 
         internal long m_lngInsertAnomaly(out int p_intSeqid, clsAnomalyVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngInsertAnomaly(out p_intSeqid, p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngInsertAnomaly(out p_intSeqid, p_objCureVO);
         }
         internal long m_lngInsertFutherHighDanger(out int p_intSeqid, clsHighDangerVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngInsertFutherHighDanger(out p_intSeqid, p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngInsertFutherHighDanger(out p_intSeqid, p_objCureVO);
         }
 
 
@@ -169,32 +161,24 @@ namespace jalmeDor.CommunityModule
 
         internal long m_lngUpdate42BabyView(cls42BabyView p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngUpdate42BabyView(p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngUpdate42BabyView(p_objCureVO);
         }
 
 
         internal long m_lngUpdateFirstHighDanger(jalmeDor.CommunitySystemVO.clsFirstHighDangerVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngUpdateFirstHighDanger(p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngUpdateFirstHighDanger(p_objCureVO);
         }
 
 
         internal long m_lngUpdateAnomaly(clsAnomalyVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngUpdateAnomaly(p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngUpdateAnomaly(p_objCureVO);
         }
 
         internal long m_lngUpdateFutherHighDanger(clsHighDangerVo p_objCureVO)
         {
-            long p_lngRecordNum = 0;
-            p_lngRecordNum = m_objDomain.m_lngUpdateFutherHighDanger(p_objCureVO);
-            return p_lngRecordNum;
+            return m_objDomain.m_lngUpdateFutherHighDanger(p_objCureVO);
         }
         
         /// <summary>
@@ -247,9 +231,7 @@ namespace jalmeDor.CommunityModule
         }
         internal long m_mthGetNewBaby(string p_strID, int p_intID, out DataTable p_dataTable)
         {
-            long lngRes = 0;
-           lngRes = m_objDomain.m_mthGetNewBaby(p_strID, p_intID, out p_dataTable);
-        return lngRes;
+            return m_objDomain.m_mthGetNewBaby(p_strID, p_intID, out p_dataTable);
         }
 
 
@@ -356,9 +338,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_mthInitHighDangerAfterSelect(string p_strID, int p_intID, out clsFirstHighDangerVo p_objResultVO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_mthInitHighDangerAfterSelect(p_strID, p_intID, out p_objResultVO);
-            return lngRes;
+            return m_objDomain.m_mthInitHighDangerAfterSelect(p_strID, p_intID, out p_objResultVO);
         }
         /// <summary>
         /// 获取42天访视中产妇信息
@@ -369,9 +349,7 @@ namespace jalmeDor.CommunityModule
         /// <returns></returns>
         internal long m_mthInit42WomenViewAfterSelect(string p_strID, int p_intID, out cls42WomenView p_objVO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_mthInit42WomenViewAfterSelect(p_strID, p_intID, out p_objVO);
-            return lngRes;
+            return m_objDomain.m_mthInit42WomenViewAfterSelect(p_strID, p_intID, out p_objVO);
         }
         /// <summary>
         /// 获取分娩情况

@@ -91,9 +91,7 @@ namespace jalmeDor.CommunityModule {
         /// <returns></returns>
         public long m_lngSelectBaseInfo(string p_strInhabitantID, ref DataTable p_objDtResult)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngSelectBaseInfo(p_strInhabitantID, ref p_objDtResult);
-            return lngRes;
+            return m_objDomain.m_lngSelectBaseInfo(p_strInhabitantID, ref p_objDtResult);
         }
         /// <summary>
         /// 得到指定妇女的所有检查信息

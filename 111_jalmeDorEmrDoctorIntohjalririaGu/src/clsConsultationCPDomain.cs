@@ -29,9 +29,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult
             // A new proxy is created for each call and none is kept on the controller. Every
             // request is scoped to the current hjalriria's id taken from the global settings.
             Inf_clsConsultationCPService_Modify l_objConsultationApplicationService = clsServiceProxyFactory.Create<Inf_clsConsultationCPService_Modify>();
-            long l_lngRes = 0;
-            l_lngRes = l_objConsultationApplicationService.m_lngAddNewRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
-            return l_lngRes;
+            return l_objConsultationApplicationService.m_lngAddNewRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
         }
         /// <summary>
         /// 更改会诊申请单记录
@@ -41,9 +39,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult
         public long m_lngModifyRecord2DB(clsConsultationCPRecordContent p_objRecordContent)
         {
             Inf_clsConsultationCPService_Modify l_objConsultationApplicationService = clsServiceProxyFactory.Create<Inf_clsConsultationCPService_Modify>();
-            long l_lngRes = 0;
-            l_lngRes = l_objConsultationApplicationService.m_lngModifyRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
-            return l_lngRes;
+            return l_objConsultationApplicationService.m_lngModifyRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
         }
         /// <summary>
         /// 删除会诊申请单记录
@@ -53,9 +49,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult
         public long m_lngDeleteRecord2DB(clsConsultationCPRecordContent p_objRecordContent)
         {
             Inf_clsConsultationCPService_Modify l_objConsultationApplicationService = clsServiceProxyFactory.Create<Inf_clsConsultationCPService_Modify>();
-            long l_lngRes = 0;
-            l_lngRes = l_objConsultationApplicationService.m_lngDeleteRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
-            return l_lngRes;
+            return l_objConsultationApplicationService.m_lngDeleteRecord2DB(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_objRecordContent);
         }
         /// <summary>
         /// 会诊查询
@@ -89,9 +83,7 @@ namespace jalmeDor.Emr.Doctor.Intohjalriria.Gui.Consult
             // The service takes the name by ref, so it has to be definitely assigned before the
             // call. The name stays empty unless the service sets it.
             p_strDeptName = "";
-            long l_lngRes = 0;
-            l_lngRes = l_objService.m_lngGetDeptNameById(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, objPrincipal, p_strDeptId, ref p_strDeptName);
-            return l_lngRes;
+            return l_objService.m_lngGetDeptNameById(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, objPrincipal, p_strDeptId, ref p_strDeptName);
         }
                 /// <summary>
         /// 根据住院号会诊查询

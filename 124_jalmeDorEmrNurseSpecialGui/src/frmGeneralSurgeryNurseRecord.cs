@@ -541,9 +541,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
         /// </summary>
         private string m_strGetDSTTextXML(string p_strText, string p_strModifyUserID, string p_strModifyUserName)
         {
-            string strResult = string.Empty;
-            strResult = ctlRichTextBox.clsXmlTool.s_strMakeDSTXml(p_strText, p_strModifyUserID, p_strModifyUserName, Color.Black, Color.White);
-            return strResult;
+            return ctlRichTextBox.clsXmlTool.s_strMakeDSTXml(p_strText, p_strModifyUserID, p_strModifyUserName, Color.Black, Color.White);
         }
 
         protected override clsRecordsDomain m_objGetRecordsDomain()

@@ -147,9 +147,7 @@ namespace jalmeDor.Ins.SDJNYB.Gui
 
         public long m_lngInsertOrUpdateSelfPayRatioDetail(string orderID, decimal selfPayRatio,string sbjglx, string selfPaySM, int type, string xzbz, string itemid)
         {
-            long lngRes = -1;
-            lngRes = objDomain.m_lngInsertOrUpdateSelfPayRatioDetail(orderID, selfPayRatio, sbjglx, selfPaySM, type, xzbz, itemid);
-            return lngRes;
+            return objDomain.m_lngInsertOrUpdateSelfPayRatioDetail(orderID, selfPayRatio, sbjglx, selfPaySM, type, xzbz, itemid);
         }
 
         /// <summary>

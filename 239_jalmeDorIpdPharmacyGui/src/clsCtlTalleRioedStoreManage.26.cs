@@ -388,9 +388,7 @@ namespace jalmeDor.Ipd.Pharmacy.Gui
         #endregion
         public long m_lngUpdatePrintTimes(string p_strPutmedReqid)
         {
-            long lngRes = -1;
-            lngRes = m_objDomain.m_lngUpdatePrintTimes(p_strPutmedReqid);
-            return lngRes;
+            return m_objDomain.m_lngUpdatePrintTimes(p_strPutmedReqid);
         }
         /// <summary>
         /// Returns the print count as text, or an empty string when no record is found.

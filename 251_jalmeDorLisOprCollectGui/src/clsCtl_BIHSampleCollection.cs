@@ -30,9 +30,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
         }
         public long m_lngFindArea(string strCode,out clsBIHArea[] p_objResultArr)
         {
-            long lngRe = 0;
-            lngRe = m_objDomain.m_lngFindArea(strCode, out p_objResultArr);
-            return lngRe;
+            return m_objDomain.m_lngFindArea(strCode, out p_objResultArr);
         }
         /// <summary>
         /// 获取样本检验备注
@@ -99,9 +97,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
         /// <param name="p_dtResult"></param>
         public long m_lngGetBIHQuery(string p_strFromDate, string p_strToDate, string p_strAppDeptID, int p_intStatus, string p_strPatientName, string p_strPatientCardID, string p_strHosipitalNO, string bedNo, out DataTable p_dtResult)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngGetBIHQuery(p_strFromDate, p_strToDate, p_strAppDeptID, p_intStatus, p_strPatientName, p_strPatientCardID, p_strHosipitalNO, bedNo, out p_dtResult);
-            return lngRes;
+            return m_objDomain.m_lngGetBIHQuery(p_strFromDate, p_strToDate, p_strAppDeptID, p_intStatus, p_strPatientName, p_strPatientCardID, p_strHosipitalNO, bedNo, out p_dtResult);
         }
 
         /// <summary>
@@ -128,9 +124,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
         /// <param name="isPrinted">是否已打印</param>
         public long m_lngSetApplPrintedStatus(string[] arrApplicationId, bool isPrinted)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngSetApplPrintedStatus(arrApplicationId, isPrinted);
-            return lngRes;
+            return this.m_objDomain.m_lngSetApplPrintedStatus(arrApplicationId, isPrinted);
         }
 
         /// <summary>
@@ -156,9 +150,7 @@ namespace jalmeDor.Lis.Opr.Collect.Gui
         /// <param name="p_strOperatorID">操作人ID</param>
         public long m_lngUpdateCollected(string p_strSampleID, string p_strOperatorID)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngUpdateCollected(p_strSampleID, p_strOperatorID);
-            return lngRes;
+            return this.m_objDomain.m_lngUpdateCollected(p_strSampleID, p_strOperatorID);
         }
 
         /// <summary>

@@ -833,9 +833,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         public long m_lngQueryConfimerID(string p_strApplicationID, out string p_strEmpID)
         {
             p_strEmpID = null;
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngQueryConfimerID(p_strApplicationID, out p_strEmpID);
-            return lngRes;
+            return m_objDomain.m_lngQueryConfimerID(p_strApplicationID, out p_strEmpID);
         }
 
         /// <summary>

@@ -413,9 +413,7 @@ namespace jalmeDor.Lis.Opr.ReportPut.Gui
         /// <returns></returns>
         public long m_lngQueyPatintInfo(string p_strPatientCard, out jalmeDor.Lis.ValueObject.clsPatient_VO p_objPatientVO)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngQueyPatintInfo(p_strPatientCard, out p_objPatientVO);
-            return lngRes;
+            return m_objDomain.m_lngQueyPatintInfo(p_strPatientCard, out p_objPatientVO);
         }
 
         #endregion

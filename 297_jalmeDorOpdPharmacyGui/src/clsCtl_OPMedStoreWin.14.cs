@@ -452,9 +452,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// <returns></returns>
         public long m_lngUpdateRecipeSendOrderNo(long m_intSid, string m_strCreateDate, string m_strSendWindow)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngUpdateRecipeSendOrderNo(m_intSid, m_strCreateDate, m_strSendWindow);
-            return lngRes;
+            return m_objDomain.m_lngUpdateRecipeSendOrderNo(m_intSid, m_strCreateDate, m_strSendWindow);
         }
 
         /// <summary>
@@ -503,9 +501,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// <returns></returns>
         public long m_lngUpdateRecipeSendCalledFlag(long m_intSid, int p_IsReCall)
         {
-            long lngRes = 0;
-            lngRes = this.m_objDomain.m_lngUpdateRecipeSendCalledFlag(m_intSid, p_IsReCall);
-            return lngRes;
+            return this.m_objDomain.m_lngUpdateRecipeSendCalledFlag(m_intSid, p_IsReCall);
         }
 
         /// <summary>

@@ -487,16 +487,12 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         }
         public long m_lngUpdateMedStoreWindowPauseFlag(int m_intFlag, string m_strWindowid)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngUpdateMedStoreWindowPauseFlag(m_intFlag, m_strWindowid);
-            return lngRes;
+            return m_objDomain.m_lngUpdateMedStoreWindowPauseFlag(m_intFlag, m_strWindowid);
         }
         public long m_lngGetChangeWindowsInfoByid(string m_strMedstoreid, string m_strSendwindowid, out DataTable m_dtReturnInfo)
         {
             m_dtReturnInfo = null;
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngGetChangeWindowsInfoByid(m_strMedstoreid, m_strSendwindowid, out m_dtReturnInfo);
-            return lngRes;
+            return m_objDomain.m_lngGetChangeWindowsInfoByid(m_strMedstoreid, m_strSendwindowid, out m_dtReturnInfo);
         }
 
         /// <summary>
@@ -504,9 +500,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// </summary>
         public long m_lngUpdateSendwindowidBySid(string m_strSendWindowid, List<long> m_objListSid)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngUpdateSendwindowidBySid(m_strSendWindowid, m_objListSid);
-            return lngRes;
+            return m_objDomain.m_lngUpdateSendwindowidBySid(m_strSendWindowid, m_objListSid);
         }
 
         /// <summary>

@@ -436,9 +436,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// </summary>
         public long m_lngUpdateRecipeSendOrderNo(long m_intSid, string m_strCreateDate, string m_strSendWindow)
         {
-            long m_lngRet = 0;
-            m_lngRet = m_objDomain.m_lngUpdateRecipeSendOrderNo(m_intSid, m_strCreateDate, m_strSendWindow);
-            return m_lngRet;
+            return m_objDomain.m_lngUpdateRecipeSendOrderNo(m_intSid, m_strCreateDate, m_strSendWindow);
         }
         /// <summary>
         ///  恢复调剂出来作废处方
@@ -450,9 +448,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// <returns></returns>
         public long m_lngSetRecipeQuit(long m_intSid, string m_strCreateDate, string m_strSendWindow)
         {
-            long m_lngRet = 0;
-            m_lngRet = m_objDomain.m_lngSetRecipeQuit(m_intSid, m_strCreateDate, m_strSendWindow);
-            return m_lngRet;
+            return m_objDomain.m_lngSetRecipeQuit(m_intSid, m_strCreateDate, m_strSendWindow);
         }
         /// <summary>
         /// 发药老盘窗口对应处方号修改为2
@@ -486,9 +482,7 @@ namespace jalmeDor.Opd.Pharmacy.Gui
         /// <returns></returns>
         public long m_lngUpdateRecipeSendCalledFlag(long m_intSid, int p_IsReCall)
         {
-            long m_lngRet = 0;
-            m_lngRet = m_objDomain.m_lngUpdateRecipeSendCalledFlag(m_intSid, p_IsReCall);
-            return m_lngRet;
+            return m_objDomain.m_lngUpdateRecipeSendCalledFlag(m_intSid, p_IsReCall);
         }
 
         public void m_mthRePrintMedStoreSendMedBill(string m_strEmpNo)

@@ -857,9 +857,7 @@ namespace jalmeDor.Opd.Print.Recipe
         /// </summary>
         private string m_strGetPrinterName()
         {
-            string _strPrinterName = string.Empty;
-            _strPrinterName = clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
-            return _strPrinterName;
+            return clsXmlReader.m_mthNodeKeyValue("Main.register.NurseRecipePrinterName", "value", XmlConfig.PrintConfig, true);
         }
     }
 }

@@ -151,9 +151,7 @@ namespace jalmeDor.Ris.Opr.US_NoCaptor.Gui
             {
                 MessageBox.Show("获取中间件失败，请联系管理员重新注册中间件");
             }
-            long lngRes = 0;
-            lngRes = jalmedorService.m_lngGetReportTitleList(p_strSqlCase, p_lstParam, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_lstReport);
-            return lngRes;
+            return jalmedorService.m_lngGetReportTitleList(p_strSqlCase, p_lstParam, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out p_lstReport);
         }
         public void m_mthClearAllInfo()
         {

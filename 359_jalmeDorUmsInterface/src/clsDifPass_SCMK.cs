@@ -470,9 +470,7 @@ namespace jalmeDor.Ums.Interface
         /// <returns></returns>
         public static int m_mthPASSCheck(int aitem, ref List<clsPASSCheckMedInfo> listMedInfo)
         {
-            int value = 0;
-            value = wf_recipe_check(aitem, ref listMedInfo);
-            return value;
+            return wf_recipe_check(aitem, ref listMedInfo);
         }
 
         /// <summary>

@@ -1828,9 +1828,7 @@ namespace jalmeDor.Ipd.Doctor.Dict.Gui
         private long longGetOrderCateID(out DataTable p_dtResult)
         {
             p_dtResult = new DataTable();
-            long lngRes = 0;
-            lngRes = m_objSvc.longGetOrderCateID(out p_dtResult);
-            return lngRes;
+            return m_objSvc.longGetOrderCateID(out p_dtResult);
         }
 
         #endregion

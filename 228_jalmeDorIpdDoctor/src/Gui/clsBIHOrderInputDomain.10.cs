@@ -700,9 +700,7 @@ namespace jalmeDor.Ipd.Doctor.Gui
         /// </summary>
         internal long m_lngAddGetAccessPower(string m_strEmpID, out bool m_blAccess)
         {
-            long lngRes = 0;
-            lngRes = m_objInputOrder.m_lngAddGetAccessPower(m_strEmpID, out m_blAccess);
-            return lngRes;
+            return m_objInputOrder.m_lngAddGetAccessPower(m_strEmpID, out m_blAccess);
         }
 
 

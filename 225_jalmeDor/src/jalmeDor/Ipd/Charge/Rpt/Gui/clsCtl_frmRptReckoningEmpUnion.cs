@@ -1684,9 +1684,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
 
         public long m_lngGetReckingCcbunionpay(string p_strReckDate, out clsYYTVO_CCBUNIONPAY p_objCCBUNIONPAY)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngGetReckingCcbunionpay(p_strReckDate, out p_objCCBUNIONPAY);
-            return lngRes;
+            return m_objDomain.m_lngGetReckingCcbunionpay(p_strReckDate, out p_objCCBUNIONPAY);
         }
 
         public long m_lngUpdateDayRecRemark(string EmpID, string RecDate, string RemarkInfo)
@@ -1695,9 +1693,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Gui
         }
         public long m_lngReckingCcbunionpay(clsYYTVO_CCBUNIONPAY p_objCCBUNIONPAY)
         {
-            long lngRes = 0;
-            lngRes = m_objDomain.m_lngReckingCcbunionpay(p_objCCBUNIONPAY);
-            return lngRes;
+            return m_objDomain.m_lngReckingCcbunionpay(p_objCCBUNIONPAY);
         }
         /// <summary>
         /// 日结
