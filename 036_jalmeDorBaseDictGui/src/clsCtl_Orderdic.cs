@@ -1140,7 +1140,7 @@ namespace jalmeDor.Base.Dict.Gui {
                     // table index.
                     for (int i = m_dtOrderdicChargeItem.Rows.Count, j = 0; j < i; j++)
                     {
-                        dra = ((DataRow)m_dtOrderdicChargeItem.Rows[j]);
+                        dra = m_dtOrderdicChargeItem.Rows[j];
 
                         m_objViewer.m_dtvOrderdicCharge.Rows.Add();
 

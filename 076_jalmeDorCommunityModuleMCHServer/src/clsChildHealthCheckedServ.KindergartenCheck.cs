@@ -159,7 +159,7 @@ namespace jalmeDor.CommunityModule_MCHServer
                 // callers must test the record as well as the return value.
                 if (lngRes > 0 && dtRecord.Rows.Count == 1)
                 {
-                    DataRow drwTemp = (DataRow)dtRecord.Rows[0];
+                    DataRow drwTemp = dtRecord.Rows[0];
 
                     p_objRecord = new clsChildKinderCheck_VO();
                     p_objRecord.m_lngSeqId = Convert.ToInt64(drwTemp["seqid_int"]);

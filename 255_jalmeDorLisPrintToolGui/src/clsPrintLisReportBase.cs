@@ -1328,7 +1328,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         public int m_intComputeImgPrintWidth(int p_intImgPreRow, int p_intPrintWidth, int p_intImgSpace)
         {
             double l_dblTempWidth = (p_intPrintWidth - p_intImgSpace * (p_intImgPreRow - 1)) / p_intImgPreRow;
-            return (int)Convert.ToInt32(l_dblTempWidth);
+            return Convert.ToInt32(l_dblTempWidth);
         }
 
         /// <summary>
@@ -1539,7 +1539,7 @@ namespace jalmeDor.Lis.Print.Tool.Gui
         internal int m_intGetImagePrintHeight(int p_intImageWidth, int p_intImageHeight, int p_intImagePrintWidth)
         {
             double l_dblImgPrintHeight = p_intImagePrintWidth * p_intImageHeight / p_intImageWidth;
-            return (int)Convert.ToInt32(l_dblImgPrintHeight);
+            return Convert.ToInt32(l_dblImgPrintHeight);
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ and t1.istran=0 ";
             // rows remain from i.
             for (int i = 0; i < objDataTable.Rows.Count; i += 5)
             {
-                dr = (DataRow)objDataTable.Rows[i]; //获取时间、标本号、全血粘度、血浆粘度             
+                dr = objDataTable.Rows[i]; //获取时间、标本号、全血粘度、血浆粘度             
                 // A sample missing plasma viscosity, ESR or hematocrit is skipped without being
                 // marked transferred, so it is read again on the next run; the skip still advances
                 // five rows.
@@ -282,7 +282,7 @@ and t1.istran=0 ";
                 float[] fltVisc = new float[5];
                 for (int j = 0; j < 5; j++)
                 {
-                    dr = (DataRow)objDataTable.Rows[i + j];
+                    dr = objDataTable.Rows[i + j];
                     // The item name carries the instrument's shear-rate text as stored. For
                     // example, a shearrate of 200 gives "全血粘度(200s-1)".
                     objDeviceTestResult.strDevice_Check_Item_Name = "全血粘度(" + dr["shearrate"].ToString().Trim() + "s-1)";   //全血粘度

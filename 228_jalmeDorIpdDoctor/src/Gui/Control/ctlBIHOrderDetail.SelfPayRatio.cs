@@ -96,7 +96,7 @@ namespace jalmeDor.Ipd.Doctor.Gui.Control
                         {
                             p_strInsTreatment = (string)frmSelfPay.InsTreatment;
                             p_strSelfPayRatioInstru = (string)frmSelfPay.SelfPayRatioInstru;
-                            p_strPayRadio = (string)frmSelfPay.SelfPayRatio.ToString();
+                            p_strPayRadio = frmSelfPay.SelfPayRatio.ToString();
                             // The restriction flag comes from the dialog, which was seeded with
                             // the admission insurance flag rather than the xzbz column.
                             p_strXzbz = (string)frmSelfPay.InsuranceFlag;
