@@ -618,8 +618,7 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
         public System.Collections.ArrayList m_arlGetRecordContent()
         {
             // The content comes from the chart, not from the lists on this form.
-            System.Collections.ArrayList arlContent = this.m_ArdAnaesthesiaRecord.m_mthGetPrintContent();
-            return arlContent;
+            return this.m_ArdAnaesthesiaRecord.m_mthGetPrintContent();
         }
         /// <summary>
         /// 采集频率改变

@@ -1353,8 +1353,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
         {
             // The record being edited lives in txtName.Tag. A null Tag means nothing is loaded. A
             // VO whose open date is MinValue has not been stored yet.
-            clsVO_AidAnaPreopsVisits_obdatix objVO = m_objViewer.txtName.Tag as clsVO_AidAnaPreopsVisits_obdatix;
-            return objVO;
+            return m_objViewer.txtName.Tag as clsVO_AidAnaPreopsVisits_obdatix;
         }
 
         /// <summary>

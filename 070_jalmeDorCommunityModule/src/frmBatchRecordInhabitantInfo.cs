@@ -23,8 +23,7 @@ namespace jalmeDor.CommunityModule
             m_objController.m_dtCurrentCS.DefaultView.RowFilter = "parentcommunity_chr = '" + m_objController.m_strChooseCS + "'";
             // ToTable copies the rows that pass the filter, so the returned table does not change
             // when the view is filtered again later.
-            System.Data.DataTable dtbResult = m_objController.m_dtCurrentCS.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtCurrentCS.DefaultView.ToTable();
         }
         /// <summary>
         /// 考虑到该方法调用会清空选中的值，把选择社区行政村的时候改变树社区股树形列表的方式另行处理，此方法废弃2011-02-08
@@ -305,8 +304,7 @@ namespace jalmeDor.CommunityModule
             // The number selects which dictionary kind this list shows. Every getter depends on
             // m_dtDictSet holding that kind.
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 6093";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 民族
@@ -318,8 +316,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 14";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 户口类型
@@ -331,8 +328,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 15";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 常住类型
@@ -345,8 +341,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 6073";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 居住情况
@@ -358,8 +353,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 21";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
 
         /// <summary>
@@ -373,8 +367,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 23";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 户口省
@@ -387,8 +380,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 29";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 户口市
@@ -405,8 +397,7 @@ namespace jalmeDor.CommunityModule
             // numeric throws FormatException, and one above long range throws OverflowException.
             long lngpcode = this.m_strNativeP == string.Empty ? 0 : Convert.ToInt64(m_strNativeP);
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr='" + lngpcode + "'";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 户口县
@@ -422,8 +413,7 @@ namespace jalmeDor.CommunityModule
             // city code, normalised through long as for the city list.
             long lngpcode = this.m_strNativeC == string.Empty ? 0 : Convert.ToInt64(m_strNativeC);
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr='" + lngpcode + "'";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 户口乡
@@ -439,8 +429,7 @@ namespace jalmeDor.CommunityModule
             // code gives the filter '0'.
             long lngpcode = this.m_strNativeQ == string.Empty ? 0 : Convert.ToInt64(m_strNativeQ);
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr='" + lngpcode + "'";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// 残疾情况
@@ -452,8 +441,7 @@ namespace jalmeDor.CommunityModule
                 return null;
             }
             m_objController.m_dtDictSet.DefaultView.RowFilter = "dictkind_chr = 6098";
-            System.Data.DataTable dtbResult = m_objController.m_dtDictSet.DefaultView.ToTable();
-            return dtbResult;
+            return m_objController.m_dtDictSet.DefaultView.ToTable();
         }
         /// <summary>
         /// A null row leaves both fields untouched. The row must have postalcode_chr and

@@ -947,8 +947,7 @@ namespace jalmeDor.Emr.Control
             {
                 return null;
             }
-            clsEmrPatientSessionInfo_VO objSession = m_cboInpatientDate.Items[0] as clsEmrPatientSessionInfo_VO;
-            return objSession;
+            return m_cboInpatientDate.Items[0] as clsEmrPatientSessionInfo_VO;
         }
 
         /// <summary>

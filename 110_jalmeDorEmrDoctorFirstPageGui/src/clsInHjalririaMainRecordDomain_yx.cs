@@ -853,8 +853,7 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
         {
 
             Inf_clsPublicMiddleTier m_objService = clsServiceProxyFactory.Create<Inf_clsPublicMiddleTier>();
-            Int64 m_lngRes = m_objService.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
-            return m_lngRes;
+            return m_objService.m_lngGetAllergicInfo(clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, p_strRegisterID, out p_objAllergicArr);
         }
 
         public Int64 m_lngGetRelationPayTypeList(out DataTable p_dtbResult)

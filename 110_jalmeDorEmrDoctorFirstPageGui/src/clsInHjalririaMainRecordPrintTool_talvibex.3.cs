@@ -84,22 +84,18 @@ namespace jalmeDor.Emr.Doctor.FirstPage.Gui
                 {
                     case 12:
                         {
-                            PointF p_pntTemp = new PointF(90 - intPadding, 13);
-                            return p_pntTemp;
+                            return new PointF(90 - intPadding, 13);
                         }
                     case 13:
                         {
-                            PointF p_pntTemp = new PointF(79 - intPadding, 25);
-                            return p_pntTemp;
+                            return new PointF(79 - intPadding, 25);
                         }
                     case 2:
                         {
-                            PointF p_pntTemp = new PointF(18 - intPadding, 33);
-                            return p_pntTemp;
+                            return new PointF(18 - intPadding, 33);
                         }
                     default:
-                        PointF p_pntTemp1 = new PointF(400, 400);
-                        return p_pntTemp1;
+                        return new PointF(400, 400);
                 }
             }
         }

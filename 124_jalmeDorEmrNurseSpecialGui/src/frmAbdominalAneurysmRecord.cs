@@ -185,8 +185,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
 		protected override clsRecordsDomain m_objGetRecordsDomain()
 		{
-			clsRecordsDomain objRecordsDomain = new clsRecordsDomain((enmRecordsType)enmDiseaseTrackType.AbdominalAneurysmRecord_CSRJL);
-			return objRecordsDomain;
+			return new clsRecordsDomain((enmRecordsType)enmDiseaseTrackType.AbdominalAneurysmRecord_CSRJL);
 		}
 
 		/// <summary>

@@ -546,8 +546,7 @@ namespace jalmeDor.Emr.Nurse.Special.Gui
 
         protected override clsRecordsDomain m_objGetRecordsDomain()
         {
-            clsRecordsDomain objRecordsDomain = new clsRecordsDomain(enmRecordsType.GeneralSurgeryNurseRecord);
-            return objRecordsDomain;
+            return new clsRecordsDomain(enmRecordsType.GeneralSurgeryNurseRecord);
         }
 
         protected override clsTrackRecordContent m_objGetRecordMainContent(int p_intRecordType, object[] p_objDataArr)

@@ -14,8 +14,7 @@ namespace jalmeDor.EmrEditor.Plug.CaseElement
         public static IDataCaseElement m_GetDataCaseElement()
         {
             Assembly assem = Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + "\\jalmeDor.EmrEditor.Plug.CaseElement.DataInterfaceImpl.dll");
-            IDataCaseElement iData = (IDataCaseElement)assem.CreateInstance("jalmeDor.EmrEditor.Plug.CaseElement.DataInterfaceImpl.clsCaseElementDataImpl");
-            return iData;
+            return (IDataCaseElement)assem.CreateInstance("jalmeDor.EmrEditor.Plug.CaseElement.DataInterfaceImpl.clsCaseElementDataImpl");
         }
     }
 }

@@ -1078,8 +1078,7 @@ namespace jalmeDor.Ins.RENNERO.Gui
             // With fewer rows than rowsNum, the original table itself is returned, not a copy.
             if (DataSetCount == 0)
             {
-                DataTable[] _dataTable = new DataTable[] { originalTab };
-                return _dataTable;
+                return new DataTable[] { originalTab };
             }
             else
             {

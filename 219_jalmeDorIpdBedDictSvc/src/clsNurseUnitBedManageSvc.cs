@@ -467,8 +467,7 @@ namespace jalmeDor.Ipd.Bed.Dict.Svc
             clsHRPTableService objSvc = new clsHRPTableService();
             // The database clock is used instead of the server clock, so stamps written from
             // different clients share one time source.
-            DateTime dtmReturn = objSvc.m_mthGetDateCurrentTimeByDataBase();
-            return dtmReturn;
+            return objSvc.m_mthGetDateCurrentTimeByDataBase();
         }
         #endregion
     }

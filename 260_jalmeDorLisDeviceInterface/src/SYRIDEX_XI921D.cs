@@ -59,8 +59,7 @@ namespace jalmeDor.Lis.Device.Interface
                         lstData.Add(m_strData_Holder.Substring(0, intPos + 1));
                         m_strData_Holder = m_strData_Holder.Substring(intPos + 1);
                     }
-                    string[] strData = lstData.ToArray();
-                    return strData;
+                    return lstData.ToArray();
 
                 }
                 else

@@ -217,8 +217,7 @@ namespace jalmeDor.Opd.Call.Led_3y_New
         /// <returns></returns>
         private clsSmallScreenType m_mthGetViewTypeToObjValue()
         {
-            clsSmallScreenType objValue = new clsSmallScreenType();
-            return objValue;
+            return new clsSmallScreenType();
         }
 
         /// <summary>

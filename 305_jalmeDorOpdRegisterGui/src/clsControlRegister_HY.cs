@@ -161,8 +161,7 @@ namespace jalmeDor.Opd.Register.Gui
         /// <returns></returns>
         public DateTime m_ServDate()
         {
-            DateTime serverDateTime = System.DateTime.Now;
-            return serverDateTime;
+            return System.DateTime.Now;
         }
 
         /// <summary>

@@ -268,8 +268,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Gui
             // The same rule applies here: the stream must outlive the returned image. Passing true
             // keeps colour management embedded in the file.
             MemoryStream ms = new MemoryStream(buffer);
-            System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
-            return image;
+            return System.Drawing.Image.FromStream(ms, true);
         }
 
         public void m_mthSetLog(string p_strMessage)

@@ -624,8 +624,7 @@ namespace jalmeDor.Pub.CustomForm.Gui
         }
         public ctlSourceGrid.REsizableCell AddEmptyCell(ctlSourceGrid SelectGrid)
         {
-            ctlSourceGrid.REsizableCell c = new ctlSourceGrid.REsizableCell(richText, SelectGrid, true);
-            return c;
+            return new ctlSourceGrid.REsizableCell(richText, SelectGrid, true);
         }
         public void Clear(Control p_ctl)
         {

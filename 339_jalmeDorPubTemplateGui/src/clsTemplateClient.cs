@@ -1006,8 +1006,7 @@ namespace jalmeDor.Pub.Template.Gui
 
         private ContextMenu m_objCreateContextMenu()
         {
-            ContextMenu objMenu = new ContextMenu();
-            return objMenu;
+            return new ContextMenu();
         }
 
 

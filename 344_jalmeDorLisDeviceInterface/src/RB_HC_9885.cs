@@ -40,8 +40,7 @@ namespace jalmeDor.Lis.Device.Interface {
                         lstRecords.Add(m_strData_Holder.Substring(0, iPos));
                         m_strData_Holder = m_strData_Holder.Substring(iPos);
                     }
-                    string[] strRawDataArr = lstRecords.ToArray();
-                    return strRawDataArr;
+                    return lstRecords.ToArray();
                 }
             }
             return null;

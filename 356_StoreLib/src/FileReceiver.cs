@@ -65,8 +65,7 @@ namespace StoreLib
         }
         public String GetRootDir()
         {
-            String root = @"d:\DcmImageArchive";
-            return root;
+            return @"d:\DcmImageArchive";
         }
         private bool IsUnderRoot(String path)
         {

@@ -23,32 +23,27 @@ namespace jalmeDor.Ipd.Doctor.Gui
         /// </summary>
         internal Inf_clsBIHOrderService m_GetOrderSvcObject()
         {
-            Inf_clsBIHOrderService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderService>();
-            return objSvc;
+            return clsServiceProxyFactory.Create<Inf_clsBIHOrderService>();
         }
 
         internal Inf_clsOrderExec_Supported_Svc m_GetOrderSvcSupportedObject()
         {
-            Inf_clsOrderExec_Supported_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsOrderExec_Supported_Svc>();
-            return objSvc;
+            return clsServiceProxyFactory.Create<Inf_clsOrderExec_Supported_Svc>();
         }
 
         internal Inf_clsBIHOrderServiceNoTransation_Svc m_objGetNoTransationSvc()
         {
-            Inf_clsBIHOrderServiceNoTransation_Svc objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderServiceNoTransation_Svc>();
-            return objSvc;
+            return clsServiceProxyFactory.Create<Inf_clsBIHOrderServiceNoTransation_Svc>();
         }
 
         internal Inf_clsBIHOrderGroupService m_GetOrderGroupSvcObject()
         {
-            Inf_clsBIHOrderGroupService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHOrderGroupService>();
-            return objSvc;
+            return clsServiceProxyFactory.Create<Inf_clsBIHOrderGroupService>();
         }
 
         internal Inf_clsBIHORDERCHARGEDService m_GetBIHORDERCHARGEDSvc()
         {
-            Inf_clsBIHORDERCHARGEDService objSvc = clsServiceProxyFactory.Create<Inf_clsBIHORDERCHARGEDService>();
-            return objSvc;
+            return clsServiceProxyFactory.Create<Inf_clsBIHORDERCHARGEDService>();
         }
 
 

@@ -149,8 +149,7 @@ namespace jalmeDor.Opd.Appointment.Gui.RenWuControl
                 {
                     if (parentObject is ctlTaoCanShow)
                     {
-                        ctlTaoCanShow parent = parentObject as ctlTaoCanShow;
-                        return parent;
+                        return parentObject as ctlTaoCanShow;
                     }
                     else
                     {

@@ -442,8 +442,7 @@ namespace jalmeDor.EmrEditor.Controls
         /// <summary>取当前文档为 clsOutCase（交给宿主保存/提交）。</summary>
         public clsOutCase m_objGetOutCase()
         {
-            clsOutCase objCase = new clsOutCase();
-            return objCase;
+            return new clsOutCase();
         }
 
         /// <summary>保存：把当前文档交给宿主 (evtSaveCaseData)。</summary>

@@ -18,8 +18,7 @@ namespace Teldetra.GDTraceCode
         public static byte[] Sign(string msg, string publicKey)
         {
             SM2CryptoUtil sm2 = new SM2CryptoUtil(publicKey, publicKey, SM2CryptoUtil.Mode.C1C2C3, false);
-            byte[] sign = sm2.Sign(Encoding.UTF8.GetBytes(msg), null);
-            return sign;
+            return sm2.Sign(Encoding.UTF8.GetBytes(msg), null);
         }
 
         /// <summary>

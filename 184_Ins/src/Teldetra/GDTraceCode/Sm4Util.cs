@@ -72,8 +72,7 @@ namespace Teldetra.GDTraceCode
             KeyParameter keyParameter = ParameterUtilities.CreateKeyParameter("SM4", keyBytes);
             IBufferedCipher cipher = CipherUtilities.GetCipher("SM4/ECB/PKCS7Padding");
             cipher.Init(true, keyParameter);
-            byte[] cipherBytes = cipher.DoFinal(sourceData);
-            return cipherBytes;
+            return cipher.DoFinal(sourceData);
         }
 
 
