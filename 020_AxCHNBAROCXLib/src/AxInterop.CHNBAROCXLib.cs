@@ -33,7 +33,8 @@ namespace AxCHNBAROCXLib {
             }
             // The control's result is returned unchanged. A false result is not turned into an
             // exception, so callers must check it.
-            return this.ocx.ComInitial(comport);
+            bool returnValue = this.ocx.ComInitial(comport);
+            return returnValue;
         }
         
         public virtual void ComClose() {
@@ -47,56 +48,64 @@ namespace AxCHNBAROCXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetTimer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComSetTimer(ledNum);
+            bool returnValue = this.ocx.ComSetTimer(ledNum);
+            return returnValue;
         }
         
         public virtual bool ComResetCpu(short ledNum) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComResetCpu", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComResetCpu(ledNum);
+            bool returnValue = this.ocx.ComResetCpu(ledNum);
+            return returnValue;
         }
         
         public virtual bool ComSetBright(short ledNum, short brightLevel) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetBright", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComSetBright(ledNum, brightLevel);
+            bool returnValue = this.ocx.ComSetBright(ledNum, brightLevel);
+            return returnValue;
         }
         
         public virtual bool ComSetProgCount(short ledNum, short count) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetProgCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComSetProgCount(ledNum, count);
+            bool returnValue = this.ocx.ComSetProgCount(ledNum, count);
+            return returnValue;
         }
         
         public virtual bool ComSetLedBarWidth(short ledNum, short width) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSetLedBarWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComSetLedBarWidth(ledNum, width);
+            bool returnValue = this.ocx.ComSetLedBarWidth(ledNum, width);
+            return returnValue;
         }
         
         public virtual bool ComSendAProg(short ledNum, short progNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComSendAProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComSendAProg(ledNum, progNum, progPtr);
+            bool returnValue = this.ocx.ComSendAProg(ledNum, progNum, progPtr);
+            return returnValue;
         }
         
         public virtual bool ComShowDirectly(short ledNum, short enterMode, short enterSpeed, short dispDelay, short showTimerFlag, short charAttrib, string @string) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowDirectly", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComShowDirectly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
+            bool returnValue = this.ocx.ComShowDirectly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
+            return returnValue;
         }
         
         public virtual bool ComShowDirectlyProg(short ledNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowDirectlyProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComShowDirectlyProg(ledNum, progPtr);
+            bool returnValue = this.ocx.ComShowDirectlyProg(ledNum, progPtr);
+            return returnValue;
         }
         
         /// <summary>
@@ -107,14 +116,16 @@ namespace AxCHNBAROCXLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowInsertly", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComShowInsertly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
+            bool returnValue = this.ocx.ComShowInsertly(ledNum, enterMode, enterSpeed, dispDelay, showTimerFlag, charAttrib, @string);
+            return returnValue;
         }
         
         public virtual bool ComShowInsertlyProg(short ledNum, string progPtr) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ComShowInsertlyProg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.ComShowInsertlyProg(ledNum, progPtr);
+            bool returnValue = this.ocx.ComShowInsertlyProg(ledNum, progPtr);
+            return returnValue;
         }
         
         /// <summary>

@@ -82,7 +82,8 @@ namespace AxCRWLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Run", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.Run();
+            int returnValue = this.ocx.Run();
+            return returnValue;
         }
 
         protected override void CreateSink()

@@ -61,7 +61,8 @@ namespace AxDcmPrintPreviewOcxLib
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFilmCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.GetFilmCount();
+            int returnValue = this.ocx.GetFilmCount();
+            return returnValue;
         }
         
         /// <summary>
@@ -72,14 +73,16 @@ namespace AxDcmPrintPreviewOcxLib
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreviewProcess", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.PreviewProcess(src_dibs);
+            int returnValue = this.ocx.PreviewProcess(src_dibs);
+            return returnValue;
         }
         
         public virtual int PreviewFilm(int film_index) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PreviewFilm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.PreviewFilm(film_index);
+            int returnValue = this.ocx.PreviewFilm(film_index);
+            return returnValue;
         }
         
         public virtual void PreviewNextFilm() {

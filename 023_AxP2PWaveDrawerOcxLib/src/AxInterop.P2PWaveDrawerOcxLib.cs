@@ -66,7 +66,8 @@ namespace AxP2PWaveDrawerOcxLib
             }
             // The control's own result is passed back unchanged. This wrapper adds no checks on
             // the file paths, ID strings or counts.
-            return ocx.LoadDrawRes(title_file, wave_file, param_file, param_ids, param_id_num, wave_ids, wave_id_num);
+            bool returnValue = ocx.LoadDrawRes(title_file, wave_file, param_file, param_ids, param_id_num, wave_ids, wave_id_num);
+            return returnValue;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -106,7 +107,8 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("StartUp", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ocx.StartUp();
+            bool returnValue = ocx.StartUp();
+            return returnValue;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -114,7 +116,8 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("TransMonData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ocx.TransMonData(mon_data_addr);
+            bool returnValue = ocx.TransMonData(mon_data_addr);
+            return returnValue;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -122,7 +125,8 @@ namespace AxP2PWaveDrawerOcxLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("TransMonDataV", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ocx.TransMonDataV(mon_data_addr);
+            bool returnValue = ocx.TransMonDataV(mon_data_addr);
+            return returnValue;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
