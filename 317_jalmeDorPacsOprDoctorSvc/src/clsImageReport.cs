@@ -1323,7 +1323,7 @@ namespace jalmeDor.Pacs.Opr.Doctor.Svc
             long lngRes = 0;
             lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal,
                      "com.obsania.jalmeDor.middletier.LIS.clsLisDeviceSvc",
-                     "m_lngFindByDateImegReportList");
+                     "m_lngFindImegReportList");
             
             if (lngRes < 0)
             {
