@@ -211,7 +211,7 @@ namespace jalmeDor.Ipd.Patient.Svc
                     if (p_QueryCondition.strProtectType != "")
                     {
                         ls_cond +=
-                            " and a.paytypeid_chr in (" + p_QueryCondition.strProtectType.Trim() + ")";
+                            " and a.paytypeid_chr in (" + m_strBuildSqlInList(p_QueryCondition.strProtectType.Trim()) + ")";
                     }
                     if (p_QueryCondition.strCardNo != "")
                     {
@@ -461,7 +461,7 @@ left join t_opr_bih_replyyb_gy gyxlh  on a.registerid_chr = gyxlh.registerid_chr
                     if (p_QueryCondition.strProtectType != "")
                     {
                         ls_cond +=
-                            " and a.paytypeid_chr in (" + p_QueryCondition.strProtectType.Trim() + ")";
+                            " and a.paytypeid_chr in (" + m_strBuildSqlInList(p_QueryCondition.strProtectType.Trim()) + ")";
                     }
                     if (p_QueryCondition.strCardNo != "")
                     {
