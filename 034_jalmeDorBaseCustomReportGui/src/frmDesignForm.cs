@@ -1301,6 +1301,29 @@ namespace jalmeDor.Base.CustomReport.Gui
 			}
         }
 
+		/// <summary>
+		/// 报表窗体文件只含导出时写入的这几种值对象，导入时只还原这几种类型
+		/// </summary>
+		private sealed class clsReportFormBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if (typeName == typeof(clsReportFormVO).FullName)
+				{
+					return typeof(clsReportFormVO);
+				}
+				if (typeName == typeof(clsPbreportVO).FullName)
+				{
+					return typeof(clsPbreportVO);
+				}
+				if (typeName == typeof(clsPbreport_ctlVO).FullName)
+				{
+					return typeof(clsPbreport_ctlVO);
+				}
+				throw new SerializationException("不是报表窗体文件：" + typeName);
+			}
+		}
+
 		private void MenuItemInprotReport_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1314,7 +1337,9 @@ namespace jalmeDor.Base.CustomReport.Gui
 				{
 					Stream stIn = new FileStream(opfd.FileName,FileMode.Open,FileAccess.Read,FileShare.None);
 					IFormatter formatter = new BinaryFormatter();
+					formatter.Binder = new clsReportFormBinder();
 					clsReportFormVO objReportForm = (clsReportFormVO)formatter.Deserialize(stIn);
+					stIn.Close();
 					objReportForm.m_objReportVO.m_intSEQ_INT=0;
 					this.m_objReport = objReportForm.m_objReportVO; 
 					this.m_labTitle.Text=m_objReport.m_strREPORTNAME_VCHR;
