@@ -22,12 +22,18 @@ namespace solnonor.Attributes
 
         public override void OnActionExecuting(System.Web.Mvc.ActionExecutingContext filterContext)
         {
+            //用户的角色按账户从服务端取，不用客户端可改的 accountRole Cookie 值
+            string strRole = string.Empty;
+            if (filterContext.HttpContext.Request.Cookies["accountId"] != null && filterContext.HttpContext.Request.Cookies["accountId"].Value != "")
+            {
+                new WcfBiz.clsCtl_Common("").m_lngGetAccountRole(filterContext.HttpContext.Request.Cookies["accountId"].Value, ref strRole);
+            }
             if (filterContext.HttpContext.Request.Cookies["accountRole"] == null || filterContext.HttpContext.Request.Cookies["accountRole"].Value == "")
             {
                 filterContext.Result = new System.Web.Mvc.RedirectToRouteResult("Login", new RouteValueDictionary { { "rel", System.Web.HttpContext.Current.Request.Url.ToString() } });
             }
             //如果列表里的项存在用户的角色则继续操作
-            else if (!m_lstRole.Contains(filterContext.HttpContext.Request.Cookies["accountRole"].Value))
+            else if (!m_lstRole.Contains(strRole))
             {
                 //否者就告诉用户你没有权限
                 filterContext.Result = new System.Web.Mvc.ContentResult() { Content = "您没有足够的权限！" };
