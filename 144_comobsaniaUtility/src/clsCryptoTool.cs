@@ -218,8 +218,8 @@ namespace com.obsania.Utility
             byte[] p_bytOutDatas = null;
             if (!m_blnCanCrypt)
             {
-                p_bytOutDatas = new byte[p_bytData.Length];
-                Array.Copy(p_bytData, p_bytOutDatas, p_bytOutDatas.Length);
+                p_bytOutDatas = new byte[p_intSize];
+                Array.Copy(p_bytData, p_intOffset, p_bytOutDatas, 0, p_intSize);
             }
             else
             {

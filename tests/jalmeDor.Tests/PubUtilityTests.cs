@@ -58,5 +58,12 @@ namespace jalmeDor.Tests
             Assert.Equal(5m, dtResult.Rows[1]["amount"]);
             Assert.Equal(17m, dtResult.Rows[2]["amount"]);
         }
+
+        [Fact]
+        public void CryptoToolWithoutKeyHandsBackTheAskedPartUnchanged()
+        {
+            // 144 clsCryptoTool: before a session key is set the data pass unencrypted, and an offset and size take only that part.
+            Assert.Equal(new byte[] { 2, 3 }, new com.obsania.Utility.clsCryptoTool().m_bytCrypt(new byte[] { 1, 2, 3, 4 }, 1, 2, true));
+        }
     }
 }
