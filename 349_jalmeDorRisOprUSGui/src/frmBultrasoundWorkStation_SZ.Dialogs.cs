@@ -138,8 +138,10 @@ namespace jalmeDor.Ris.Opr.US.Gui
             try
             {
                 List<clsBultraSoundApplyVO> lstApply = null;
+                // 姓名/卡号 框里的是值，查询条件按姓名或卡号拼成
+                string strText = m_txtFilter.Text.Trim().Replace("'", "''");
                 clsServiceProxyFactory.Create<Inf_clsBultrasoundWorkStationQuerySvc>().m_mthGetBultraSoundApplyList(null,
-                    m_frmParent == null ? "" : m_frmParent.m_strBSTypeID, m_txtFilter.Text.Trim(),
+                    m_frmParent == null ? "" : m_frmParent.m_strBSTypeID, strText == "" ? "" : "(a.name like '%" + strText + "%' or a.cardno = '" + strText + "')",
                     m_dtpBegin.Value.ToString("yyyy-MM-dd 00:00:00"), m_dtpEnd.Value.ToString("yyyy-MM-dd 23:59:59"),
                     clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR, out lstApply);
                 m_lsvApply.Items.Clear();

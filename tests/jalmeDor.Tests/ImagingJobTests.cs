@@ -631,6 +631,22 @@ namespace jalmeDor.Tests
                     ListViewItem[] arrRows;
                     ((clsCtlBultrasoundWorkStation_SZ)frm.objController).m_mthGetApplyList(out arrRows);
                     Assert.Equal(new[] { 1, 1 }, new[] { strNoCard, strWithCard }.Select(s => arrRows.Count(r => r.Name == s)).ToArray());
+
+                    // 申请单查询: what is typed in 姓名/卡号 is a name or a card number, and finds the requests that have it.
+                    const System.Reflection.BindingFlags c_enmInternal = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    typeof(frmBultrasoundWorkStation_SZ).GetField("m_strBSTypeID", c_enmInternal).SetValue(frm, "3, 4");
+                    using (frmQueryApplyList_SZ frmQuery = new frmQueryApplyList_SZ())
+                    {
+                        frmQuery.m_mthSetParentForm(frm);
+                        foreach (string strTyped in new[] { "周九", "0000039003" })
+                        {
+                            ((Control)typeof(frmQueryApplyList_SZ).GetField("m_txtFilter", c_enmInternal).GetValue(frmQuery)).Text = strTyped;
+                            typeof(frmQueryApplyList_SZ).GetMethod("m_mthQuery", c_enmInternal).Invoke(frmQuery, null);
+                            Assert.Equal(strTyped == "周九" ? new[] { strNoCard, strWithCard } : new[] { strWithCard },
+                                ((ListView)typeof(frmQueryApplyList_SZ).GetField("m_lsvApply", c_enmInternal).GetValue(frmQuery)).Items.Cast<ListViewItem>()
+                                .Select(r => r.Text).Where(s => s == strNoCard || s == strWithCard).OrderBy(s => s).ToArray());
+                        }
+                    }
                 }
             }
             finally
