@@ -29,10 +29,23 @@ namespace solnonor.Attributes
 
             try
             {
+                //登录时写入的加密凭据须与账户号、手机号 Cookie 相符，否则按未登录处理
+                System.Web.Security.FormsAuthenticationTicket objTicket = null;
+                try
+                {
+                    objTicket = System.Web.Security.FormsAuthentication.Decrypt(filterContext.HttpContext.Request.Cookies["accountTicket"].Value);
+                }
+                catch (Exception)
+                {
+                    objTicket = null;
+                }
+                bool blnLoggedIn = objTicket != null && !objTicket.Expired && filterContext.HttpContext.Request.Cookies["accountId"] != null && objTicket.Name == filterContext.HttpContext.Request.Cookies["accountId"].Value
+                    && filterContext.HttpContext.Request.Cookies["phoneNo"] != null && objTicket.UserData == filterContext.HttpContext.Request.Cookies["phoneNo"].Value;
+
                 string m_strCustomHjalririaID = HttpContext.Current.Request.QueryString["customhjalririaid"];
                 if (string.IsNullOrEmpty(m_strCustomHjalririaID))
                 {
-                    if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null || filterContext.HttpContext.Request.Cookies["phoneNo"].Value == "" || filterContext.HttpContext.Request.Cookies["accountId"] == null || filterContext.HttpContext.Request.Cookies["accountId"].Value == "")
+                    if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null || filterContext.HttpContext.Request.Cookies["phoneNo"].Value == "" || filterContext.HttpContext.Request.Cookies["accountId"] == null || filterContext.HttpContext.Request.Cookies["accountId"].Value == "" || !blnLoggedIn)
                     {
                         if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null)
                         {
@@ -70,7 +83,7 @@ namespace solnonor.Attributes
                 }
                 else
                 {
-                    if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null || filterContext.HttpContext.Request.Cookies["phoneNo"].Value == "" || filterContext.HttpContext.Request.Cookies["accountId"] == null || filterContext.HttpContext.Request.Cookies["accountId"].Value == "" || filterContext.HttpContext.Request.Cookies["customhjalririaid"] == null || filterContext.HttpContext.Request.Cookies["customhjalririaid"].Value == "" || filterContext.HttpContext.Request.Cookies["customhjalririaid"].Value == "0")
+                    if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null || filterContext.HttpContext.Request.Cookies["phoneNo"].Value == "" || filterContext.HttpContext.Request.Cookies["accountId"] == null || filterContext.HttpContext.Request.Cookies["accountId"].Value == "" || filterContext.HttpContext.Request.Cookies["customhjalririaid"] == null || filterContext.HttpContext.Request.Cookies["customhjalririaid"].Value == "" || filterContext.HttpContext.Request.Cookies["customhjalririaid"].Value == "0" || !blnLoggedIn)
                     {
                         if (filterContext.HttpContext.Request.Cookies["phoneNo"] == null)
                         {

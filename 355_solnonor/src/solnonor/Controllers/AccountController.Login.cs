@@ -207,6 +207,10 @@ namespace solnonor.Controllers
                     Response.Cookies["accountRole"].Value = "test";
                     Response.Cookies["accountRole"].Expires = DateTime.Now.AddDays(30);
 
+                    //账户号和手机号加密签名后写入登录凭据，身份验证时据此核对
+                    Response.Cookies["accountTicket"].Value = System.Web.Security.FormsAuthentication.Encrypt(new System.Web.Security.FormsAuthenticationTicket(1, m_strAccountId, DateTime.Now, DateTime.Now.AddDays(30), true, login_phone));
+                    Response.Cookies["accountTicket"].Expires = DateTime.Now.AddDays(30);
+
                     m_objAccountCtl.m_lngUpdateLoginStatus(login_phone, login_pwd, true, login_wxid, strWxConfigCustomID);
                 }
                 else

@@ -183,6 +183,9 @@ namespace solnonor.Controllers
                                 HttpCookie accountRole = Response.Cookies["accountRole"];
                                 accountRole.Value = "test";
                                 accountRole.Expires = DateTime.Now.AddDays(30);
+                                HttpCookie accountTicket = Response.Cookies["accountTicket"];
+                                accountTicket.Value = System.Web.Security.FormsAuthentication.Encrypt(new System.Web.Security.FormsAuthenticationTicket(1, strAccountID, DateTime.Now, DateTime.Now.AddDays(30), true, register_phone));
+                                accountTicket.Expires = DateTime.Now.AddDays(30);
                                 if (!string.IsNullOrEmpty(register_wxid))
                                 {
                                     HttpCookie weiXinAccessToken = Response.Cookies["wxid"];
