@@ -1335,11 +1335,13 @@ namespace jalmeDor.Base.CustomReport.Gui
 				opfd.FilterIndex=0;
 				if(opfd.ShowDialog()==DialogResult.OK)
 				{
-					Stream stIn = new FileStream(opfd.FileName,FileMode.Open,FileAccess.Read,FileShare.None);
 					IFormatter formatter = new BinaryFormatter();
 					formatter.Binder = new clsReportFormBinder();
-					clsReportFormVO objReportForm = (clsReportFormVO)formatter.Deserialize(stIn);
-					stIn.Close();
+					clsReportFormVO objReportForm;
+					using (Stream stIn = new FileStream(opfd.FileName,FileMode.Open,FileAccess.Read,FileShare.None))
+					{
+						objReportForm = (clsReportFormVO)formatter.Deserialize(stIn);
+					}
 					objReportForm.m_objReportVO.m_intSEQ_INT=0;
 					this.m_objReport = objReportForm.m_objReportVO; 
 					this.m_labTitle.Text=m_objReport.m_strREPORTNAME_VCHR;
