@@ -762,7 +762,7 @@ namespace jalmeDor.Ipd.Charge.Rpt.Detail.Svc
             // role.
             long lngRes = -1;
             p_dtbResult = null;
-            lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "com.obsania.jalmeDor.middletier.HisRpt_Lj.clsSvcMediExamPersonTime", "m_lngInsertData");
+            lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Rpt.Detail.Svc.clsReport", "m_lngGetOPSItemData_Obdatix");
             if (lngRes < 0)
             {
                 return -1;
