@@ -379,7 +379,7 @@ namespace jalmeDor.Ipd.Charge.Svc
             long lngAffectRows = 0;
             string strSql = "";
 
-            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsCharge", "GetDayAccountsInfo");
+            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Ipd.Charge.Svc.clsCharge", "m_lngMzUpdateChargeCat");
             if (lngRes < 0)
             {
                 return -1;
