@@ -844,5 +844,20 @@ select 'F40RET0000000000B1', hjalririaid_chr, areaid_chr, patientid_chr, registe
             Assert.NotEqual(DBNull.Value, dtExec.Rows[1]["printdate_dat"]);
             Assert.NotEqual(DBNull.Value, dtExec.Rows[0]["printdate_dat"]);
         }
+
+        [Fact]
+        public void PrescriptionForTheDrugCheckKeepsAnAmpersandInTheNameAndALessThanInTheDiagnosis()
+        {
+            // The ward pharmacy's rational-drug-use check (m_mthHisInfoPost) sends each patient's prescription as this XML.
+            jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthBegin();
+            jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthAddPatient(new jalmeDor.Base.ValueObject.clsHisInfoPost_VO_User { m_strPatrent_Name = "张三&李四", m_strSiagnose = "血糖<7" });
+            jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthAddDrug(new jalmeDor.Base.ValueObject.clsHisInfoPost_VO { m_strItemname = "复方甘草口服溶液", m_decDosage = 10m, m_strDosageunit = "ml" });
+            string strXml;
+            jalmeDor.Ums.Interface.clsPrescriptionXmlGenerator.m_mthEnd(out strXml);
+            System.Xml.XmlDocument objDoc = new System.Xml.XmlDocument();
+            objDoc.LoadXml(strXml);
+            Assert.Equal("张三&李四", objDoc.SelectSingleNode("/root/patient/name").InnerText);
+            Assert.Equal("血糖<7", objDoc.SelectSingleNode("/root/patient/diagnose").InnerText);
+        }
     }
 }
