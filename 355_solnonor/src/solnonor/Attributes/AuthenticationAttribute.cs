@@ -30,16 +30,8 @@ namespace solnonor.Attributes
             try
             {
                 //登录时写入的加密凭据须与账户号、手机号 Cookie 相符，否则按未登录处理
-                System.Web.Security.FormsAuthenticationTicket objTicket = null;
-                try
-                {
-                    objTicket = System.Web.Security.FormsAuthentication.Decrypt(filterContext.HttpContext.Request.Cookies["accountTicket"].Value);
-                }
-                catch (Exception)
-                {
-                    objTicket = null;
-                }
-                bool blnLoggedIn = objTicket != null && !objTicket.Expired && filterContext.HttpContext.Request.Cookies["accountId"] != null && objTicket.Name == filterContext.HttpContext.Request.Cookies["accountId"].Value
+                System.Web.Security.FormsAuthenticationTicket objTicket = m_objGetTicket(filterContext.HttpContext.Request.Cookies["accountTicket"]);
+                bool blnLoggedIn = objTicket != null && filterContext.HttpContext.Request.Cookies["accountId"] != null && objTicket.Name == filterContext.HttpContext.Request.Cookies["accountId"].Value
                     && filterContext.HttpContext.Request.Cookies["phoneNo"] != null && objTicket.UserData == filterContext.HttpContext.Request.Cookies["phoneNo"].Value;
 
                 string m_strCustomHjalririaID = HttpContext.Current.Request.QueryString["customhjalririaid"];
@@ -150,6 +142,22 @@ namespace solnonor.Attributes
             }
 
             base.OnActionExecuting(filterContext);
+        }
+
+        /// <summary>
+        /// 登录时写入的加密凭据；Cookie 不在、解不开或已过期时为 null
+        /// </summary>
+        public static System.Web.Security.FormsAuthenticationTicket m_objGetTicket(HttpCookie p_objCookie)
+        {
+            try
+            {
+                System.Web.Security.FormsAuthenticationTicket objTicket = System.Web.Security.FormsAuthentication.Decrypt(p_objCookie.Value);
+                return objTicket != null && !objTicket.Expired ? objTicket : null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
     }
 }

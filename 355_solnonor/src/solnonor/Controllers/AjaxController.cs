@@ -242,9 +242,12 @@ namespace solnonor.Controllers
                 wxcommon.m_mthWriteLog(string.Format("sendsmscode_phone : {0}", strPhone), wxcommon.m_strLogFileName("Sendsmscode"), "");
                 wxcommon.m_mthWriteLog(string.Format("strCustomChannelID : {0}", strCustomChannelID), wxcommon.m_strLogFileName("Sendsmscode"), "");
 
-                // The phoneNo cookie is treated as the logged-in number. A cookie with an empty
-                // value counts as not logged in.
-                if (HttpContext.Request.Cookies["phoneNo"] != null && !string.IsNullOrEmpty(HttpContext.Request.Cookies["phoneNo"].Value))
+                // The phoneNo cookie is treated as the logged-in number only together with the signed
+                // ticket that login wrote for that number. A cookie with an empty value, or without
+                // its ticket, counts as not logged in.
+                System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(HttpContext.Request.Cookies["accountTicket"]);
+                if (HttpContext.Request.Cookies["phoneNo"] != null && !string.IsNullOrEmpty(HttpContext.Request.Cookies["phoneNo"].Value)
+                    && objTicket != null && objTicket.UserData == HttpContext.Request.Cookies["phoneNo"].Value)
                 {
                     strCookiePhone = HttpContext.Request.Cookies["phoneNo"].Value;
                 }
