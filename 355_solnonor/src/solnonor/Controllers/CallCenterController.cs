@@ -84,6 +84,10 @@ namespace solnonor.Controllers
             string domainid = "";
             string domainname = "";
             string phoneNo = HttpContext.Request.Cookies["phoneNo"].Value;
+            if (!m_blnIsOwnIdentity(phoneNo))
+            {
+                return Content("");
+            }
             domainname = phoneNo;
             DataTable rec = new DataTable();
             string a = Request["a"];
@@ -138,7 +142,7 @@ namespace solnonor.Controllers
             string q = Request["q"].ToString();
             string content = "I'm test;";
             clsCtl_CallCenter o = new clsCtl_CallCenter();
-            if (a != "" && a.Equals("send"))
+            if (a != "" && a.Equals("send") && m_blnIsOwnIdentity(phoneNo))
             {
 
                 string[] qArray = q.Split(new[] { ':' }, 2);
@@ -165,6 +169,9 @@ namespace solnonor.Controllers
                    return Redirect("/account/index?rel=" + HttpUtility.UrlEncode(Request.Url.ToString()));
                }
            }
+           else if (!m_blnIsOwnIdentity(phone)) {
+               return Redirect("/account/index?rel=" + HttpUtility.UrlEncode(Request.Url.ToString()));
+           }
            else {
                Response.Cookies["phoneNo"].Value = phone;
            }
@@ -173,6 +180,20 @@ namespace solnonor.Controllers
             
             ViewBag.userid = userid;
             return View();
+        }
+
+        /// <summary>
+        /// 消息身份：已注册账户的手机号须与登录时写入的加密凭据相符；医院客服的工号（不是注册的手机号）照旧由链接带入
+        /// </summary>
+        private bool m_blnIsOwnIdentity(string p_strPhone)
+        {
+            System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(Request.Cookies["accountTicket"]);
+            if (objTicket != null && objTicket.UserData == p_strPhone)
+            {
+                return true;
+            }
+            string strMessage = "", strAccountID = "";
+            return new clsCtl_Account().CheckPhone(p_strPhone, out strMessage, out strAccountID) > 0 && string.IsNullOrEmpty(strAccountID);
         }
     }
 }
