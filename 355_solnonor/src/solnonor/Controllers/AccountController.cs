@@ -26,7 +26,9 @@ namespace solnonor.Controllers
             object ao = null;
             string strAccountId = string.Empty;
 
-            if (System.Web.HttpContext.Current.Request.Cookies["accountId"] != null)
+            //账户号须与登录时写入的加密凭据相符，否则按未登录处理
+            System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(System.Web.HttpContext.Current.Request.Cookies["accountTicket"]);
+            if (System.Web.HttpContext.Current.Request.Cookies["accountId"] != null && objTicket != null && objTicket.Name == System.Web.HttpContext.Current.Request.Cookies["accountId"].Value)
             {
                 strAccountId = System.Web.HttpContext.Current.Request.Cookies["accountId"].Value;
             }
@@ -36,7 +38,8 @@ namespace solnonor.Controllers
             string strRole = string.Empty;
             if (System.Web.HttpContext.Current.Request.Cookies["accountRole"] != null && System.Web.HttpContext.Current.Request.Cookies["accountRole"].Value != "")
             {
-                strRole = System.Web.HttpContext.Current.Request.Cookies["accountRole"].Value;
+                //用户的角色按账户从服务端取，不用客户端可改的 accountRole Cookie 值
+                new WcfBiz.clsCtl_Common("").m_lngGetAccountRole(strAccountId, ref strRole);
             };
             var userCenter = new WcfBiz.clsCtl_Common("");
             if (string.IsNullOrEmpty(strRole))
