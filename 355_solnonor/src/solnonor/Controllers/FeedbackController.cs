@@ -122,6 +122,16 @@ namespace solnonor.Controllers
             string docid = Request.Form["docid"];
             string hjalririaid = Request.Form["hid"];
             string patientcardid = Request.Form["cardid"];
+            //只能评价本账户就诊人在评价列表里的就诊记录
+            string accountId = Request.Cookies["accountId"].Value;
+            DataTable dtPatients = null;
+            new clsCtl_PatientManager(accountId).m_lngGetBindPatientList(out dtPatients);
+            if (dtPatients == null || !dtPatients.AsEnumerable().Select(p => new clsCtl_Evaluation(accountId).m_lngGetDoctorEvaluationList(p["virtualpersonalid_vchr"].ToString()))
+                .Any(dt => dt != null && dt.AsEnumerable().Any(r => r["outpatrecipeid_chr"].ToString() == recpid && r["hjalririaid_chr"].ToString() == hjalririaid && r["patientid_chr"].ToString() == patientid && r["patientcardid_chr"].ToString() == patientcardid)))
+            {
+                json = new { result = 0, message = "评价失败" };
+                return Json(json);
+            }
             clsCtl_Common evaluation = new clsCtl_Common(hjalririaid);
             Int64 i = evaluation.m_lngAddHjalririaAndDoctorEvaluation(patientid,patientcardid, recpid, docid, serviceattitude, medicallevel, hsscore, drscore, "4",descpt);
             if (i > 0)
