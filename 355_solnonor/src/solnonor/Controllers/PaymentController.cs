@@ -379,7 +379,8 @@ namespace solnonor.Controllers
             var hsp = Request.Params["hjalririaid"];
             var cmn = new WcfBiz.clsCtl_Common(hsp);
             DataTable dt = null;
-            if (cmn.m_lngGetRecipeOrderPayResult(recipeorderno, hsp, ref dt) > 0 && dt != null && dt.Rows.Count > 0)
+            //订单的 phone_vchr 存下单账户ID，只显示本账户的订单
+            if (cmn.m_lngGetRecipeOrderPayResult(recipeorderno, hsp, ref dt) > 0 && dt != null && dt.Rows.Count > 0 && dt.Rows[0]["phone_vchr"].ToString() == HttpContext.Request.Cookies["accountId"].Value)
             {
                 ViewBag.status = true;
                 DataRow dr = dt.Rows[0];
