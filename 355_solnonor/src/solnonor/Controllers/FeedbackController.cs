@@ -126,8 +126,12 @@ namespace solnonor.Controllers
             string accountId = Request.Cookies["accountId"].Value;
             DataTable dtPatients = null;
             new clsCtl_PatientManager(accountId).m_lngGetBindPatientList(out dtPatients);
-            if (dtPatients == null || !dtPatients.AsEnumerable().Select(p => new clsCtl_Evaluation(accountId).m_lngGetDoctorEvaluationList(p["virtualpersonalid_vchr"].ToString()))
-                .Any(dt => dt != null && dt.AsEnumerable().Any(r => r["outpatrecipeid_chr"].ToString() == recpid && r["hjalririaid_chr"].ToString() == hjalririaid && r["patientid_chr"].ToString() == patientid && r["patientcardid_chr"].ToString() == patientcardid)))
+            clsCtl_Evaluation objEvaluation = new clsCtl_Evaluation(accountId);
+            bool blnOwnVisit = dtPatients != null && dtPatients.AsEnumerable()
+                .Select(p => objEvaluation.m_lngGetDoctorEvaluationList(p["virtualpersonalid_vchr"].ToString()))
+                .Any(dt => dt != null && dt.AsEnumerable().Any(r => r["outpatrecipeid_chr"].ToString() == recpid && r["hjalririaid_chr"].ToString() == hjalririaid
+                    && r["patientid_chr"].ToString() == patientid && r["patientcardid_chr"].ToString() == patientcardid));
+            if (!blnOwnVisit)
             {
                 json = new { result = 0, message = "评价失败" };
                 return Json(json);
