@@ -383,7 +383,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
 
             try
             {
-                m_lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "clsInhabitantRecordsListServ", "m_lngGetOperationHistory");
+                m_lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "clsInhabitantRecordsListServ", "m_lngGetWoundHistory");
                 if (m_lngRes <= 0)
                 {
                     return m_lngRes;
