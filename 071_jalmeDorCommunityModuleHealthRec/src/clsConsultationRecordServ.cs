@@ -450,7 +450,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             try
             {
                 lngRes = this.m_lngCheckCallPrivilege
-                    (p_objPrincipal, "clsReceiveExamineRecordServ", "m_lngGetConsultationDateList");
+                    (p_objPrincipal, "clsConsultationRecordServ", "m_lngGetConsultationDateList");
                 if (lngRes <= 0)
                 {
                     return lngRes;
@@ -519,7 +519,7 @@ namespace jalmeDor.CommunityModule_HealthRecordSVC
             try
             {
                 lngRes = this.m_lngCheckCallPrivilege
-                    (p_objPrincipal, "clsReceiveExamineRecordServ", "m_lngGetConsultationRecordByDate");
+                    (p_objPrincipal, "clsConsultationRecordServ", "m_lngGetConsultationRecordByDate");
                 if (lngRes <= 0)
                 {
                     return lngRes;
