@@ -37,7 +37,7 @@ namespace jalmeDor.Opd.Register.Svc
             long lngRes = 0;
             // A negative result from the privilege check stops the call with -1 before anything is
             // written.
-            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "com.obsania.jalmeDor.middletier.LIS.clsLisDeviceSvc", "m_lngModifiyType");
+            lngRes = m_lngCheckCallPrivilege(p_objPrincipal, "jalmeDor.Opd.Register.Svc.clsChargeCheckSvc", "m_lngModifiyType");
             if (lngRes < 0)
             {
                 return -1;
