@@ -29,7 +29,7 @@ namespace jalmeDor.Opd.Register.Svc
             dtSource = new DataTable();
             dtSourceDetail = new DataTable();
             regNo = "";
-            lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "com.obsania.jalmeDor.middletier.HIS.clsOPDoctorPlanSvc", "m_lngDoUpdWeekPlanByID");
+            lngRes = this.m_lngCheckCallPrivilege(p_objPrincipal, "com.obsania.jalmeDor.middletier.HIS.clsRegisterSvc", "m_lngGetCheckOutRegP");
             if (lngRes < 0) return -1;
 
             string strSQL = "";
