@@ -56,7 +56,7 @@ namespace jalmeDor.Ana.Control.Gui
                 {
                     objTemp = new clsGlobalPatientBaseInfo_VO();
                     objTemp.m_strName = objRow["lastname_vchr"].ToString().Trim();
-                    objTemp.m_strSex = objRow["".ToString()].ToString().Trim();
+                    objTemp.m_strSex = objRow["sex_chr"].ToString().Trim();
                     // A missing birth date falls back to the current time, so that patient's age
                     // is computed from now.
                     objTemp.m_datBirthDate =  objRow["birth_dat"] != DBNull.Value? Convert.ToDateTime(objRow["birth_dat"]) : DateTime.Now; //病人出生日期

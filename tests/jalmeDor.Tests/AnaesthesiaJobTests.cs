@@ -104,7 +104,6 @@ namespace jalmeDor.Tests
             Assert.True(objListed.m_intAnasthesiaID > 0);
             Assert.Equal("麻醉医生", objListed.m_objRequisition.objSignerArr.Single(s => s.controlName == "麻醉医师").objEmployee.m_strLASTNAME_VCHR);
             Assert.Empty(lstOperation.Where(o => o.m_objRequisition.m_dtmOperationDate.Date != dtmDay));
-
             // 提交 (frmOperationNotification asks for the password, then hands the requisitions on)
             Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngCommit(new List<clsOperationRequisition> { objListed.m_objRequisition }, "0000001", "0000001") > 0);
             objDomain.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
@@ -591,7 +590,7 @@ namespace jalmeDor.Tests
             // 麻醉记录单 设置: the card box (Enter) fills name, sex and age; the 住院号 box lists the patients of that number
             string strKey = new Random().Next(10000000, 99999999).ToString();
             string strPatientID = "T" + strKey, strCard = "C" + strKey, strInPatientID = "I" + strKey;
-            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, sex_chr, birth_dat, inpatientid_chr) values (?, '0000001', '麻醉测试', '女', ?, ?)",
+            clsParameterSqlTool.s_lngExecute("insert into t_bse_patient (patientid_chr, hjalririaid_chr, lastname_vchr, name_vchr, sex_chr, birth_dat, inpatientid_chr) values (?, '0000001', '麻醉测试', '麻醉测试', '女', ?, ?)",
                 strPatientID, DateTime.Today.AddYears(-40).AddDays(-1), strInPatientID);
             clsParameterSqlTool.s_lngExecute("insert into t_bse_patientcard (patientcardid_chr, hjalririaid_chr, patientid_chr, status_int) values (?, '0000001', ?, 1)", strCard, strPatientID);
             try
@@ -608,6 +607,13 @@ namespace jalmeDor.Tests
                 Assert.Equal(strPatientID, objListed.Single().m_strPATIENTID_CHR);
                 Assert.True(new clsAnaesthesiaRecordDomain().m_lngQueyPatintInfo("X" + strKey, out objPatient) > 0);
                 Assert.Null(objPatient);
+                // the name box of the patient bar (Enter) lists the patients of that name with their sex
+                using (jalmeDor.Ana.Control.Gui.frmPatientList frmList = new jalmeDor.Ana.Control.Gui.frmPatientList("麻醉测试"))
+                {
+                    typeof(jalmeDor.Ana.Control.Gui.frmPatientList).GetMethod("frmPatientList_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frmList, new object[] { frmList, EventArgs.Empty });
+                    ListView lsvList = (ListView)typeof(jalmeDor.Ana.Control.Gui.frmPatientList).GetField("m_lsvPatientList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmList);
+                    Assert.Equal(new[] { "麻醉测试", "女" }, lsvList.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(i => i.Text));
+                }
             }
             finally
             {

@@ -30,7 +30,7 @@ namespace jalmeDor.Ana.Base.CommonInfo.Svc
                     return -1;
                 }
             }
-            return clsParameterSqlTool.s_lngQuery(@"select nvl(a.name_vchr, a.lastname_vchr) as name_vchr, a.birth_dat, a.sex_chr, a.idcard_chr,
+            return clsParameterSqlTool.s_lngQuery(@"select nvl(a.name_vchr, a.lastname_vchr) as lastname_vchr, a.birth_dat, a.sex_chr, a.idcard_chr,
        b.patientcardid_chr, a.homeaddress_vchr, a.patientid_chr, c.areaid_chr, c.deptid_chr, c.inpatientid_chr,
        c.inpatient_dat, c.registerid_chr, d1.deptname_vchr as areaname_vchr, d2.deptname_vchr, c.bedid_chr, e.code_chr,
        a.paytypeid_chr
