@@ -346,21 +346,26 @@ namespace jalmeDor.Ana.Base.Common.Gui
         /// </summary>
         public clsOperation[] m_objSelectRow
         {
-            // Produces one entry per selected cell, not per row, so a row with three selected
-            // cells appears three times. Returns null when nothing is selected.
+            // Produces one entry per row that has a selected cell, so a row with three selected
+            // cells appears once. Returns null when nothing is selected.
             get
             {
                 if (m_ctlOperation.SelectedCells.Count <= 0)
                 {
                     return null; ;
                 }
-                _objSelectRowArr = new clsOperation[m_ctlOperation.SelectedCells.Count];
+                List<int> lstRowIndex = new List<int>();
+                List<clsOperation> lstSelect = new List<clsOperation>();
                 int intRowIndex = 0;
                 for (int iRow = 0; iRow < m_ctlOperation.SelectedCells.Count; iRow++)
                 {
                     intRowIndex = m_ctlOperation.SelectedCells[iRow].RowIndex;
-                    _objSelectRowArr[iRow] = this.m_objGetOperation(m_ctlOperation.Rows[intRowIndex]);
+                    if (lstRowIndex.Contains(intRowIndex))
+                        continue;
+                    lstRowIndex.Add(intRowIndex);
+                    lstSelect.Add(this.m_objGetOperation(m_ctlOperation.Rows[intRowIndex]));
                 }
+                _objSelectRowArr = lstSelect.ToArray();
                 return _objSelectRowArr;
             }
         }
@@ -376,14 +381,19 @@ namespace jalmeDor.Ana.Base.Common.Gui
 				{
 					return null; ;
 				}
-				m_objInWorkSelectRowArr = new clsOperation[m_ctlOperation.SelectedCells.Count];
+				List<int> lstRowIndex = new List<int>();
+				List<clsOperation> lstSelect = new List<clsOperation>();
 				int intRowIndex = 0;
 				for (int iRow = 0; iRow < m_ctlOperation.SelectedCells.Count; iRow++)
 				{
 					// Same as m_objSelectRow, but SelectedCells is walked from last to first.
 					intRowIndex = m_ctlOperation.SelectedCells[m_ctlOperation.SelectedCells.Count - iRow - 1].RowIndex;
-					m_objInWorkSelectRowArr[iRow] = this.m_objGetOperation(m_ctlOperation.Rows[intRowIndex]);
+					if (lstRowIndex.Contains(intRowIndex))
+						continue;
+					lstRowIndex.Add(intRowIndex);
+					lstSelect.Add(this.m_objGetOperation(m_ctlOperation.Rows[intRowIndex]));
 				}
+				m_objInWorkSelectRowArr = lstSelect.ToArray();
 				return m_objInWorkSelectRowArr;
 			}
 		}
@@ -1294,7 +1304,7 @@ namespace jalmeDor.Ana.Base.Common.Gui
         public clsOperation[] m_objGetSelectedPrintRows()
         {
             // In tick mode this returns null when nothing is ticked. Otherwise it returns one
-            // entry per selected cell, in reverse order.
+            // entry per row with a selected cell, in reverse order.
             if (_blnUseCheckedPrint)
             {
                 return m_objGetCheckedPrintRows();

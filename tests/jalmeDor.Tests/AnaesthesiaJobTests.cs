@@ -104,6 +104,18 @@ namespace jalmeDor.Tests
             Assert.True(objListed.m_intAnasthesiaID > 0);
             Assert.Equal("麻醉医生", objListed.m_objRequisition.objSignerArr.Single(s => s.controlName == "麻醉医师").objEmployee.m_strLASTNAME_VCHR);
             Assert.Empty(lstOperation.Where(o => o.m_objRequisition.m_dtmOperationDate.Date != dtmDay));
+            // printing without ticks takes the operation of a row once, however many of its cells are selected
+            using (jalmeDor.Ana.Base.Common.Gui.frmOperationGrid frmGrid = new jalmeDor.Ana.Base.Common.Gui.frmOperationGrid())
+            {
+                frmGrid.Show();
+                frmGrid.m_mthFillList(new[] { objListed });
+                foreach (DataGridViewCell objCell in frmGrid.DataGrid.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Take(3))
+                {
+                    objCell.Selected = true;
+                }
+                Assert.Same(objListed, frmGrid.m_objGetSelectedPrintRows().Single());
+            }
+
             // 提交 (frmOperationNotification asks for the password, then hands the requisitions on)
             Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngCommit(new List<clsOperationRequisition> { objListed.m_objRequisition }, "0000001", "0000001") > 0);
             objDomain.m_lngGetOperationPatient(out lstOperation, dtmDay, dtmDay.AddDays(1).AddSeconds(-1));
