@@ -347,6 +347,8 @@ namespace jalmeDor.Ana.Control.Trend
                     for (int i = 0; i < obj.m_arlValueInfo.Count; i++)
                     {
                         objPreValue = obj.m_arlValueInfo[i];
+                        if (!InTimeArea(objPreValue.m_dtmParamTime, dtmPageStart, dtmPageEnd))
+                            continue;
                         fltCurXPos = m_IntX + m_objGrid.ptOffset.X +
                                    m_objGrid.FltCellWidth / m_objPrintParam.IntInterval * (objPreValue.m_intMinutes + m_IntSpaceBetweenStartHour) - m_intParamValueSymbolSize;
                         // The X position is truncated to int when stored, so the 9-pixel gap is
@@ -367,6 +369,8 @@ namespace jalmeDor.Ana.Control.Trend
                     for (int i = 0; i < obj.m_arlValueInfo.Count; i++)
                     {
                         objPreValue = obj.m_arlValueInfo[i];
+                        if (!InTimeArea(objPreValue.m_dtmParamTime, dtmPageStart, dtmPageEnd))
+                            continue;
                         fltCurXPos =
                                m_IntX + m_objGrid.ptOffset.X +
                                    m_objGrid.FltCellWidth / m_objPrintParam.IntInterval * (objPreValue.m_intMinutes + m_IntSpaceBetweenStartHour) - m_intParamValueSymbolSize;
