@@ -94,7 +94,9 @@ namespace solnonor.Controllers
                     wxcommon.m_mthWriteLog(string.Format("[Log][AppointmentIndex][m_wxCustomConfig.devlopID]{0} ", m_wxCustomConfig == null ? "null" : m_wxCustomConfig.devlopID), "", "");
                     string userAppId = m_wxCustomConfig.devlopID;
                     var accountId = Request.Cookies["accountId"];
-                    if (accountId != null && string.IsNullOrWhiteSpace(accountId.Value) == false && string.IsNullOrWhiteSpace(userAppId) == false)
+                    //账户号须与登录时写入的加密凭据相符，否则不按该账户绑定
+                    System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(Request.Cookies["accountTicket"]);
+                    if (accountId != null && string.IsNullOrWhiteSpace(accountId.Value) == false && string.IsNullOrWhiteSpace(userAppId) == false && objTicket != null && objTicket.Name == accountId.Value)
                     {
                         DataTable dtableAccountId = new DataTable();
                         WcfBiz.clsCtl_Personal objPerson = new WcfBiz.clsCtl_Personal(accountId.Value);
