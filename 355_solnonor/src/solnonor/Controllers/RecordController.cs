@@ -276,6 +276,24 @@ namespace solnonor.Controllers
             string[] arrChecks = strCheckList.Split(',');
             clsCtl_VirtualPatient objCtl = new clsCtl_VirtualPatient(accountId);
 
+            //只显示本账户就诊人的报告：账户各就诊人所绑卡的病人ID与医院
+            List<string> lstOwnPatients = new List<string>();
+            DataTable dtPatients = null;
+            clsCtl_PatientManager objPatientManager = new clsCtl_PatientManager(accountId);
+            objPatientManager.m_lngGetBindPatientList(out dtPatients);
+            if (dtPatients != null)
+            {
+                foreach (DataRow drPatient in dtPatients.Rows)
+                {
+                    DataTable dtBindCards = null;
+                    objPatientManager.m_lngGetBindCardListByPhoneWithVirtualPId(drPatient["virtualpersonalid_vchr"].ToString(), out dtBindCards);
+                    if (dtBindCards != null)
+                    {
+                        lstOwnPatients.AddRange(dtBindCards.AsEnumerable().Where(r => r["patientid_vchr"].ToString() != "").Select(r => r["patientid_vchr"].ToString() + "-" + r["hjalririaid_chr"].ToString()));
+                    }
+                }
+            }
+
             clsUltraSoundReport objValue = new clsUltraSoundReport();
             foreach (var item in arrChecks)
             {
@@ -289,6 +307,10 @@ namespace solnonor.Controllers
 
                     var ctl = new clsCtl_Patient(arrHjalririaidAndReportid[1]);
                     var info = ctl.m_lngGetPatientCheckInfo(arrHjalririaidAndReportid[0]);
+                    if (info == null || !lstOwnPatients.Contains(info.m_strPatientNO + "-" + arrHjalririaidAndReportid[1]))
+                    {
+                        continue;
+                    }
                   
 
                     objTemp.Rows.Add();
@@ -320,6 +342,10 @@ namespace solnonor.Controllers
                 else
                 {
                     objCtl.m_lngGetReport(arrHjalririaidAndReportid[0], arrHjalririaidAndReportid[1], out objValue);
+                    if (objValue == null || !lstOwnPatients.Contains(objValue.m_strPatientID + "-" + arrHjalririaidAndReportid[1]))
+                    {
+                        continue;
+                    }
                       
 
                     objTemp.Rows.Add();
