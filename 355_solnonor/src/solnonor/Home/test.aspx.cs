@@ -48,6 +48,24 @@ namespace solnonor.home
                 string strHjalririaID = Request.QueryString["hosid"];
                 string strTestID = Request.QueryString["tid"];
 
+                //只显示登录账户就诊人的检验：登录时写入的加密凭据所指账户，其就诊人的检验列表里须有此检验，否则按查无此检验显示
+                System.Web.Security.FormsAuthenticationTicket objTicket = solnonor.Attributes.AuthenticationAttribute.m_objGetTicket(Request.Cookies["accountTicket"]);
+                DataTable dtPatients = null;
+                if (objTicket != null)
+                {
+                    new clsCtl_PatientManager(objTicket.Name).m_lngGetBindPatientList(out dtPatients);
+                }
+                clsCtl_VirtualPatient objVP_Ctl = objTicket == null ? null : new clsCtl_VirtualPatient(objTicket.Name);
+                bool blnOwnTest = dtPatients != null && dtPatients.AsEnumerable()
+                    .Select(p => { DataTable dtTests = null; objVP_Ctl.m_lngGetPatientTestList(p["virtualpersonalid_vchr"].ToString(), out dtTests); return dtTests; })
+                    .Any(dt => dt != null && dt.AsEnumerable().Any(r => r["reportid"].ToString() == strTestID && r["hjalririaid"].ToString() == strHjalririaID));
+                if (!blnOwnTest)
+                {
+                    m_dtTestInfo = new DataTable();
+                    m_dtTestResult = new DataTable();
+                    return;
+                }
+
                 clsCtl_Patient objTest_Ctl = new clsCtl_Patient(strHjalririaID);
 
                 //检查
