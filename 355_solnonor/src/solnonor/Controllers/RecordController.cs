@@ -131,7 +131,7 @@ namespace solnonor.Controllers
                     DataTable dtDataTable1 = new DataTable();
 
                     List<clsUltraSoundReport> lstObj = new List<clsUltraSoundReport>();
-                    ret = ctl_VP.m_lngGetReportList(strCardID, dtCards.Rows[0]["hjalririaid_chr"].ToString(), out lstObj);
+                    ret = ctl_VP.m_lngGetReportList(strCardID, dtCards.Rows[i]["hjalririaid_chr"].ToString(), out lstObj);
                     if (ret < 1)
                     {
                         objResult = new
@@ -163,8 +163,8 @@ namespace solnonor.Controllers
 
                             dtDataTable1.Rows.Add();
                             dtDataTable1.Rows[j]["reportid"] = obj.m_strReportID;
-                            dtDataTable1.Rows[j]["hjalririaid"] = dtCards.Rows[0]["hjalririaid_chr"];
-                            ret = ctl_VP.m_lngGetHosptialName(dtCards.Rows[0]["hjalririaid_chr"].ToString(), out strName);
+                            dtDataTable1.Rows[j]["hjalririaid"] = dtCards.Rows[i]["hjalririaid_chr"];
+                            ret = ctl_VP.m_lngGetHosptialName(dtCards.Rows[i]["hjalririaid_chr"].ToString(), out strName);
                             dtDataTable1.Rows[j]["hjalririaname"] = strName;
                             dtDataTable1.Rows[j]["checkdate"] = obj.m_dtmApplyDate;
                             string[] charges = obj.m_strChargeDetail.Split(' ');
