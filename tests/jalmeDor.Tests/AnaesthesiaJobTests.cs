@@ -115,6 +115,8 @@ namespace jalmeDor.Tests
                 }
                 Assert.Same(objListed, frmGrid.m_objGetSelectedPrintRows().Single());
             }
+            // the selected row made its patient the current one
+            jalmeDor.Base.Global.Info.clsGlobalValueTool.s_objGlobalPatient = null;
 
             // 提交 (frmOperationNotification asks for the password, then hands the requisitions on)
             Assert.True(clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>().m_lngCommit(new List<clsOperationRequisition> { objListed.m_objRequisition }, "0000001", "0000001") > 0);
