@@ -30,9 +30,7 @@ namespace solnonor.Attributes
             try
             {
                 //登录时写入的加密凭据须与账户号、手机号 Cookie 相符，否则按未登录处理
-                System.Web.Security.FormsAuthenticationTicket objTicket = m_objGetTicket(filterContext.HttpContext.Request.Cookies["accountTicket"]);
-                bool blnLoggedIn = objTicket != null && filterContext.HttpContext.Request.Cookies["accountId"] != null && objTicket.Name == filterContext.HttpContext.Request.Cookies["accountId"].Value
-                    && filterContext.HttpContext.Request.Cookies["phoneNo"] != null && objTicket.UserData == filterContext.HttpContext.Request.Cookies["phoneNo"].Value;
+                bool blnLoggedIn = m_blnIsLoggedIn(filterContext.HttpContext.Request.Cookies);
 
                 string m_strCustomHjalririaID = HttpContext.Current.Request.QueryString["customhjalririaid"];
                 if (string.IsNullOrEmpty(m_strCustomHjalririaID))
@@ -142,6 +140,16 @@ namespace solnonor.Attributes
             }
 
             base.OnActionExecuting(filterContext);
+        }
+
+        /// <summary>
+        /// 账户号、手机号 Cookie 与登录时写入的加密凭据相符
+        /// </summary>
+        public static bool m_blnIsLoggedIn(HttpCookieCollection p_objCookies)
+        {
+            System.Web.Security.FormsAuthenticationTicket objTicket = m_objGetTicket(p_objCookies["accountTicket"]);
+            return objTicket != null && p_objCookies["accountId"] != null && objTicket.Name == p_objCookies["accountId"].Value
+                && p_objCookies["phoneNo"] != null && objTicket.UserData == p_objCookies["phoneNo"].Value;
         }
 
         /// <summary>

@@ -250,10 +250,8 @@ namespace solnonor.Controllers
             try
             {
                 //手机号、账户号须与登录时写入的加密凭据相符，否则按未登录处理
-                System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(System.Web.HttpContext.Current.Request.Cookies["accountTicket"]);
                 if (System.Web.HttpContext.Current.Request.Cookies["phoneNo"] == null || System.Web.HttpContext.Current.Request.Cookies["phoneNo"].Value == ""
-                    || objTicket == null || objTicket.UserData != System.Web.HttpContext.Current.Request.Cookies["phoneNo"].Value
-                    || System.Web.HttpContext.Current.Request.Cookies["accountId"] == null || objTicket.Name != System.Web.HttpContext.Current.Request.Cookies["accountId"].Value)
+                    || !Attributes.AuthenticationAttribute.m_blnIsLoggedIn(System.Web.HttpContext.Current.Request.Cookies))
                 {
                     wxcommon.m_mthWriteLog(string.Format("[Log][AjaxLogin][phoneNo]{0}", "Cookies中的phoneNo为空或与登录凭据不符"), "", "");
                     obj = new { Code = 2, Msg = "" };
