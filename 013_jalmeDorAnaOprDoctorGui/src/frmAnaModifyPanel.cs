@@ -194,8 +194,8 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
             // frmAnaesthesiaRecord falls through and the dialog only closes.
             if(m_frmPartent.GetType().Name=="frmAnaesthesiaRecord")
             {
-                // Pressure and parameter records have no case here, so pressing update for them
-                // sends nothing and only closes the dialog.
+                // Pressure records have no case here (the record form has no update for them), so
+                // pressing update for them sends nothing and only closes the dialog.
                 switch (m_enmRecordType )
                 {
                     // The stored operate time goes first and the edited one second.
@@ -209,6 +209,9 @@ namespace jalmeDor.Ana.Opr.Doctor.Gui
                         break;
                     case enmRecordType.clsDateTimeArg:
                         ((frmAnaesthesiaRecord)m_frmPartent).UpdateStartDateTime(DateTime.Parse(m_txtStartDateTime.Text));
+                        break;
+                    case enmRecordType.clsParamValueArg:
+                        ((frmAnaesthesiaRecord)m_frmPartent).UpdateParamValue(m_objParamValueArg.m_objParamID,m_objParamValueArg.m_dtmOperateTime,DateTime.Parse(m_txtParameterOperateTime.Text),m_objParamValueArg.m_dtmParamTime,DateTime.Parse(m_txtParameterOperateTime.Text),m_objParamValueArg.m_fltValue,float.Parse(m_txtParameterValue.Text),true);
                         break;
                 }
             }
