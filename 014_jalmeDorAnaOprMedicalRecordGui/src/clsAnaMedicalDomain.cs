@@ -130,7 +130,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             lngRes =objSvc.m_lngQueryAnaReport(p_dtmStart,p_dtmEnd,out p_dtResult,clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);
             return lngRes;
         }
-        public long  m_lngGetInPatintDate(string  p_strInPatientid,DateTime p_dtDateTime)
+        public long  m_lngGetInPatintDate(string  p_strInPatientid,out DateTime p_dtDateTime)
         {
             Inf_clsAnaMedicalRecordQuerySvc objSvc = clsServiceProxyFactory.Create<Inf_clsAnaMedicalRecordQuerySvc>();
             return  objSvc.m_lngGetInPatintDate(p_strInPatientid, out p_dtDateTime, clsGlobalValueTool.m_OblGlobalHjalriria.m_strHJALRIRIAID_CHR);

@@ -67,7 +67,7 @@ namespace jalmeDor.Ana.Opr.MedicalRecord.Gui
             // The outpatient number is stored in the inpatient ID field.
             appVO.m_strInPatientID = this.m_objViewer.m_txtoutpatientinNo.Text;
             DateTime genertetime = jalmeDor.Ana.Base.CommonInfo.clsSystemTime.m_dtmNow;
-            m_objDomain.m_lngGetInPatintDate(appVO.m_strInPatientID, genertetime);
+            m_objDomain.m_lngGetInPatintDate(appVO.m_strInPatientID, out genertetime);
             // The current time is used when the admission date still equals the default DateTime,
             // compared through its string form.
             if (genertetime.ToString() != "0001-1-1 00:00:00")
