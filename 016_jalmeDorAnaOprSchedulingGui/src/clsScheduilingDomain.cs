@@ -30,7 +30,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
         {
             Inf_clsRequisitionModifySvc objModifySVC = clsServiceProxyFactory.Create<Inf_clsRequisitionModifySvc>();
 
-            DateTime dtmServerDateTime = DateTime.MinValue;
+            DateTime dtmServerDateTime = clsSystemTime.m_dtmNow;
             bool blnFailed = false;
 
             foreach (clsOperation objOperaiton in lstOperation)
