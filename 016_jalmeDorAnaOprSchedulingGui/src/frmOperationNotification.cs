@@ -434,9 +434,10 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
         }
 
         /// <summary>
-        /// Submit and withdraw share this handler. The button caption is the state switch: "提交"
-        /// means submit, and any other caption means withdraw. Renaming the caption in one place
-        /// and not the others breaks the toggle.
+        /// Submit and withdraw share this handler. The button caption is the state switch: a caption
+        /// starting with "提交" (the designer's, with its shortcut, too) means submit, and any other
+        /// caption means withdraw. Renaming the caption in one place and not the others breaks the
+        /// toggle.
         /// </summary>
         private void m_cmdCommit_Click( object sender, EventArgs e )
         {
@@ -455,7 +456,7 @@ namespace jalmeDor.Ana.Opr.Scheduling.Gui
             // withdrawn record carries the current edits rather than the last loaded copy.
             this.m_objContent = ( clsOperationRequisition )this.m_objGetContentFromGUI();
             lstOperationRequisition.Add( m_objContent );
-            if ( this.m_cmdCommit.Text == "提交" )
+            if ( this.m_cmdCommit.Text.StartsWith( "提交" ) )
             {
                 if ( !m_blnCheckContent() )
                 {
