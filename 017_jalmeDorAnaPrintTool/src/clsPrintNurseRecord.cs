@@ -1031,7 +1031,7 @@ namespace jalmeDor.Ana.Print.Tool
             objSize = clsPubMethod.m_mthMeasuringSize(g, "充气时间", m_fntContent);
 
             linex = Convert.ToInt32(m_intPrintWidth * 0.6);
-            clsPubMethod.m_mthDrawString(g, "放气时间", m_objNrVO.m_dtmHemostasis_dat.ToLongTimeString(), m_fntContent, bru, linex, m_intY);
+            clsPubMethod.m_mthDrawString(g, "放气时间", m_objNrVO.m_datDeflate_dat.ToLongTimeString(), m_fntContent, bru, linex, m_intY);
             objSize = clsPubMethod.m_mthMeasuringSize(g, "放气时间", m_fntContent);
             
             m_intY += intBlockSpace ;
