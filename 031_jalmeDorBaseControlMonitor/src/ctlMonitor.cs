@@ -145,10 +145,10 @@ namespace jalmeDor.Base.Control.Monitor
         /// </summary>
         private void m_mthInitReceiver()
         {
-            // This runs from both the constructor and Load. Any server IP or port assigned through
-            // the properties before Load is replaced here by the clsPlatformConfig values.
-            m_objReceiver.m_strServiceIP = clsPlatformConfig.ServerIP;
-            m_objReceiver.m_intServerPort = clsPlatformConfig.ServerPort;
+            // This runs from both the constructor and Load. A server IP or port assigned through
+            // the properties is kept; only what was not assigned comes from clsPlatformConfig.
+            m_objReceiver.m_strServiceIP = string.IsNullOrEmpty(m_strServerIP) ? clsPlatformConfig.ServerIP : m_strServerIP;
+            m_objReceiver.m_intServerPort = m_intServerPort > 0 ? m_intServerPort : clsPlatformConfig.ServerPort;
             // Handlers are removed before they are added, so the second call from Load does not
             // attach them twice. Removing a handler that was never attached does nothing.
             m_objReceiver.OnParamDataReceived -= new EventHandler<DataReceivedEventArgs>(m_mthOnParamDataReceived);
