@@ -37,7 +37,7 @@ namespace jalmeDor.CommunityModule
                 // each saved code reaches.
                 Control[] obj = new Control[] { this.m_chkTNBZZ_DY, this.m_chkTNBZZ_DS, this.m_chkTNBZZ_DN, this.m_chkTNBZZ_XS, this.m_chkTNBZZ_NTYX, this.m_chkTNBZZ_XTZG, this.m_chkTNBZZ_EXOT, this.m_chkTNBZZ_TT, this.m_chkTNBZZ_SS, this.m_chkTNBZZ_HXSK, this.m_chkTNBZZ_NTOYX, this.m_chkTNBZZ_QT };
                 m_mthSetCheck_checkbox(obj, p_objRecord.m_strDIABETESSYMPTOM_CHR);
-                this.m_cboTNBVisitZZQT.Text = p_objRecord.m_strDIABETESSYMPTOM_VCHR;
+                this.m_txtTNBZZ_QT.Text = p_objRecord.m_strDIABETESSYMPTOM_VCHR;
                 // Same positional rule as the symptom array: keep the order in step with how
                 // complication codes were saved.
                 Control[] objComp = new Control[] { this.m_chkTNBBFZ_TZZD, this.m_chkTNBBFZ_GSHM, m_chkTNBBFZ_SDWL, m_chkTNBBFZ_SWMGB, m_chkTNBBFZ_SB, 
@@ -269,8 +269,7 @@ namespace jalmeDor.CommunityModule
                 // null symptom code throws NullReferenceException. Surrounding whitespace is
                 // removed before the checkboxes are set.
                 m_mthSetCheck_checkbox(objFamilyHistory, p_objRecord.m_strDIABETESSYMPTOM_CHR.ToString().Trim());
-                // The local layout writes this same combo, so both layouts share one "other
-                // symptom" text box.
+                // The local layout keeps its "other symptom" text in its own box, m_txtTNBZZ_QT.
                 this.m_cboTNBVisitZZQT.Text = p_objRecord.m_strDIABETESSYMPTOM_VCHR;
                 if (p_objRecord.m_intVISITTYPE_INT == 1)
                 {

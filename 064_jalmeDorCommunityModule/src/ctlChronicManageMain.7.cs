@@ -41,7 +41,7 @@ namespace jalmeDor.CommunityModule
                 // field keeps whatever the record already held.
                 if (m_chkTNBZZ_QT.Checked)
                 {
-                    p_objRecord.m_strDIABETESSYMPTOM_VCHR = m_cboTNBVisitZZQT.Text;
+                    p_objRecord.m_strDIABETESSYMPTOM_VCHR = m_txtTNBZZ_QT.Text;
                 }
                 p_objRecord.m_strDIABETESSYMPTOM_CHR = l_strValue.ToString();
                 StringBuilder l_strValue1 = new StringBuilder();

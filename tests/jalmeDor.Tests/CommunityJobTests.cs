@@ -238,6 +238,24 @@ namespace jalmeDor.Tests
                 Assert.Equal("18", objVisit.m_strSIGN_BREATHE_VCHR);
             }
         }
+        [Fact]
+        public void OldDiabetesVisitTakesTheOtherSymptomTypedOnItsOwnPage()
+        {
+            // 064's 慢病管理, page 糖尿病患者随访记录: the other symptom typed beside 其他症状 is the one the visit keeps.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlChronicManageMain, CommunityModule_ChronicDiseases", true);
+            using (Control ctlView = (Control)Activator.CreateInstance(typView))
+            {
+                s_objFormField<TabControl>(ctlView, "m_tabHypertension").SelectedTab = s_objFormField<TabPage>(ctlView, "m_tbpTNBVisitRecord");
+                s_objFormField<CheckBox>(ctlView, "m_chkTNBZZ_QT").Checked = true;
+                s_objFormField<Control>(ctlView, "m_txtTNBZZ_QT").Text = "口干";
+                s_objFormField<Control>(ctlView, "m_dtpTNBNextDate").Text = "2027年01月15日";
+                object[] objArgs = { new clsTNBVisitRecordVO() };
+                typView.GetMethod("m_mthGetTNBVisitRecordVO", c_enmMchAll).Invoke(ctlView, objArgs);
+                Assert.Equal("口干", ((clsTNBVisitRecordVO)objArgs[0]).m_strDIABETESSYMPTOM_VCHR);
+            }
+        }
+
 
         [Fact]
         public void ChronicReportCardPrintWrapsThePreviousDiagnosisEveryTwentyCharacters()
