@@ -81,7 +81,7 @@ namespace jalmeDor.CommunityModule.Viewer
             this.NeedTitle = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "中医辨识接口";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmShowDialogForZYTZ_FormClosed_1);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShowDialogForZYTZ_FormClosing);
             this.Load += new System.EventHandler(this.frmShowDialogForZYTZ_Load);
             this.ResumeLayout(false);
 

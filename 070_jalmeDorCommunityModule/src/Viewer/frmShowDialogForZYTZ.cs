@@ -286,7 +286,7 @@ namespace jalmeDor.CommunityModule.Viewer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmShowDialogForZYTZ_FormClosed_1(object sender, FormClosedEventArgs e)
+        private void frmShowDialogForZYTZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Two counted launches (one from each button) mark the dialog as complete.
             if (PostInfoSuccess == 2)
@@ -303,8 +303,8 @@ namespace jalmeDor.CommunityModule.Viewer
                 }
                 else
                 {
-                    // Cancel leaves DialogResult as it was.
-                    return;
+                    // Cancel keeps the dialog open.
+                    e.Cancel = true;
                 }
 
             }
