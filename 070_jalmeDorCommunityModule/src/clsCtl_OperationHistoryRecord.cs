@@ -117,8 +117,8 @@ namespace jalmeDor.CommunityModule
         internal void m_mthGetOperationHistoryRecord(string p_strInhabitantCode)
         {
             clsOperationHistory_VO[] l_objOperationHistoryArr = null;
-            // The cached list and the view are replaced only when the call succeeds and returns at
-            // least one record. An empty result leaves the previous list and rows in place.
+            // The cached list and the view are replaced when the call succeeds. An empty result
+            // empties both, so no earlier resident's records stay in place.
             if (m_objDomain.m_lngGetOperationHistory(p_strInhabitantCode, out l_objOperationHistoryArr) > 0)
             {
                 if (l_objOperationHistoryArr != null && l_objOperationHistoryArr.Length > 0)
@@ -126,6 +126,11 @@ namespace jalmeDor.CommunityModule
                     if (m_lstRecord == null) m_lstRecord = new List<clsOperationHistory_VO>();
                     m_lstRecord.Clear();
                     m_lstRecord.AddRange(l_objOperationHistoryArr);
+                    m_mthShowToListView(m_lstRecord, m_objView.m_lsvOperationHistory);
+                }
+                else
+                {
+                    if (m_lstRecord != null) m_lstRecord.Clear();
                     m_mthShowToListView(m_lstRecord, m_objView.m_lsvOperationHistory);
                 }
             }
