@@ -115,8 +115,8 @@ namespace jalmeDor.CommunityModule
         internal void m_mthGetWoundHistoryRecord(string p_strInhabitantCode)
         {
             clsWoundHistory_VO[] lstResult = null;
-            // A result above zero is success. A successful call with no rows leaves m_lstRecord
-            // and the list view unchanged.
+            // A result above zero is success. A successful call with no rows empties m_lstRecord
+            // and the list view.
             if (m_objDomain.m_lngGetWoundHistory(p_strInhabitantCode, out lstResult) > 0)
             {
                 if (lstResult != null && lstResult.Length > 0)
@@ -125,6 +125,11 @@ namespace jalmeDor.CommunityModule
                     // Cleared first so that reloading replaces the rows.
                     m_lstRecord.Clear();
                     m_lstRecord.AddRange(lstResult);
+                    m_mthShowToListView(m_lstRecord, m_objView.m_lsvWoundHistory);
+                }
+                else
+                {
+                    if (m_lstRecord != null) m_lstRecord.Clear();
                     m_mthShowToListView(m_lstRecord, m_objView.m_lsvWoundHistory);
                 }
             }
