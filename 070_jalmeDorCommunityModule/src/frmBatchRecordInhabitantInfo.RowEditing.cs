@@ -58,52 +58,52 @@ namespace jalmeDor.CommunityModule            //居民批量录入基本信息
             {
 
 
-                // Cells are read by position, so grid columns 0 to 36 must stay in this order, and
-                // every cell of the current row needs a value before ToString is called.
-                m_txtName.Text = m_dgvRecord.CurrentRow.Cells[0].Value.ToString();
-                m_txtIDCard.Text = m_dgvRecord.CurrentRow.Cells[1].Value.ToString();
-                m_txtListSex.Text = m_dgvRecord.CurrentRow.Cells[2].Value.ToString();
-                m_dtpBirthDat.Text = m_dgvRecord.CurrentRow.Cells[3].Value.ToString();
+                // Cells are read by position, so grid columns 0 to 36 must stay in this order; a
+                // cell without a value gives an empty box.
+                m_txtName.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[0].Value);
+                m_txtIDCard.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[1].Value);
+                m_txtListSex.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[2].Value);
+                m_dtpBirthDat.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[3].Value);
 
-                m_txtListMarriage.Text = m_dgvRecord.CurrentRow.Cells[4].Value.ToString();
-                m_txtNationality.Text = m_dgvRecord.CurrentRow.Cells[5].Value.ToString();
-                m_txtListNation.Text = m_dgvRecord.CurrentRow.Cells[6].Value.ToString();
-                m_txtListCulture.Text = m_dgvRecord.CurrentRow.Cells[7].Value.ToString();
+                m_txtListMarriage.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[4].Value);
+                m_txtNationality.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[5].Value);
+                m_txtListNation.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[6].Value);
+                m_txtListCulture.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[7].Value);
 
-                m_txtFatherName.Text = m_dgvRecord.CurrentRow.Cells[8].Value.ToString();
-                m_txtFatherCode.Text = m_dgvRecord.CurrentRow.Cells[9].Value.ToString();
-                m_txtMotherName.Text = m_dgvRecord.CurrentRow.Cells[10].Value.ToString();
-                m_txtMotherCode.Text = m_dgvRecord.CurrentRow.Cells[11].Value.ToString();
+                m_txtFatherName.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[8].Value);
+                m_txtFatherCode.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[9].Value);
+                m_txtMotherName.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[10].Value);
+                m_txtMotherCode.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[11].Value);
 
-                m_txtPhoneNumber.Text = m_dgvRecord.CurrentRow.Cells[12].Value.ToString();
-                m_txtLinkman.Text = m_dgvRecord.CurrentRow.Cells[13].Value.ToString();
-                m_txtLinkmanPhoneNumber.Text = m_dgvRecord.CurrentRow.Cells[14].Value.ToString();
-                m_txtCompanyName.Text = m_dgvRecord.CurrentRow.Cells[15].Value.ToString();
+                m_txtPhoneNumber.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[12].Value);
+                m_txtLinkman.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[13].Value);
+                m_txtLinkmanPhoneNumber.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[14].Value);
+                m_txtCompanyName.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[15].Value);
 
-                m_txtListCareer.Text = m_dgvRecord.CurrentRow.Cells[16].Value.ToString();
-                m_txtBloodType.Text = m_dgvRecord.CurrentRow.Cells[17].Value.ToString();
-                m_txtRHFeminine.Text = m_dgvRecord.CurrentRow.Cells[18].Value.ToString();
-                m_txtListNativeP.Text = m_dgvRecord.CurrentRow.Cells[19].Value.ToString();               
-                m_txtListResType.Text = m_dgvRecord.CurrentRow.Cells[20].Value.ToString();
-                m_txtNativateAdd.Text = m_dgvRecord.CurrentRow.Cells[21].Value.ToString();
-                m_txtListBideCase.Text = m_dgvRecord.CurrentRow.Cells[22].Value.ToString();
-                m_txtListMemberType.Text = m_dgvRecord.CurrentRow.Cells[23].Value.ToString();
+                m_txtListCareer.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[16].Value);
+                m_txtBloodType.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[17].Value);
+                m_txtRHFeminine.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[18].Value);
+                m_txtListNativeP.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[19].Value);               
+                m_txtListResType.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[20].Value);
+                m_txtNativateAdd.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[21].Value);
+                m_txtListBideCase.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[22].Value);
+                m_txtListMemberType.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[23].Value);
 
-                m_txtResidentType.Text = m_dgvRecord.CurrentRow.Cells[24].Value.ToString(); //居住类别
-                m_txtGeneticDiseaseHistory.Text = m_dgvRecord.CurrentRow.Cells[25].Value.ToString();
-                m_txtDeformityCase.Text = m_dgvRecord.CurrentRow.Cells[26].Value.ToString();
-                m_txtDgvFee.Text = m_dgvRecord.CurrentRow.Cells[27].Value.ToString();
+                m_txtResidentType.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[24].Value); //居住类别
+                m_txtGeneticDiseaseHistory.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[25].Value);
+                m_txtDeformityCase.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[26].Value);
+                m_txtDgvFee.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[27].Value);
 
-                m_txtAddressProvince.Text = m_dgvRecord.CurrentRow.Cells[28].Value.ToString();
-                m_txtAddressCity.Text = m_dgvRecord.CurrentRow.Cells[29].Value.ToString();
-                m_txtAddressCounty.Text = m_dgvRecord.CurrentRow.Cells[30].Value.ToString();
-                m_txtAddressVillage.Text = m_dgvRecord.CurrentRow.Cells[31].Value.ToString();
-                m_txtAddressHamlet.Text = m_dgvRecord.CurrentRow.Cells[32].Value.ToString();
-                m_txtAddressDoorPlate.Text = m_dgvRecord.CurrentRow.Cells[33].Value.ToString();
+                m_txtAddressProvince.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[28].Value);
+                m_txtAddressCity.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[29].Value);
+                m_txtAddressCounty.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[30].Value);
+                m_txtAddressVillage.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[31].Value);
+                m_txtAddressHamlet.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[32].Value);
+                m_txtAddressDoorPlate.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[33].Value);
 
-                m_txtEmailAddress.Text = m_dgvRecord.CurrentRow.Cells[34].Value.ToString();
-                m_txtPostalCode.Text = m_dgvRecord.CurrentRow.Cells[35].Value.ToString();
-                m_txtListBelongToCS.Text = m_dgvRecord.CurrentRow.Cells[36].Value.ToString();
+                m_txtEmailAddress.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[34].Value);
+                m_txtPostalCode.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[35].Value);
+                m_txtListBelongToCS.Text = Convert.ToString(m_dgvRecord.CurrentRow.Cells[36].Value);
 
             }
             else
