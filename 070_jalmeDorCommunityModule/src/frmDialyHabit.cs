@@ -175,7 +175,7 @@ namespace jalmeDor.CommunityModule
                     this.m_objController.m_mthSetRadioButtonsState(this.pnl332, p_objVO.m_strStopPotationCase);
                     this.txtAge3311.Text = p_objVO.m_intPotationAge.ToString();
                     this.txtYear3312.Text = p_objVO.m_intPotationYear.ToString();
-                    this.txtYear333.Text = p_objVO.m_intStopSomkeTime.ToString();
+                    this.txtYear333.Text = p_objVO.m_intStopPotationTime.ToString();
                     break;
             }
             this.m_objController.m_mthSetCheckBoxsState(this.pnl35, p_objVO.m_strPotationType);
@@ -244,7 +244,7 @@ namespace jalmeDor.CommunityModule
                     p_objVO.m_strStopPotationCase = m_objController.m_strGetRadioButtonsState(pnl332);
                     p_objVO.m_intPotationAge = txtAge3311.Text.Trim() == "" ? 0 : Convert.ToInt32(txtAge3311.Text.Trim());
                     p_objVO.m_intPotationYear = txtYear3312.Text.Trim() == "" ? 0 : Convert.ToInt32(txtYear3312.Text.Trim());
-                    p_objVO.m_intStopSomkeTime = txtYear333.Text.Trim() == "" ? 0 : Convert.ToInt32(txtYear333.Text.Trim());
+                    p_objVO.m_intStopPotationTime = txtYear333.Text.Trim() == "" ? 0 : Convert.ToInt32(txtYear333.Text.Trim());
                     break;
             }
             p_objVO.m_strPotationType = m_objController.m_strGetCheckBoxsState(pnl35);

@@ -51,6 +51,26 @@ namespace jalmeDor.Tests
             Assert.Equal("020-2222", objRead.m_strHOMEPHONE_VCHR);
             Assert.Equal(strName, objRead.m_strINHABITANTNAME_VCHR);
         }
+
+        [Fact]
+        public void DailyHabitKeepsSmokingAndDrinkingQuitYearsApart()
+        {
+            // 070's 日常生活习惯: a resident who quit both smoking and drinking keeps each quit time in its own field and box.
+            Type typForm = Type.GetType("jalmeDor.CommunityModule.frmDialyHabit, CommunityModule_HealthRecord", true);
+            using (Form frm = (Form)Activator.CreateInstance(typForm))
+            {
+                s_objFormField<TabControl>(frm, "tabCtl2").SelectedIndex = 1;
+                s_objFormField<TabControl>(frm, "tabCtl3").SelectedIndex = 1;
+                s_objFormField<TextBox>(frm, "txtYear233").Text = "5";
+                s_objFormField<TextBox>(frm, "txtYear333").Text = "3";
+                object[] objArgs = { null };
+                typForm.GetMethod("m_mthGetVOFromView", c_enmMchAll).Invoke(frm, objArgs);
+                Assert.Equal(5, ((clsDialyHabit)objArgs[0]).m_intStopSomkeTime);
+                Assert.Equal(3, ((clsDialyHabit)objArgs[0]).m_intStopPotationTime);
+                typForm.GetMethod("m_mthSetView", c_enmMchAll).Invoke(frm, new object[] { new clsDialyHabit { m_intStopSomkeTime = 7, m_intStopPotationTime = 2 } });
+                Assert.Equal("2", s_objFormField<TextBox>(frm, "txtYear333").Text);
+            }
+        }
         [Fact]
         public void ChronicReportCardIsSavedThenListedAndReadBack()
         {
