@@ -115,6 +115,7 @@ namespace jalmeDor.CommunityModule {
             {
                 strWhere = strWhere + " and homeaddress_vchr = ? ";
                 dtTypeList.Add(DbType.String);
+                objValues.Add(m_objController.m_objCurrentInhabitant.m_strHOMEADDRESS_VCHR.Trim());
             }
             // Each "?" needs one value and one DbType at the same index. If nothing was picked or
             // the two lists differ in length, no query is run.

@@ -50,6 +50,17 @@ namespace jalmeDor.Tests
             Assert.True(objSvc.m_lngGetInhabitantRecord(null, strCode, out objRead) > 0);
             Assert.Equal("020-2222", objRead.m_strHOMEPHONE_VCHR);
             Assert.Equal(strName, objRead.m_strINHABITANTNAME_VCHR);
+            // 与HIS关联 with only 地址 ticked searches the HIS patients at the resident's home address.
+            string strAddr = "关联路" + strName;
+            jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("update t_bse_patient set homeaddress_vchr = ? where patientid_chr = ?", strAddr, strPatientId);
+            objRead.m_strHOMEADDRESS_VCHR = strAddr;
+            Type typForm = Type.GetType("jalmeDor.CommunityModule.frmRelaWithHIS, CommunityModule_HealthRecord", true);
+            using (Form frm = (Form)Activator.CreateInstance(typForm, new object[] { objRead }))
+            {
+                s_objFormField<CheckBox>(frm, "m_chkFamilyAdd").Checked = true;
+                Assert.Equal(0, OutpatientChargeJobTests.s_intRunClosingMessageBoxes(frm, delegate { typForm.GetMethod("m_cmdReWith_Click", c_enmMchAll).Invoke(frm, new object[] { null, EventArgs.Empty }); }));
+                Assert.Equal(strPatientId, ((System.Data.DataTable)s_objFormField<DataGridView>(frm, "m_dbvReWithHIS").DataSource).Rows.Cast<System.Data.DataRow>().Single()["patientid_chr"].ToString());
+            }
         }
 
         [Fact]
