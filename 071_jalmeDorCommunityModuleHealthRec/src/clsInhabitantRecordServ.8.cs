@@ -458,7 +458,7 @@ values
                 }
 
                 // A union takes its column names from the first select. The inpatient branch's
-                // inpatientdate, diagnosis, maindiagnosis and dt are therefore read below by
+                // inpatientdate, maindiagnosis, diagnosis and dt are therefore read below by
                 // position, as recorddate_dat, diagmain_vchr, diag_vchr and diagdr_chr. The union
                 // also drops rows that are equal in every column.
                 string strSql = @"select t.patientid_chr,
@@ -477,8 +477,8 @@ values
 union
 select d.patientid_chr,
        c.inpatientdate,
-       c.diagnosis,
        c.maindiagnosis,
+       c.diagnosis,
        c.dt,
        e.lastname_vchr patientname,
        f.lastname_vchr doctorname,
