@@ -377,14 +377,14 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             {
                 StringBuilder m_collSQL = new StringBuilder(64);
                 m_collSQL.Append(""
-                                    + "update t_cs_infectionreport set status_int = ? where seqid_int = ? and hjalririaid_chr = ? \r\n"
+                                    + "update t_cs_infectionreport set status_int = ? where hjalririaid_chr = ? \r\n"
                                     + "and ");
 
 
                 int m_intLen = p_lngSeqIdArr.Length;
-                for (int i = 1; i < m_intLen; i++)
+                for (int i = 0; i < m_intLen; i++)
                 {
-                    if (i == 1)
+                    if (i == 0)
                     {
                         m_collSQL.Append("(seqid_int = ? ");
                     }
@@ -401,14 +401,12 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
 
                 jalmeDor.Base.HRPService.clsHRPTableService m_objHRP = new Base.HRPService.clsHRPTableService();
                 IDataParameter[] m_objParams = null;
-                m_objHRP.CreateDatabaseParameter(m_intLen, ref m_objParams);
-
+                m_objHRP.CreateDatabaseParameter(m_intLen + 2, ref m_objParams);
+                m_objParams[0].Value = 0;
+                m_objParams[1].Value = p_strHjalririaid;
                 for (int i = 0; i < m_intLen; i++)
                 {
-                    if (i == 1)
-                        m_objParams[i].Value = p_strHjalririaid;
-                    else
-                    m_objParams[i].Value = p_lngSeqIdArr[i];
+                    m_objParams[i + 2].Value = p_lngSeqIdArr[i];
                 }
                 long m_lngResAffect = 0;
                 m_lngRes = m_objHRP.lngExecuteParameterSQL(m_collSQL.ToString().Trim(), ref m_lngResAffect, m_objParams);
