@@ -334,7 +334,7 @@ namespace jalmeDor.CommunityModule
         internal long m_lngDelFutherCheckedBySingle(int p_intSeqId)
         {
             Inf_clsWomenHealthServ m = clsServiceProxyFactory.Create<Inf_clsWomenHealthServ>();
-            return m.m_lngDelWomenFutherChecked(objPrincipal, p_intSeqId);
+            return m.m_lngDelFutherCheckedBySingle(objPrincipal, p_intSeqId);
         }
         #endregion
     }

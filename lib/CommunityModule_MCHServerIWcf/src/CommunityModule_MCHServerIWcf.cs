@@ -269,6 +269,7 @@ namespace CommunityModule_MCHServerIWcf
     [ComImport("CommunityModule_MCHServer.dll", "jalmeDor.CommunityModule_MCHServer.clsWomenHealthServ")]
     public interface Inf_clsWomenHealthServ
     {
+        long m_lngDelFutherCheckedBySingle(IPrincipal p_objPrincipal, int p_objSeqId);
         long m_lngDelWomenBase(IPrincipal p_objPrincipal, int p_objSeqID);
         long m_lngDelWomenCure(IPrincipal p_objPrincipal, int p_objSeqID);
         long m_lngDelWomenExamine(IPrincipal p_objPrincipal, int p_objSeqID);
