@@ -704,6 +704,7 @@ namespace jalmeDor.CommunityModule
             // 
             // dataGridViewTextBoxColumn22
             // 
+            this.dataGridViewTextBoxColumn22.DataPropertyName = "emiction_vchr";
             this.dataGridViewTextBoxColumn22.HeaderText = "小便";
             this.dataGridViewTextBoxColumn22.MaxInputLength = 50;
             this.dataGridViewTextBoxColumn22.Name = "dataGridViewTextBoxColumn22";

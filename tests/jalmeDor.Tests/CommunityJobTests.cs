@@ -2161,6 +2161,30 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void NewbornVisitGridShowsAndKeepsTheUrineObservation()
+        {
+            // 孕产妇管理, page 产后访视: the newborn grid's 小便 column shows and takes the visit's emiction_vchr.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlPregnantManageNew, CommunityModule_MCH", true);
+            using (Form frmMain = new Form())
+            {
+                Control ctlView = (Control)Activator.CreateInstance(typView);
+                frmMain.Controls.Add(ctlView);
+                DataGridView dgvChild = s_objFormField<DataGridView>(ctlView, "m_dgvCHFS_Child");
+                System.Data.DataTable dtVisits = new System.Data.DataTable();
+                foreach (DataGridViewColumn colGrid in dgvChild.Columns)
+                    if (colGrid.DataPropertyName != "" && !dtVisits.Columns.Contains(colGrid.DataPropertyName)) dtVisits.Columns.Add(colGrid.DataPropertyName);
+                if (!dtVisits.Columns.Contains("emiction_vchr")) dtVisits.Columns.Add("emiction_vchr");
+                dtVisits.Rows.Add(dtVisits.NewRow());
+                dtVisits.Rows[0]["emiction_vchr"] = "正常";
+                dgvChild.DataSource = dtVisits;
+                int intUrine = dgvChild.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "小便").Index;
+                Assert.Equal("正常", dgvChild.Rows[0].Cells[intUrine].Value);
+                dgvChild.Rows[0].Cells[intUrine].Value = "少";
+                Assert.Equal("少", dtVisits.Rows[0]["emiction_vchr"]);
+            }
+        }
+        [Fact]
         public void PregnancyManagementForgetsThePreviousWomansFirstVisitWhenTheNextHasNone()
         {
             // 孕产妇管理(SB): opening a woman with no pregnancy records after another woman's 产前初诊 leaves no record on the page,
