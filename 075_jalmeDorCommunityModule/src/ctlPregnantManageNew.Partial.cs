@@ -40,7 +40,7 @@ namespace jalmeDor.CommunityModule
                 p_objRecord.m_strOTHERMODE_VCHR = "";
             }
             p_objRecord.m_strCOMPLICATION_CHR = m_strGetCheckBox(
-                new CheckBox[] { m_chkFMQK_BFZ_ZC, m_chkFMQK_BFZ_RGZ, m_chkFMQK_BFZ_QZTP, m_chkFMQK_BFZ_TPZB, m_chkFMQK_BFZ_TMZP, m_chkFMQK_BFZ_TMZP, m_chkFMQK_BFZ_YSGS, m_chkFMQK_BFZ_QDDS, m_chkFMQK_BFZ_GR, m_chkFMQK_BFZ_QT });
+                new CheckBox[] { m_chkFMQK_BFZ_ZC, m_chkFMQK_BFZ_RGZ, m_chkFMQK_BFZ_QZTP, m_chkFMQK_BFZ_TPZB, m_chkFMQK_BFZ_TMZP, m_chkFMQK_BFZ_YSGD, m_chkFMQK_BFZ_YSGS, m_chkFMQK_BFZ_QDDS, m_chkFMQK_BFZ_GR, m_chkFMQK_BFZ_QT });
             if (m_cboFMQK_BFZ_QT.Enabled)
             {
                 p_objRecord.m_strOTHERCOMPLICATION_CHR = m_cboFMQK_BFZ_QT.Text;

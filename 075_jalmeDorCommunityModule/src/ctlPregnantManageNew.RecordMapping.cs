@@ -409,7 +409,7 @@ namespace jalmeDor.CommunityModule
             {
                 m_cboFMQK_FMFS_QT.Text ="";
             }
-            m_mthSetCheckBox (new CheckBox[] {m_chkFMQK_BFZ_ZC,m_chkFMQK_BFZ_RGZ,m_chkFMQK_BFZ_QZTP,m_chkFMQK_BFZ_TPZB,m_chkFMQK_BFZ_TMZP,m_chkFMQK_BFZ_TMZP,m_chkFMQK_BFZ_YSGS,m_chkFMQK_BFZ_QDDS,m_chkFMQK_BFZ_GR,m_chkFMQK_BFZ_QT },p_objRecord.m_strCOMPLICATION_CHR );
+            m_mthSetCheckBox (new CheckBox[] {m_chkFMQK_BFZ_ZC,m_chkFMQK_BFZ_RGZ,m_chkFMQK_BFZ_QZTP,m_chkFMQK_BFZ_TPZB,m_chkFMQK_BFZ_TMZP,m_chkFMQK_BFZ_YSGD,m_chkFMQK_BFZ_YSGS,m_chkFMQK_BFZ_QDDS,m_chkFMQK_BFZ_GR,m_chkFMQK_BFZ_QT },p_objRecord.m_strCOMPLICATION_CHR );
             // Same rule for the complications "other" text. It is read after the complication
             // boxes are set, and blanked while the box is disabled.
             if (m_cboFMQK_BFZ_QT.Enabled)

@@ -2161,6 +2161,24 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void DeliveryRecordKeepsPolyhydramniosAsItsSixthComplication()
+        {
+            // 孕产妇管理, page 分娩情况: 羊水过多 is the sixth place of the complication code, saved and shown again.
+            s_mthLoginAsAdmin();
+            Type typView = Type.GetType("jalmeDor.CommunityModule.ctlPregnantManageNew, CommunityModule_MCH", true);
+            using (Control ctlView = (Control)Activator.CreateInstance(typView))
+            {
+                CheckBox chkPoly = s_objFormField<CheckBox>(ctlView, "m_chkFMQK_BFZ_YSGD");
+                chkPoly.Checked = true;
+                object[] objArgs = { new clsParturitionCase_VO() };
+                typView.GetMethod("m_mthGetFMQKView", c_enmMchAll).Invoke(ctlView, objArgs);
+                Assert.Equal("0000010000", ((clsParturitionCase_VO)objArgs[0]).m_strCOMPLICATION_CHR);
+                chkPoly.Checked = false;
+                typView.GetMethod("m_mthSetFMQKView", c_enmMchAll).Invoke(ctlView, new object[] { objArgs[0] });
+                Assert.True(chkPoly.Checked);
+            }
+        }
+        [Fact]
         public void NewbornVisitGridShowsAndKeepsTheUrineObservation()
         {
             // 孕产妇管理, page 产后访视: the newborn grid's 小便 column shows and takes the visit's emiction_vchr.
