@@ -1022,12 +1022,11 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             m_collSQL.Append("select t.infectionid, t.aliasname, t.diseasetype, a.icdcode_vchr\r\n"
                             + "  from t_cs_infectalias t\r\n"
                             + "  left outer join t_cs_infectionicd a on a.infectiondesease_int = t.infectionid and a.hjalririaid_chr = t.hjalririaid_chr\r\n"
-                            + " where t.infectionid = ?\r\n"
-                            + "and t.hjalririaid_chr = ?\r\n"
+                            + " where t.hjalririaid_chr = ?\r\n"
                             + "and a.hjalririaid_chr = ?");
-            for (int i = 1; i < p_lngInfectionIDArr.Length; i++)
+            for (int i = 0; i < p_lngInfectionIDArr.Length; i++)
             {
-                if (i == 1)
+                if (i == 0)
                 {
                     m_collSQL.Append("\r\n" + "    and (t.infectionid = ?");
                 }
@@ -1044,14 +1043,13 @@ namespace jalmeDor.CommunityModule_InfMenagementServer
             {
                 jalmeDor.Base.HRPService.clsHRPTableService m_objHRP = new Base.HRPService.clsHRPTableService();
                 IDataParameter[] m_objParams = null;
-                // The parameter layout follows placeholder order in the text: the first id, the
-                // hjalriria twice, then the remaining ids from index 3. Example: ids {5, 8, 9} give
-                // [5, hjalriria, hjalriria, 8, 9], five parameters.
+                // The parameter layout follows placeholder order in the text: the hjalriria twice,
+                // then the ids from index 2. Example: ids {5, 8, 9} give
+                // [hjalriria, hjalriria, 5, 8, 9], five parameters.
                 m_objHRP.CreateDatabaseParameter(p_lngInfectionIDArr.Length + 2, ref m_objParams);
-                m_objParams[0].Value = p_lngInfectionIDArr[0];
+                m_objParams[0].Value = p_strHjalririaid;
                 m_objParams[1].Value = p_strHjalririaid;
-                m_objParams[2].Value = p_strHjalririaid;
-                for (int i = 1; i < p_lngInfectionIDArr.Length; i++)
+                for (int i = 0; i < p_lngInfectionIDArr.Length; i++)
                 {
                     m_objParams[i + 2].Value = p_lngInfectionIDArr[i];
                 }

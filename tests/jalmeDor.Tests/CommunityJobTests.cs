@@ -2088,6 +2088,29 @@ namespace jalmeDor.Tests
             }
         }
         [Fact]
+        public void AliasesOfEachAskedDiseaseAreReadWithTheirIcdCodes()
+        {
+            // 064's reminder of diseases already reported (m_lngGetInfectionAlias over 074) reads the aliases of every disease asked for.
+            s_mthLoginAsAdmin();
+            long[] lngIdArr = { 880001, 880002 };
+            try
+            {
+                foreach (long lngId in lngIdArr)
+                {
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_infectalias (infectionid, aliasname, diseasetype, hjalririaid_chr) values (?, ?, '1', '0000001')", lngId, "别名" + lngId);
+                    jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("insert into t_cs_infectionicd (seqid_int, infectiondesease_int, icdcode_vchr, status_int, hjalririaid_chr) values (?, ?, ?, 1, '0000001')", lngId, lngId, "X" + lngId);
+                }
+                clsInfectionAlias_VO[] objAliasArr;
+                Assert.True(clsServiceProxyFactory.Create<CommunityModule_InfMenagementServer_IWcf.Inf_clsInfectionRecordServ>().m_lngGetInfectionAlias(null, lngIdArr, out objAliasArr, "0000001") > 0);
+                Assert.Equal(new[] { "X880001", "X880002" }, objAliasArr.Select(o => o.m_strIcdCode).OrderBy(o => o));
+            }
+            finally
+            {
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectalias where infectionid in (880001, 880002)");
+                jalmeDor.Base.HRPService.clsParameterSqlTool.s_lngExecute("delete from t_cs_infectionicd where seqid_int in (880001, 880002)");
+            }
+        }
+        [Fact]
         public void InfectiousDiagnosisCodeIsMatchedToItsDiseaseUntilReported()
         {
             // 100's EHR check (m_lngGetDiseaseTypeAndICD over 074): a diagnosis code mapped to an infectious disease (kind 1) is
