@@ -36,12 +36,8 @@ namespace solnonor.Controllers
             string strCustomChannelID = System.Web.HttpContext.Current.Request.Form["pCustomChannelID"] == "" ? "0" : System.Web.HttpContext.Current.Request.Form["pCustomChannelID"];
 
             string strRole = string.Empty;
-            if (System.Web.HttpContext.Current.Request.Cookies["accountRole"] != null && System.Web.HttpContext.Current.Request.Cookies["accountRole"].Value != "")
-            {
-                //用户的角色按账户从服务端取，不用客户端可改的 accountRole Cookie 值
-                new WcfBiz.clsCtl_Common("").m_lngGetAccountRole(strAccountId, ref strRole);
-            };
             var userCenter = new WcfBiz.clsCtl_Common("");
+            //用户的角色按账户从服务端取，不用客户端可改的 accountRole Cookie 值
             if (string.IsNullOrEmpty(strRole))
             {
                 userCenter.m_lngGetAccountRole(strAccountId, ref strRole);
