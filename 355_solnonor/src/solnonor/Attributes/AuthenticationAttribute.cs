@@ -153,6 +153,15 @@ namespace solnonor.Attributes
         }
 
         /// <summary>
+        /// 账户号 Cookie 与登录时写入的加密凭据相符
+        /// </summary>
+        public static bool m_blnIsTicketAccount(HttpCookieCollection p_objCookies)
+        {
+            System.Web.Security.FormsAuthenticationTicket objTicket = m_objGetTicket(p_objCookies["accountTicket"]);
+            return objTicket != null && p_objCookies["accountId"] != null && objTicket.Name == p_objCookies["accountId"].Value;
+        }
+
+        /// <summary>
         /// 登录时写入的加密凭据；Cookie 不在、解不开或已过期时为 null
         /// </summary>
         public static System.Web.Security.FormsAuthenticationTicket m_objGetTicket(HttpCookie p_objCookie)

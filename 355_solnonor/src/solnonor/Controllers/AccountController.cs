@@ -27,8 +27,7 @@ namespace solnonor.Controllers
             string strAccountId = string.Empty;
 
             //账户号须与登录时写入的加密凭据相符，否则按未登录处理
-            System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(System.Web.HttpContext.Current.Request.Cookies["accountTicket"]);
-            if (System.Web.HttpContext.Current.Request.Cookies["accountId"] != null && objTicket != null && objTicket.Name == System.Web.HttpContext.Current.Request.Cookies["accountId"].Value)
+            if (Attributes.AuthenticationAttribute.m_blnIsTicketAccount(System.Web.HttpContext.Current.Request.Cookies))
             {
                 strAccountId = System.Web.HttpContext.Current.Request.Cookies["accountId"].Value;
             }

@@ -95,8 +95,7 @@ namespace solnonor.Controllers
                     string userAppId = m_wxCustomConfig.devlopID;
                     var accountId = Request.Cookies["accountId"];
                     //账户号须与登录时写入的加密凭据相符，否则不按该账户绑定
-                    System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(Request.Cookies["accountTicket"]);
-                    if (accountId != null && string.IsNullOrWhiteSpace(accountId.Value) == false && string.IsNullOrWhiteSpace(userAppId) == false && objTicket != null && objTicket.Name == accountId.Value)
+                    if (accountId != null && string.IsNullOrWhiteSpace(accountId.Value) == false && string.IsNullOrWhiteSpace(userAppId) == false && Attributes.AuthenticationAttribute.m_blnIsTicketAccount(Request.Cookies))
                     {
                         DataTable dtableAccountId = new DataTable();
                         WcfBiz.clsCtl_Personal objPerson = new WcfBiz.clsCtl_Personal(accountId.Value);

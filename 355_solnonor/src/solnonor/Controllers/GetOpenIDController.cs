@@ -142,8 +142,7 @@ namespace solnonor.Controllers
                                     //用户账户ID
                                     string accountID = "";
                                     //账户号须与登录时写入的加密凭据相符，否则不按该账户绑定
-                                    System.Web.Security.FormsAuthenticationTicket objTicket = Attributes.AuthenticationAttribute.m_objGetTicket(Request.Cookies["accountTicket"]);
-                                    if (Request.Cookies["accountId"] != null && !string.IsNullOrEmpty(Request.Cookies["accountId"].Value) && objTicket != null && objTicket.Name == Request.Cookies["accountId"].Value)
+                                    if (Request.Cookies["accountId"] != null && !string.IsNullOrEmpty(Request.Cookies["accountId"].Value) && Attributes.AuthenticationAttribute.m_blnIsTicketAccount(Request.Cookies))
                                     {
                                         accountID = Request.Cookies["accountId"].Value;
                                     }
